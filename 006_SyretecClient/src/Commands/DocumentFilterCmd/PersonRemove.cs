@@ -1,0 +1,90 @@
+using JetBrains.Annotations;
+using Syretec.Client.Command;
+using Syretec.Client.Composition;
+using Syretec.Client.EntityViewModels;
+using Syretec.Client.UserMessages;
+using Syretec.Client.ViewModel;
+using Syretec.General.Communication;
+using Syretec.General.Messages;
+using Syretec.General.Trace;
+
+namespace Syretec.Client.Commands.DocumentFilterCmd;
+
+/// <summary>
+/// Command that removes a person link from a document filter. The bound entity is the link itself,
+/// not the filter.
+/// </summary>
+public class PersonRemove : AppCmdServerEntityExisting<IDocumentFilter_PersonViewModel>
+{
+    #region Fields
+
+    private static readonly AppCmdData commandData = new(
+        ID: ClientFramework.FormDocumentFilterUpdate,
+        Verb: new CmdVerbSave(),
+        Name: new CmdDocumentFilterRemovePersonName(),
+        Description: new CmdDocumentFilterRemovePersonDescription(),
+        ProgressName: new CmdSaveInProgress(),
+        Succeeded: new CmdSaveDone()
+        );
+
+    #endregion Fields
+
+    #region Constructors and destructors
+
+    public PersonRemove(IViewModel viewModel, object source, string entitySourcePath)
+    : base(
+        viewModel,
+        commandData,
+        "11801",
+        source,
+        entitySourcePath,
+        false,
+        false,
+        false)
+    {
+    }
+
+    #endregion Constructors and destructors
+
+    #region User messages
+
+    [UserMessageInfoEn("Remove person from document filter")]
+    [UserMessageInfoDe("Person aus Dokumentenfilter entfernen")]
+    [UsedImplicitly]
+    [Serializable]
+    public sealed class CmdDocumentFilterRemovePersonName : UserMessage
+    {
+    }
+
+    [UserMessageInfoEn("Removes a person from the document filter")]
+    [UserMessageInfoDe("Entfernt eine Person aus dem Dokumentenfilter")]
+    [UsedImplicitly]
+    [Serializable]
+    public sealed class CmdDocumentFilterRemovePersonDescription : UserMessage
+    {
+    }
+
+    #endregion User messages
+
+    #region Overrides
+
+    protected override async Task ExecuteCommandAsync(
+       ApplicationEvent evt)
+    {
+        // The ID sent is that of the filter-person link entity, so the server deletes the link
+        // rather than the person or the filter.
+        EntityDeleteData deleteData = new(
+            SCEntity.ID);
+
+        // A failed response throws, so the save-done message is only reached after the server
+        // accepted the removal.
+        _ = (await UIData.ServerSession
+            .CallServiceAsync<IDocumentManagementService, IEntityDeleteData>(
+                evt,
+                (um, p) => um.UpdateDocumentFilterRemovePerson(p),
+                deleteData))
+            .ThrowExceptionOnFailed();
+    }
+
+    #endregion Overrides
+}

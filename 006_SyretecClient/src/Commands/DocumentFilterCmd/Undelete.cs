@@ -1,0 +1,96 @@
+using JetBrains.Annotations;
+using Syretec.Client.Command;
+using Syretec.Client.Composition;
+using Syretec.Client.EntityViewModels;
+using Syretec.Client.UserMessages;
+using Syretec.Client.View;
+using Syretec.Client.ViewModel;
+using Syretec.Database.Entities;
+using Syretec.General.Communication;
+using Syretec.General.Messages;
+using Syretec.General.Trace;
+
+namespace Syretec.Client.Commands.DocumentFilterCmd;
+
+/// <summary>
+/// Command that restores a deleted document filter. The server returns the data of the recreated
+/// entity.
+/// </summary>
+public class Undelete
+    : AppCmdServerEntityUndelete<
+      IDEL_DocumentFilterViewModel,
+      IDocumentFilterDisplayInfo>
+{
+    #region Fields
+
+    private static readonly AppCmdData commandData = new(
+        ID: ClientFramework.FormDocumentFilterUndelete,
+        Verb: new CmdVerbCreate(),
+        Name: new CmdDocumentFilterUndeleteName(),
+        Description: new CmdDocumentFilterUndeleteDescription(),
+        ProgressName: new CmdUndeleteInProgress(),
+        Succeeded: new CmdUndeleteDone());
+
+    #endregion Fields
+
+    #region Constructors and destructors
+
+    public Undelete(
+        IViewModel viewModel,
+        object source,
+        string entitySourcePath)
+    : base(
+        viewModel,
+        commandData,
+        "11821",
+        delBackupid: 0,
+        source,
+        entitySourcePath,
+        commandOkWhenCanBeExecuted: false)
+    {
+    }
+
+    #endregion Constructors and destructors
+
+    #region User messages
+
+    [UserMessageInfoEn("Recreate document filter")]
+    [UserMessageInfoDe("Dokumentenfilter wiederherstellen")]
+    [UsedImplicitly]
+    [Serializable]
+    public sealed class CmdDocumentFilterUndeleteName : UserMessage
+    {
+    }
+
+    [UserMessageInfoEn("Recreates a deleted document filter")]
+    [UserMessageInfoDe("Stellt einen gelöschten Dokumentenfilter wieder her")]
+    [UsedImplicitly]
+    [Serializable]
+    public sealed class CmdDocumentFilterUndeleteDescription : UserMessage
+    {
+    }
+
+    #endregion User messages
+
+    #region Overrides
+
+    protected override async Task<IServerResponse<IEntityCreatedData>> UndeleteAsync(
+        ApplicationEvent evt)
+    {
+        // performPhysicalDelete is false because this path restores the entity, and the entity
+        // name tells the server which table the ID refers to.
+        EntityDeleteFinalData deleteData = new(
+            performPhysicalDelete: false,
+            SCEntity.ID,
+            DocumentFilter.ENTITY_NAME_ID.ToString());
+
+        // The response is returned unchecked, and the base undelete command evaluates it.
+        return await UIData.ServerSession
+            .CallServiceAsync<IDocumentManagementService, IEntityDeleteFinalData, IEntityCreatedData>(
+                evt,
+                (um, p) => um.UndeleteDocumentFilter(p),
+                deleteData);
+    }
+
+    #endregion Overrides
+}

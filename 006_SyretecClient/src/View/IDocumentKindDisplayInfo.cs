@@ -1,0 +1,21 @@
+using Syretec.Client.Command;
+using Syretec.Client.ViewModel;
+using Syretec.DocMgmt.Entities.Base;
+using System;
+using System.Linq.Expressions;
+
+namespace Syretec.Client.View
+{
+    /// <summary>
+    /// Update commands for document kinds, given as a string path or a typed selector.
+    /// </summary>
+    public interface IDocumentKindDisplayInfo : IEntityDisplayInfoStandard,
+                                                IEntityDisplayInfoSimple
+    {
+        IAppCmdEntity CreateCmd_Update(IViewModel viewModel, string viewModelDocumentKindPath, bool closeViewOnSuccess);
+        /// <summary>
+        /// The selector returns object, so the kind type is not checked when this compiles.
+        /// </summary>
+        IAppCmdEntity CreateCmd_Update<TViewModel>(TViewModel viewModel, Expression<Func<TViewModel, object>> documentKindSelector, bool closeViewOnSuccess) where TViewModel : class, IViewModel;
+    }
+}

@@ -1,0 +1,13 @@
+using Syretec.Client.Client;
+using Syretec.Client.EntityViewModels;
+
+namespace Syretec.Client.Controls
+{
+    /// <summary>
+    /// Document Person panel
+    /// </summary>
+    public class SCDocumentPersonPanel :
+       SCPersonPanelBase<SCDocumentPersonView>
+    {
+    }
+}

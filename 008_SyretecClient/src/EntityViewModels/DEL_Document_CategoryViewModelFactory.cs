@@ -1,0 +1,38 @@
+using Syretec.General;
+using Syretec.General.Extensions;
+using Syretec.General.Trace;
+
+using Syretec.Database;
+using Syretec.Database.Entities;
+using Syretec.Database.Model.Path;
+using Syretec.Client;
+using Syretec.Client.Db;
+using Syretec.Client.ViewModel;
+using Syretec.Composition;
+
+namespace Syretec.Client.EntityViewModels
+{
+    /// <summary>
+    /// The container finds this class by its attribute and calls the method marked for
+    /// registration.
+    /// </summary>
+    [ContainerRegistrationInfoClass]
+    public class DEL_Document_CategoryViewModelFactory : EntityViewModelFactoryBase<DEL_Document_CategoryViewModel>
+    {
+        [ContainerRegisterMethod]
+        static public void Register(IGenericRegistrationContainer c)
+        {
+            // The factory is keyed by the shared entity name constant, so the client and the
+            // database entity stay in step.
+            ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DEL_Document_CategoryViewModelFactory>(c, global::Syretec.Database.Entities.DEL_Document_Category.ENTITY_NAME);
+        }
+        
+        /// <summary>
+        /// Each call returns a new view model built on the given paths.
+        /// </summary>
+        public override DEL_Document_CategoryViewModel CreateEntityViewModel(EntityPathes pathes)
+        {
+            return new DEL_Document_CategoryViewModel(pathes);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Syretec.Client.Communication;
+using Syretec.Client.EntityViewModels;
+using Syretec.Client.ViewModel;
+using Syretec.General.Trace;
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+
+#nullable disable
+namespace Syretec.Client.EntityViewModels
+{
+	/// <summary>
+	/// Link row keeping a filtered category as a bare CategoryID, with no navigation property to a
+	/// category view model.
+	/// </summary>
+	public interface IDEL_DocumentFilter_CategoryViewModel : IEntityViewModel
+	{
+		IDEL_DocumentFilterViewModel DocumentFilter { get; }
+		long DocumentFilterID { get; set; }
+		ITenantViewModel Tenant { get; }
+		long CategoryID { get; set; }
+		DateTime DateCreate { get; set; }
+		DateTime DateModify { get; set; }
+		long RowVersion { get; set; }
+		Task SetDocumentFilterIDAsync(ApplicationEvent evt, long value);
+		Task SetTenantIDAsync(ApplicationEvent evt, long value);
+	}
+}

@@ -1,0 +1,26 @@
+namespace Syretec.Client.EntityViewModels
+{
+    /// <summary>
+    /// Deleted-items view of a document filter's link to an organization. OrganizationID is kept as
+    /// a plain key with no navigation property.
+    /// </summary>
+    public interface IDEL_DocumentFilter_OrganizationViewModel : Syretec.Client.ViewModel.IEntityViewModel, Syretec.Client.ViewModel.IEntityViewModelBase, Syretec.Client.ViewModel.ISimpleDependentViewModel, Syretec.Client.ViewModel.ISimpleViewModel, Syretec.Client.ViewModel.ILoadable, Syretec.General.Communication.IObjectWithID<Syretec.Client.UniqueID>, System.ComponentModel.INotifyPropertyChanged
+    {   
+        IDEL_DocumentFilterViewModel DocumentFilter { get; }
+        long DocumentFilterID { get; set; }
+        ITenantViewModel Tenant { get; }
+        System.DateTime DateCreate { get; set; }
+        System.DateTime DateModify { get; set; }
+        long OrganizationID { get; set; }
+        long RowVersion { get; set; }
+        /// <summary>
+        /// Async so DocumentFilter can follow the new key. The plain DocumentFilterID setter sets
+        /// only the number.
+        /// </summary>
+        System.Threading.Tasks.Task SetDocumentFilterIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value);
+        /// <summary>
+        /// Tenant has no setter, so this is the only tenant change this contract offers.
+        /// </summary>
+        System.Threading.Tasks.Task SetTenantIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value);
+    }
+}

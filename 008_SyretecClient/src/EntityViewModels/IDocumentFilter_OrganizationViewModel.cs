@@ -1,0 +1,28 @@
+using Syretec.Client.ViewModel;
+using Syretec.General.Communication;
+using Syretec.General.Trace;
+using System;
+
+namespace Syretec.Client.EntityViewModels
+{
+    /// <summary>
+    /// Link record tying a saved filter to one organization.
+    /// </summary>
+    public interface IDocumentFilter_OrganizationViewModel : IEntityViewModel, IObjectWithID<UniqueID>
+    {
+        IDocumentFilterViewModel DocumentFilter { get; }
+        long DocumentFilterID { get; set; }
+        IOrganizationViewModel Organization { get; }
+        long OrganizationID { get; set; }
+        ITenantViewModel Tenant { get; }
+        DateTime DateCreate { get; set; }
+        DateTime DateModify { get; set; }
+        long RowVersion { get; set; }
+        /// <summary>
+        /// Both ends of the link, and the tenant, are changed only through these async setters.
+        /// </summary>
+        System.Threading.Tasks.Task SetDocumentFilterIDAsync(ApplicationEvent evt, long value);
+        System.Threading.Tasks.Task SetOrganizationIDAsync(ApplicationEvent evt, long value);
+        System.Threading.Tasks.Task SetTenantIDAsync(ApplicationEvent evt, long value);
+    }
+}

@@ -1,0 +1,141 @@
+namespace Syretec.Client.ViewModels.SampleData {
+	/// <summary>
+	/// Represents a test DEL_DocumentFilter_Kind entity.
+	/// </summary>
+	public class SampleDEL_DocumentFilter_Kind
+		: Syretec.Client.ViewModel.SampleDataEntityViewModel
+		, Syretec.Database.Entities.IDEL_DocumentFilter_Kind {
+		#region public Constructors
+		/// <summary>
+		/// Creates a new test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public SampleDEL_DocumentFilter_Kind()
+			: base("DEL_DocumentFilter_Kind") { }
+		#endregion public Constructors
+
+		#region Protected Constructors
+		/// <summary>
+		/// Used by derived classes that provide a specific entity name.
+		/// </summary>
+		protected SampleDEL_DocumentFilter_Kind(string entityName)
+			: base(entityName) { }
+		#endregion Protected Constructors
+
+		#region public Properties
+		/// <summary>
+		/// Gets or sets the DateCreate value for the test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public System.DateTime DateCreate {
+			get { return this.dateCreate; }
+			set { this.dateCreate = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the DateModify value for the test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public System.DateTime DateModify {
+			get { return this.dateModify; }
+			set { this.dateModify = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the DocumentFilterID value for the test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public long DocumentFilterID {
+			// Key of the owning archived filter; it is not kept in step with the DocumentFilter
+			// reference.
+			get { return this.documentFilterID; }
+			set { this.documentFilterID = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the KindID value for the test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public long KindID {
+			// Link row: the key pair of KindID and DocumentFilterID is not checked for duplicates
+			// here.
+			get { return this.kindID; }
+			set { this.kindID = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the RowVersion value for the test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public long RowVersion {
+			get { return this.rowVersion; }
+			set { this.rowVersion = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the TenantID value for the test DEL_DocumentFilter_Kind entity.
+		/// </summary>
+		public override long TenantID {
+			// Overrides the base tenant value so the sample can carry its own tenant key, set
+			// independently of the Tenant reference.
+			get { return this.tenantID; }
+			set { this.tenantID = value; }
+		}
+
+		/// <summary>
+		/// Gets the parent DEL_DocumentFilter during an association walk in a
+		/// test.
+		/// </summary>
+		public SampleDEL_DocumentFilter DocumentFilter {
+			// Setting this does not add the row to the filter's Kinds list; tests must link both
+			// sides.
+			get { return this.documentFilter; }
+			set { this.documentFilter = value; }
+		}
+
+		/// <summary>
+		/// Gets the parent Tenant during an association walk in a
+		/// test.
+		/// </summary>
+		public SampleTenant Tenant {
+			get { return this.tenant; }
+			set { this.tenant = value; }
+		}
+		#endregion public Properties
+
+		#region public Methods
+		/// <summary>
+		/// Returns a strongly-typed interface
+		/// </summary>
+		public override Syretec.Database.IEntity AsEntity() {
+			// The cast always succeeds because the class implements an entity interface derived
+			// from the base entity contract.
+			return this as Syretec.Database.IEntity;
+		}
+		#endregion public Methods
+
+		#region Interface-Backing Properties
+		/// <summary>
+		/// Required to allow unit tests to assign a test DEL_DocumentFilter_Kind entity
+		/// an ID value.
+		/// </summary>
+		long Syretec.Database.IEntity.ID {
+			// Write-only explicit implementation that forwards to the base ID, so callers must go
+			// through the interface to assign an ID.
+			set { base.ID = value; }
+		}
+		#endregion Interface-Backing Properties
+
+		#region Fields
+		private System.DateTime dateCreate;
+
+		private System.DateTime dateModify;
+
+		private long documentFilterID;
+
+		private long kindID;
+
+		private long rowVersion;
+
+		private long tenantID;
+
+		private Syretec.Client.ViewModels.SampleData.SampleDEL_DocumentFilter documentFilter;
+
+		private Syretec.Client.ViewModels.SampleData.SampleTenant tenant;
+		#endregion Fields
+	}
+}

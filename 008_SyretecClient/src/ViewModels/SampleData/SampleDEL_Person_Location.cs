@@ -1,0 +1,134 @@
+using Syretec.Client;
+using Syretec.Client.ViewModel;
+using Syretec.Database;
+using Syretec.Database.Entities;
+using Syretec.General.Base;
+using Syretec.DocMgmt.General.Base;
+using Syretec.General.Communication;
+using Syretec.DocMgmt.Com.Base;
+using System;
+
+namespace Syretec.Client.ViewModels.SampleData
+{
+	/// <summary>
+	/// Design-time record for a deleted person's link to a location, used in
+	/// SampleDEL_Person.Locations.
+	/// </summary>
+	public class SampleDEL_Person_Location : SampleDataEntityViewModel,  IDEL_Person_Location
+	{
+		private DateTime dateCreate;
+		private DateTime dateModify;
+		private long? delLocationID;
+		private long? locationID;
+		private long? locationRelationID;
+		private long personID;
+		private long rowVersion;
+		private long tenantID;
+		private SampleDEL_Location delLocation;
+		private SampleDEL_Person person;
+		private SampleTenant tenant;
+	
+		/// <summary>
+		/// The entity name passed here has to match the entity this record stands for.
+		/// </summary>
+		public SampleDEL_Person_Location() : base ("DEL_Person_Location")
+		{
+		}
+		
+		protected SampleDEL_Person_Location(string entityName) : base (entityName)
+		{
+		}
+	
+		public DateTime DateCreate
+		{
+			get { return dateCreate; }
+			set { dateCreate = value; }
+		}
+	
+		public DateTime DateModify
+		{
+			get { return dateModify; }
+			set { dateModify = value; }
+		}
+	
+		/// <summary>
+		/// The location IDs are nullable, but PersonID is always present.
+		/// </summary>
+		public long? DelLocationID
+		{
+			get { return delLocationID; }
+			set { delLocationID = value; }
+		}
+	
+		public long? LocationID
+		{
+			get { return locationID; }
+			set { locationID = value; }
+		}
+	
+		public long? LocationRelationID
+		{
+			get { return locationRelationID; }
+			set { locationRelationID = value; }
+		}
+	
+		public long PersonID
+		{
+			get { return personID; }
+			set { personID = value; }
+		}
+	
+		public long RowVersion
+		{
+			get { return rowVersion; }
+			set { rowVersion = value; }
+		}
+	
+		public override long TenantID
+		{
+			get { return tenantID; }
+			set { tenantID = value; }
+		}
+	
+		public SampleDEL_Location DelLocation
+		{
+			get { return delLocation; }
+			set { delLocation = value; }
+		}
+	
+		public SampleDEL_Person Person
+		{
+			get { return person; }
+			set { person = value; }
+		}
+	
+		public SampleTenant Tenant
+		{
+			get { return tenant; }
+			set { tenant = value; }
+		}
+
+		/// <summary>
+		/// Returns this same instance, not a copy.
+		/// </summary>
+		public override IEntity AsEntity ()
+		{
+			return this;
+		}
+
+		/// <summary>
+		/// The ID set through IEntity goes to the base ID, which is the only place it is held.
+		/// </summary>
+		long IEntity.ID
+		{
+			set { base.ID = value; }
+		}
+	}
+
+	public class SampleDEL_Person_LocationList : SampleDataEntityViewModelList<SampleDEL_Person_Location>
+	{
+		public SampleDEL_Person_LocationList()
+		{
+		}
+	}
+}

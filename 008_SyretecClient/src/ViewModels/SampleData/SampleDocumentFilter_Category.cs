@@ -1,0 +1,114 @@
+namespace Syretec.Client.ViewModels.SampleData
+{
+    /// <summary>
+    /// Link row between a filter and a category. The two IDs and the two object references are set
+    /// separately and are never synchronized.
+    /// </summary>
+    public class SampleDocumentFilter_Category : Syretec.Client.ViewModel.SampleDataEntityViewModel, Syretec.Database.Entities.IDocumentFilter_Category
+    {
+        private long categoryID;
+
+        private System.DateTime dateCreate;
+
+        private System.DateTime dateModify;
+
+        private long documentFilterID;
+
+        private long rowVersion;
+
+        private long tenantID;
+
+        private Syretec.Client.ViewModels.SampleData.SampleCategory category = null;
+
+        private Syretec.Client.ViewModels.SampleData.SampleDocumentFilter documentFilter = null;
+
+        private Syretec.Client.ViewModels.SampleData.SampleTenant tenant = null;
+
+        /// <summary>
+        /// Passes the entity name "DocumentFilter_Category" to the base class.
+        /// </summary>
+        public SampleDocumentFilter_Category()
+            : base("DocumentFilter_Category")
+        {
+        }
+
+        protected SampleDocumentFilter_Category(string entityName)
+            : base(entityName)
+        {
+        }
+
+        public long CategoryID
+        {
+            get { return this.categoryID; }
+            set { this.categoryID = value; }
+        }
+
+        public System.DateTime DateCreate
+        {
+            get { return this.dateCreate; }
+            set { this.dateCreate = value; }
+        }
+
+        public System.DateTime DateModify
+        {
+            get { return this.dateModify; }
+            set { this.dateModify = value; }
+        }
+
+        public long DocumentFilterID
+        {
+            get { return this.documentFilterID; }
+            set { this.documentFilterID = value; }
+        }
+
+        /// <summary>
+        /// Writes through to the base ID for IEntity callers.
+        /// </summary>
+        long Syretec.Database.IEntity.ID
+        {
+            set { base.ID = value; }
+        }
+
+        public long RowVersion
+        {
+            get { return this.rowVersion; }
+            set { this.rowVersion = value; }
+        }
+
+        /// <summary>
+        /// The tenant is stored locally, and nothing checks it against the linked filter or
+        /// category.
+        /// </summary>
+        public override long TenantID
+        {
+            get { return this.tenantID; }
+            set { this.tenantID = value; }
+        }
+
+        public Syretec.Client.ViewModels.SampleData.SampleCategory Category
+        {
+            get { return this.category; }
+            set { this.category = value; }
+        }
+
+        public Syretec.Client.ViewModels.SampleData.SampleDocumentFilter DocumentFilter
+        {
+            get { return this.documentFilter; }
+            set { this.documentFilter = value; }
+        }
+
+        public Syretec.Client.ViewModels.SampleData.SampleTenant Tenant
+        {
+            get { return this.tenant; }
+            set { this.tenant = value; }
+        }
+
+        /// <summary>
+        /// Returns this instance as its own IEntity.
+        /// </summary>
+        public override Syretec.Database.IEntity AsEntity()
+        {
+            return this;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+namespace Syretec.General.UAC.Commands.OrgLocationRelationCI
+{
+    using Syretec.Composition;
+    using Syretec.General.Base.Security;
+    using Syretec.General.Communication;
+    using Syretec.General.Messages;
+    using Syretec.General.UAC.CommandCapsules.OrgLocationRelationCC;
+
+    /// <summary>
+    /// Command info for changing an organization-to-location relation; this is the only command of
+    /// this relation in the update group.
+    /// </summary>
+    [ContainerRegistrationInfoClass]
+    internal class UpdateCI : CommandInfo
+    {
+        const string GROUP_ID = "DocMgmtUpdate";
+        /// <summary>
+        /// 01 marks update in this relation's range.
+        /// </summary>
+        public const string CMD_ID = "10801";
+
+        [ContainerRegisterMethod]
+        public static void Register(IGenericRegistrationContainer c)
+        {
+            ContainerRegistrationHelperGeneral.RegisterCommandInfo<UpdateCI>(c, CMD_ID);
+        }
+
+        /// <summary>
+        /// The group indexer is read at construction, so the update group must be present in the
+        /// dictionary.
+        /// </summary>
+        public UpdateCI(IUACGroupInfoDict groups)
+            : base(groups[GROUP_ID], CMD_ID,
+            new CmdInfo_ORGLOCREL_UPDATE_Name(),
+            new CmdInfo_ORGLOCREL_UPDATE_Description())
+        {
+        }
+
+        [System.Serializable]
+        [UserMessageInfoDe("Organisation-Ort-Beziehung ändern")]
+        [UserMessageInfoEn("Organization location relation update")]
+        public sealed class CmdInfo_ORGLOCREL_UPDATE_Name : UserMessage { }
+
+        /// <summary>
+        /// Description shown with the update command in both languages.
+        /// </summary>
+        [System.Serializable]
+        [UserMessageInfoDe("Ändert die Eigenschaften einer Art von Beziehung zwischen Organisation und Ort wiederherstellen")]
+        [UserMessageInfoEn("Changes the propertes of a relation between an organization and a location")]
+        public sealed class CmdInfo_ORGLOCREL_UPDATE_Description : UserMessage { }
+    }
+}

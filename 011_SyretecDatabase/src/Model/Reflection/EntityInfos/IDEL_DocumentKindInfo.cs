@@ -1,0 +1,22 @@
+namespace Syretec.Database.Model.Reflection.EntityInfos
+{
+    /// <summary>
+    /// Metadata for a deleted document kind. It links to the deleted item it belongs to and to its
+    /// tenant.
+    /// </summary>
+    public interface IDEL_DocumentKindInfo : Syretec.Database.Model.Reflection.IEntityInfo
+    {
+        Syretec.Database.Model.Reflection.IScalarPropertyInfo ID { get; }
+        Syretec.Database.Model.Reflection.IScalarPropertyInfo DateCreate { get; }
+        Syretec.Database.Model.Reflection.IScalarPropertyInfo DateModify { get; }
+        Syretec.Database.Model.Reflection.INavigationPropertySingleInfo DeletedItem { get; }
+        Syretec.Database.Model.Reflection.IScalarPropertyInfo DeletedItemID { get; }
+        /// <summary>
+        /// Lookup filters for this record type, typed to the interface below.
+        /// </summary>
+        IDEL_DocumentKindQuertyTypesInfo QueryTypes { get; }
+        Syretec.Database.Model.Reflection.IScalarPropertyInfo RowVersion { get; }
+        Syretec.Database.Model.Reflection.INavigationPropertySingleInfo Tenant { get; }
+        Syretec.Database.Model.Reflection.IScalarPropertyInfo TenantID { get; }
+    }
+}

@@ -1,0 +1,42 @@
+namespace Syretec.Database.Model.Reflection.EntityInfos
+{
+	using Syretec.Database.Entities;
+	using Syretec.Database.Model.Query;
+	
+	public partial interface IOrganizationLocationRelationInfo : IEntityInfo
+	{
+		/// <summary>
+		/// Typed override of the base QueryTypes; this relation kind is referenced by organization
+		/// address links.
+		/// </summary>
+		new IOrganizationLocationRelationQuertyTypesInfo QueryTypes { get; }
+		
+		IScalarPropertyInfo ID { get; }
+		
+		IScalarPropertyInfo DateCreate { get; }
+		
+		IScalarPropertyInfo DateModify { get; }
+		
+		IScalarPropertyInfo Description { get; }
+		
+		IScalarPropertyInfo Name { get; }
+		
+		IScalarPropertyInfo RowVersion { get; }
+		
+		IScalarPropertyInfo TenantID { get; }
+
+		/// <summary>
+		/// Single reference backed by the TenantID scalar.
+		/// </summary>
+		INavigationPropertySingleInfo Tenant { get; }
+
+	}
+	
+	public partial interface IOrganizationLocationRelationQuertyTypesInfo : IEntityQueryTypesInfo
+	{			
+		/// <summary>
+		/// Finds relation kinds by owning tenant.
+		/// </summary>
+		EntityReferenceQueryType<OrganizationLocationRelation> ByTenantID { get; }
+	}
+}

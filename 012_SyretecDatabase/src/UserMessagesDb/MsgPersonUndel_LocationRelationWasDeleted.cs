@@ -1,0 +1,21 @@
+namespace Syretec.Database.UserMessagesDb
+{
+	using System;
+	using Syretec.General.Messages;
+
+	/// <summary>
+	/// The id of the deleted relation fills {0}; a substitute relation is used instead.
+	/// </summary>
+	[UserMessageInfoDe("Die Person-Ort-Beziehung {0}, auf die verwiesen wird, wurde gelöscht. Es wird eine andere Relation verwendet.")]
+	[UserMessageInfoEn("The reference Person location relation {0} was deleted. Another relation ist used instead.")]
+	[Serializable]
+	public sealed class MsgPersonUndel_LocationRelationWasDeleted : UserMessage
+	{
+		/// <summary>
+		/// Passes the id as the only parameter, matching {0}.
+		/// </summary>
+		public MsgPersonUndel_LocationRelationWasDeleted(long id) : base(id)
+		{
+		}
+	}
+}
