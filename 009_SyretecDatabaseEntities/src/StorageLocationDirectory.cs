@@ -10,7 +10,7 @@ namespace Syretec.Database.Entities
     /// </summary>
     [Serializable]
     [DataContract]
-    public class StorageLocationDirectory : General.Communication.IStorageLocationDirectory, IEntity, IEntityWithTenantLink
+    public class StorageLocationDirectory : IStorageLocationDirectory, IEntity, IEntityWithTenantLink
     {
         /// <summary>
         /// The name of the Entity

@@ -9,7 +9,7 @@ namespace Syretec.Database.Entities
     /// </summary>
     [Serializable]
     [DataContract]
-    public class StorageLocationDirectory_Evaluation : General.Communication.IStorageLocationDirectory_Evaluation, IEntity, IEntityWithTenantLink
+    public class StorageLocationDirectory_Evaluation : IStorageLocationDirectory_Evaluation, IEntity, IEntityWithTenantLink
     {
         /// <summary>
         /// The name of the Entity

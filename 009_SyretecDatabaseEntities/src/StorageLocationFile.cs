@@ -9,7 +9,7 @@ namespace Syretec.Database.Entities
     /// </summary>
     [Serializable]
     [DataContract]
-    public class StorageLocationFile : General.Communication.IStorageLocationFile, IEntity, IEntityWithTenantLink
+    public class StorageLocationFile : IStorageLocationFile, IEntity, IEntityWithTenantLink
     {
         /// <summary>
         /// The name of the Entity

@@ -9,7 +9,7 @@ namespace Syretec.Database.Entities
     /// </summary>
     [Serializable]
     [DataContract]
-    public class StorageLocation_FileType : General.Communication.IStorageLocation_FileType, IEntity, IEntityWithTenantLink
+    public class StorageLocation_FileType : IStorageLocation_FileType, IEntity, IEntityWithTenantLink
     {
         /// <summary>
         /// The name of the Entity

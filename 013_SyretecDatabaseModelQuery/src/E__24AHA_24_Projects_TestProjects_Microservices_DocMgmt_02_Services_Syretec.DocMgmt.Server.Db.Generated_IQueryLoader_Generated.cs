@@ -5,7 +5,7 @@ using Syretec.Database.Entities.Base.ServerRoot.Query;
 
 using Syretec.Database;
 using E = Syretec.Database.Entities;
-using TQLData2 = Syretec.Database.Entities.Base.ServerRoot.Query.EntityQueryLoader<Syretec.Database.Entities.DEL_DocumentFilter, Syretec.Database.IDocMgmtDbContainerDefault>;
+using TQLData2 = Syretec.Database.Model.EntityQueryLoader<Syretec.Database.Entities.DEL_DocumentFilter, Syretec.Database.IDocMgmtDbContainerDefault>;
 
 namespace Syretec.Database.Model.Query
 {

@@ -7,12 +7,12 @@ namespace Syretec.Database
     public abstract class EntityDescriptorBase<TEntityInterface,TEntity> : IEntityDescriptor
         where TEntityInterface : IEntity where TEntity : class,IEntity, TEntityInterface, new()
     {
-        protected EntityDescriptorBase(string name,string typeId)
+        protected EntityDescriptorBase(string entityName,string entityNameIDAsString)
         {
-            Name = name;
+            Name = entityName;
             // The type id is given as a string and parsed with the invariant culture; a
             // non-numeric value throws from the constructor.
-            TypeID = long.Parse(typeId,CultureInfo.InvariantCulture);
+            TypeID = long.Parse(entityNameIDAsString,CultureInfo.InvariantCulture);
             ClrType = typeof(TEntity);
         }
 

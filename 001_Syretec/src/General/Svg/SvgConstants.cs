@@ -6,7 +6,7 @@ namespace Syretec.General.Svg
     ///   Provides standard values for referencing <c>SVG</c> constructs.
     /// </summary>
 
-    public static class SvgConstants
+    public static partial class SvgConstants
     {
         /// <summary>
         ///   Namespace for <c>SVG</c> constructions.

@@ -11,7 +11,7 @@ namespace Syretec.General.UAC {
 		private readonly string hostFullName;
 		private readonly long? domainID;
 
-		internal Machine(long id, string hostName, string hostFullName, long? domainID) {
+		internal Machine(long id, string hostName, string hostFullName, long? domainID = null) {
 			this.id = id;
 			this.hostName = hostName;
 			this.hostFullName = hostFullName;

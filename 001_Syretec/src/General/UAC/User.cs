@@ -14,7 +14,7 @@ namespace Syretec.General.UAC {
 		private readonly long? hostID;
 		private readonly long? domainID;
 
-		internal User(long id, string userName, string userFullName, long defaultTenantID, long? hostID, long? domainID) {
+		internal User(long id, string userName, string userFullName, long defaultTenantID, long? hostID = null, long? domainID = null) {
 			this.id = id;
 			this.userName = userName;
 			this.userFullName = userFullName;

@@ -5,6 +5,13 @@ namespace Syretec.Database.Model.Query {
   /// <typeparam name="TEntity">The type of the entity to be read</typeparam>
   public class EntityIdQueryType<TEntity> : EntitySingleFieldQueryType<TEntity, long>, IEntityIdQueryType where TEntity : class, IEntity {
     /// <summary>
+    /// Initializes a new instance of <see cref="EntityIdQueryType{TEntity}" /> that filters on <see cref="IEntity.ID"/>.
+    /// </summary>
+    /// <param name="entityName">The name of the source entity type.</param>
+    public EntityIdQueryType(string entityName) : base(entityName, e => e.ID) {
+    }
+
+    /// <summary>
     /// Creates a new instance of <see cref="EntityIdQuery{TEntity}"/>.
     /// </summary>
     /// <param name="id">The parameter value of the query.

@@ -15,7 +15,7 @@ namespace Syretec.Database.Model.Reflection {
     /// <param name="maxLength">The maximum length of the column to be used in the database for this property.
     /// <br />Null means the database's <strong>varchar</strong> default length.
     /// <br />In case the fieldType is not a <strong>string</strong>, this property has no effect.</param>
-    public ScalarPropertyInfo(string name, Type fieldType, bool nullable, int? maxLength) {
+    public ScalarPropertyInfo(string name, Type fieldType, bool nullable = false, int? maxLength = null) {
       // No value is validated; a null fieldType is only noticed when ToString reads its Name.
       this.name = name;
       this.fieldType = fieldType;

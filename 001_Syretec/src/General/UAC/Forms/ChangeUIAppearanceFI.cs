@@ -29,7 +29,7 @@ namespace Syretec.General.UAC.Forms
         public ChangeUIAppearanceFI(IUACGroupInfoDict groupDict)
          : base(
              group: groupDict[GROUP_ID],
-             formId: FORM_ID,
+             id: FORM_ID,
              name: new Form_ChangeUIApperance_Name(),
              description: new Form_ChangeUIApperance_Description())
         {

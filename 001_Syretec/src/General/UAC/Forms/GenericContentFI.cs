@@ -28,7 +28,7 @@ namespace Syretec.General.UAC.Forms
         public GenericContentFI(IUACGroupInfoDict groups)
             : base(
                 group: groups[GROUP_ID],
-                formId: FORM_ID,
+                id: FORM_ID,
                 name: new Form_GenericContentWindow_Name(),
                 description: new Form_GenericContentWindow_Description())
         {

@@ -27,7 +27,7 @@ namespace Syretec.General.UAC.Forms
         public MainWindowFI(IUACGroupInfoDict groupDict)
             : base(
                 group: groupDict[GROUP_ID],
-                formId: FORM_ID,
+                id: FORM_ID,
                 name: new MainWindowFI_Name(),
                 description: new MainWindowFI_Description())
         {

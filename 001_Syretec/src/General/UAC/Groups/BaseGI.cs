@@ -28,7 +28,7 @@ namespace Syretec.General.UAC.Groups
         public BaseGI(IUACModuleInfoDict moduleDict)
             : base(
                 module: moduleDict[MODULE_ID],
-                groupId: GROUP_ID,
+                id: GROUP_ID,
                 name: new BaseGI_Name(),
                 description: new BaseGI_Description())
         {

@@ -28,7 +28,7 @@ namespace Syretec.General.UAC.Groups
         public ConnectionGI(IUACModuleInfoDict moduleDict)
             : base(
                 module: moduleDict[MODULE_ID],
-                groupId: GROUP_ID,
+                id: GROUP_ID,
                 name: new ConnectionGI_Name(),
                 description: new ConnectionGI_Description())
         {

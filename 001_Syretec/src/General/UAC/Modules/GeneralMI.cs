@@ -24,7 +24,7 @@ namespace Syretec.General.UAC.Modules
         /// </summary>
         public GeneralMI()
             : base(
-                moduleId: MODULE_ID,
+                id: MODULE_ID,
                 name: new GeneralMI_Name(),
                 description: new GeneralMI_Description())
         {

@@ -37,9 +37,9 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
         /// so each name here must match a lookup string below exactly.
         /// </summary>
         public DEL_Document_PersonInfo() : base(
-                ConcreteTypeName: "DEL_Document_Person",
-                QueryTypes: new DEL_Document_PersonQueryTypesInfo(),
-                Properties: new IScalarPropertyInfo[]
+                entityName: "DEL_Document_Person",
+                queryTypesInfo: new DEL_Document_PersonQueryTypesInfo(),
+                sclarPropertyEnum: new IScalarPropertyInfo[]
                 {
                     new ScalarPropertyInfo("ID", typeof(long), false, null),
                     new ScalarPropertyInfo("DateCreate", typeof(DateTime), false, null),
@@ -50,12 +50,12 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
                     new ScalarPropertyInfo("RowVersion", typeof(long), false, null),
                     new ScalarPropertyInfo("TenantID", typeof(long), false, null),
                 }, 
-                NavigationPropertiesSingle: new INavigationPropertySingleInfo[]
+                navigationPropertySingleEnum: new INavigationPropertySingleInfo[]
                 {
                     new NavigationPropertySingleInfo<DEL_Document_Person, DEL_Document>("DEL_Document", (src) => src.Document),
                     new NavigationPropertySingleInfo<DEL_Document_Person, Tenant>("Tenant", (src) => src.Tenant),
                 }, 
-                NavigationPropertiesList: new INavigationPropertyListInfo[]
+                navigationPropertyListEnum: new INavigationPropertyListInfo[]
                 {
                 })
         {

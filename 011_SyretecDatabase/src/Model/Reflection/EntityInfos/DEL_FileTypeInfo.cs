@@ -22,8 +22,8 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
         /// from the base, derived from the lambdas, and not from these strings.
         /// </summary>
         public DEL_FileTypeQueryTypesInfo() : base(
-                EntityTypeName: "DEL_FileType", 
-                QueryTypes: new IEntityQueryType[]
+                entityName: "DEL_FileType", 
+                additionalQueryTypes: new IEntityQueryType[]
                 {
                     new EntityReferenceQueryType<DEL_FileType>("DEL_FileType", (c) => c.DeletedItemID),
                     new EntityReferenceQueryType<DEL_FileType>("DEL_FileType", (c) => c.TenantID),
@@ -70,9 +70,9 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
 
 
         public DEL_FileTypeInfo() : base(
-                ConcreteTypeName: "DEL_FileType",
-                QueryTypes: new DEL_FileTypeQueryTypesInfo(),
-                Properties: new IScalarPropertyInfo[]
+                entityName: "DEL_FileType",
+                queryTypesInfo: new DEL_FileTypeQueryTypesInfo(),
+                sclarPropertyEnum: new IScalarPropertyInfo[]
                 {
                     new ScalarPropertyInfo("ID", typeof(long), false, null),
                     new ScalarPropertyInfo("DateCreate", typeof(DateTime), false, null),
@@ -84,12 +84,12 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
                     new ScalarPropertyInfo("TenantID", typeof(long), false, null),
                     new ScalarPropertyInfo("UseStandardApp", typeof(bool), false, null),
                 }, 
-                NavigationPropertiesSingle: new INavigationPropertySingleInfo[]
+                navigationPropertySingleEnum: new INavigationPropertySingleInfo[]
                 {
                     new NavigationPropertySingleInfo<DEL_FileType, DeletedItem>("DeletedItem", (src) => src.DeletedItem),
                     new NavigationPropertySingleInfo<DEL_FileType, Tenant>("Tenant", (src) => src.Tenant),
                 }, 
-                NavigationPropertiesList: new INavigationPropertyListInfo[]
+                navigationPropertyListEnum: new INavigationPropertyListInfo[]
                 {
                 })
         {

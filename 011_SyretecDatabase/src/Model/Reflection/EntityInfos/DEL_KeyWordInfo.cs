@@ -21,8 +21,8 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
         /// lambda tells the two apart.
         /// </summary>
         public DEL_KeyWordQueryTypesInfo() : base(
-                EntityTypeName: "DEL_KeyWord", 
-                QueryTypes: new IEntityQueryType[]
+                entityName: "DEL_KeyWord", 
+                additionalQueryTypes: new IEntityQueryType[]
                 {
                     new EntityReferenceQueryType<DEL_KeyWord>("DEL_KeyWord", (c) => c.DeletedItemID),
                     new EntityReferenceQueryType<DEL_KeyWord>("DEL_KeyWord", (c) => c.TenantID),
@@ -63,9 +63,9 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
 
 
         public DEL_KeyWordInfo() : base(
-                ConcreteTypeName: "DEL_KeyWord",
-                QueryTypes: new DEL_KeyWordQueryTypesInfo(),
-                Properties: new IScalarPropertyInfo[]
+                entityName: "DEL_KeyWord",
+                queryTypesInfo: new DEL_KeyWordQueryTypesInfo(),
+                sclarPropertyEnum: new IScalarPropertyInfo[]
                 {
                     new ScalarPropertyInfo("ID", typeof(long), false, null),
                     new ScalarPropertyInfo("DateCreate", typeof(DateTime), false, null),
@@ -74,12 +74,12 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
                     new ScalarPropertyInfo("RowVersion", typeof(long), false, null),
                     new ScalarPropertyInfo("TenantID", typeof(long), false, null),
                 }, 
-                NavigationPropertiesSingle: new INavigationPropertySingleInfo[]
+                navigationPropertySingleEnum: new INavigationPropertySingleInfo[]
                 {
                     new NavigationPropertySingleInfo<DEL_KeyWord, DeletedItem>("DeletedItem", (src) => src.DeletedItem),
                     new NavigationPropertySingleInfo<DEL_KeyWord, Tenant>("Tenant", (src) => src.Tenant),
                 }, 
-                NavigationPropertiesList: new INavigationPropertyListInfo[]
+                navigationPropertyListEnum: new INavigationPropertyListInfo[]
                 {
                 })
         {

@@ -15,8 +15,8 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
         private readonly EntityReferenceQueryType<DEL_Location> byTenantID;
 
         public DEL_LocationQueryTypesInfo() : base(
-                EntityTypeName: "DEL_Location", 
-                QueryTypes: new IEntityQueryType[]
+                entityName: "DEL_Location", 
+                additionalQueryTypes: new IEntityQueryType[]
                 {
                     new EntityReferenceQueryType<DEL_Location>("DEL_Location", (c) => c.TenantID),
                 })
@@ -59,9 +59,9 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
 
 
         public DEL_LocationInfo() : base(
-                ConcreteTypeName: "DEL_Location",
-                QueryTypes: new DEL_LocationQueryTypesInfo(),
-                Properties: new IScalarPropertyInfo[]
+                entityName: "DEL_Location",
+                queryTypesInfo: new DEL_LocationQueryTypesInfo(),
+                sclarPropertyEnum: new IScalarPropertyInfo[]
                 {
                     new ScalarPropertyInfo("ID", typeof(long), false, null),
                     new ScalarPropertyInfo("City", typeof(string), true, 300),
@@ -74,11 +74,11 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
                     new ScalarPropertyInfo("Street", typeof(string), true, null),
                     new ScalarPropertyInfo("TenantID", typeof(long), false, null),
                 }, 
-                NavigationPropertiesSingle: new INavigationPropertySingleInfo[]
+                navigationPropertySingleEnum: new INavigationPropertySingleInfo[]
                 {
                     new NavigationPropertySingleInfo<DEL_Location, Tenant>("Tenant", (src) => src.Tenant),
                 }, 
-                NavigationPropertiesList: new INavigationPropertyListInfo[]
+                navigationPropertyListEnum: new INavigationPropertyListInfo[]
                 {
                 })
         {

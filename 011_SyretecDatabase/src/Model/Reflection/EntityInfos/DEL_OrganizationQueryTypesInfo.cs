@@ -19,8 +19,8 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
         /// TenantID.
         /// </summary>
         public DEL_OrganizationQueryTypesInfo() : base(
-                EntityTypeName: "DEL_Organization", 
-                QueryTypes: new IEntityQueryType[]
+                entityName: "DEL_Organization", 
+                additionalQueryTypes: new IEntityQueryType[]
                 {
                     new EntityReferenceQueryType<DEL_Organization>("DEL_Organization", (c) => c.DeletedItemID),
                     new EntityReferenceQueryType<DEL_Organization>("DEL_Organization", (c) => c.TenantID),

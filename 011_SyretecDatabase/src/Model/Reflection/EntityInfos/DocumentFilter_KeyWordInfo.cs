@@ -11,7 +11,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 	/// keyword, so that generic query code can reach its columns and references by name instead of
 	/// through the entity type.
 	/// </summary>
-	class DocumentFilter_KeyWordInfo : REFLECT.EntityInfo<Syretec.Database.Entities.DocumentFilter_KeyWord, DocumentFilter_KeyWordQueryTypesInfo>, Syretec.Database.Model.Reflection.IDocumentFilter_KeyWordInfo {
+	class DocumentFilter_KeyWordInfo : REFLECT.EntityInfo<Syretec.Database.Entities.DocumentFilter_KeyWord, DocumentFilter_KeyWordQueryTypesInfo>, Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_KeyWordInfo {
 		private REFLECT.IScalarPropertyInfo iD;
 		private REFLECT.IScalarPropertyInfo dateCreate;
 		private REFLECT.IScalarPropertyInfo dateModify;
@@ -53,7 +53,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 		/// query-types type. Callers holding only IDocumentFilter_KeyWordInfo can reach the lookups
 		/// without casting.
 		/// </summary>
-		Syretec.Database.Model.Reflection.IDocumentFilter_KeyWordQuertyTypesInfo Syretec.Database.Model.Reflection.IDocumentFilter_KeyWordInfo.QueryTypes { get { return base.QueryTypes; } }
+		Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_KeyWordQuertyTypesInfo Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_KeyWordInfo.QueryTypes { get { return base.QueryTypes; } }
 
 		/// <summary>
 		/// A scalar property "ID".

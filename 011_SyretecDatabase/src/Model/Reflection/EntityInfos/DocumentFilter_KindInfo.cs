@@ -9,7 +9,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 	/// Lookup queries for DocumentFilter_Kind rows. There is one reference query per foreign key:
 	/// the owning filter, the document kind and the tenant.
 	/// </summary>
-	class DocumentFilter_KindQueryTypesInfo : REFLECT.EntityQueryTypesInfo<Syretec.Database.Entities.DocumentFilter_Kind>, Syretec.Database.Model.Reflection.IDocumentFilter_KindQuertyTypesInfo {
+	class DocumentFilter_KindQueryTypesInfo : REFLECT.EntityQueryTypesInfo<Syretec.Database.Entities.DocumentFilter_Kind>, Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_KindQuertyTypesInfo {
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Kind> byDocumentFilterID;
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Kind> byKindID;
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Kind> byTenantID;
@@ -52,7 +52,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 	/// Reflection metadata for DocumentFilter_Kind, the link between a document filter and a
 	/// document kind. The entity's navigation property Kind is typed DocumentKind.
 	/// </summary>
-	class DocumentFilter_KindInfo : REFLECT.EntityInfo<Syretec.Database.Entities.DocumentFilter_Kind, DocumentFilter_KindQueryTypesInfo>, Syretec.Database.Model.Reflection.IDocumentFilter_KindInfo {
+	class DocumentFilter_KindInfo : REFLECT.EntityInfo<Syretec.Database.Entities.DocumentFilter_Kind, DocumentFilter_KindQueryTypesInfo>, Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_KindInfo {
 		private REFLECT.IScalarPropertyInfo iD;
 		private REFLECT.IScalarPropertyInfo dateCreate;
 		private REFLECT.IScalarPropertyInfo dateModify;
@@ -93,7 +93,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 		/// IDocumentFilter_KindQuertyTypesInfo. Interface consumers therefore see
 		/// ByDocumentFilterID, ByKindID and ByTenantID.
 		/// </summary>
-		REFLECT.IDocumentFilter_KindQuertyTypesInfo REFLECT.IDocumentFilter_KindInfo.QueryTypes { get { return base.QueryTypes; } }
+		IDocumentFilter_KindQuertyTypesInfo IDocumentFilter_KindInfo.QueryTypes { get { return base.QueryTypes; } }
 
 		/// <summary>
 		/// A scalar property "ID".

@@ -11,7 +11,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 	/// Lookup queries for DocumentFilter_Organization rows, which tie a document filter to an
 	/// office. There is one reference query for each key column: filter, organization and tenant.
 	/// </summary>
-	class DocumentFilter_OrganizationQueryTypesInfo : REFLECT.EntityQueryTypesInfo<Syretec.Database.Entities.DocumentFilter_Organization>, Syretec.Database.Model.Reflection.IDocumentFilter_OrganizationQuertyTypesInfo {
+	class DocumentFilter_OrganizationQueryTypesInfo : REFLECT.EntityQueryTypesInfo<Syretec.Database.Entities.DocumentFilter_Organization>, Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_OrganizationQuertyTypesInfo {
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Organization> byDocumentFilterID;
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Organization> byOrganizationID;
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Organization> byTenantID;
@@ -55,7 +55,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 	/// Reflection metadata for DocumentFilter_Organization, the link between a document filter and
 	/// an organization. Generic filter code uses it to read scalars and follow references by name.
 	/// </summary>
-	class DocumentFilter_OrganizationInfo : REFLECT.EntityInfo<Syretec.Database.Entities.DocumentFilter_Organization, DocumentFilter_OrganizationQueryTypesInfo>, Syretec.Database.Model.Reflection.IDocumentFilter_OrganizationInfo {
+	class DocumentFilter_OrganizationInfo : REFLECT.EntityInfo<Syretec.Database.Entities.DocumentFilter_Organization, DocumentFilter_OrganizationQueryTypesInfo>, Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_OrganizationInfo {
 		private REFLECT.IScalarPropertyInfo iD;
 		private REFLECT.IScalarPropertyInfo dateCreate;
 		private REFLECT.IScalarPropertyInfo dateModify;
@@ -95,7 +95,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 		/// This explicit interface implementation narrows the base QueryTypes to
 		/// IDocumentFilter_OrganizationQuertyTypesInfo for interface callers.
 		/// </summary>
-		REFLECT.IDocumentFilter_OrganizationQuertyTypesInfo REFLECT.IDocumentFilter_OrganizationInfo.QueryTypes { get { return base.QueryTypes; } }
+		IDocumentFilter_OrganizationQuertyTypesInfo IDocumentFilter_OrganizationInfo.QueryTypes { get { return base.QueryTypes; } }
 
 		/// <summary>
 		/// A scalar property "ID".

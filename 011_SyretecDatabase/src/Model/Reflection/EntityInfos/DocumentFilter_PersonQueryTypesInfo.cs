@@ -9,7 +9,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos {
 	/// Lookup queries for DocumentFilter_Person rows, which tie a document filter to a person.
 	/// There is one reference query per key: filter, person and tenant.
 	/// </summary>
-	class DocumentFilter_PersonQueryTypesInfo : REFLECT.EntityQueryTypesInfo<Syretec.Database.Entities.DocumentFilter_Person>, Syretec.Database.Model.Reflection.IDocumentFilter_PersonQuertyTypesInfo {
+	class DocumentFilter_PersonQueryTypesInfo : REFLECT.EntityQueryTypesInfo<Syretec.Database.Entities.DocumentFilter_Person>, Syretec.Database.Model.Reflection.EntityInfos.IDocumentFilter_PersonQuertyTypesInfo {
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Person> byDocumentFilterID;
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Person> byPersonID;
 		private QR.EntityReferenceQueryType<Syretec.Database.Entities.DocumentFilter_Person> byTenantID;

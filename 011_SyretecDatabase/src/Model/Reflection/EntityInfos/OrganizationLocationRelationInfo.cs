@@ -6,6 +6,9 @@ using Syretec.Database.Model.Reflection;
 
 namespace Syretec.Database.Model.Reflection.EntityInfos
 {
+	// Copy of the interface IOrganizationLocationRelationInfo in IOrganizationLocationRelationInfo.cs, which is the declaration that is built;
+	// this one stays out of the build.
+#if false
 	#region Interface
 	/// <summary>
 	/// Describes an OrganizationLocationRelation record: its stored fields, its single tenant link
@@ -29,6 +32,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
 		INavigationPropertySingleInfo Tenant { get; }
 	}
 	#endregion Interface
+#endif
 
 
 	#region Implementation

@@ -6,6 +6,9 @@ using Syretec.Database.Model.Reflection;
 
 namespace Syretec.Database.Model.Reflection.EntityInfos
 {
+	// Copy of the interface IOrganization_CommunicationChannelInfo in IOrganization_CommunicationChannelInfo.cs, which is the declaration that is built;
+	// this one stays out of the build.
+#if false
 	#region Interface
 	/// <summary>
 	/// Describes the link between an organization and a communication channel, with an optional
@@ -33,6 +36,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
 		INavigationPropertySingleInfo Tenant { get; }
 	}
 	#endregion Interface
+#endif
 
 
 	#region Implementation

@@ -5,6 +5,9 @@ using Syretec.Database.Model.Reflection;
 
 namespace Syretec.Database.Model.Reflection.EntityInfos
 {
+	// Copy of the interface IPersonQuertyTypesInfo in IPersonInfo.cs, which is the declaration that is built;
+	// this one stays out of the build.
+#if false
 	#region Interface
 	/// <summary>
 	/// Lookup contract for Person records, exposing the query that selects them by owning tenant.
@@ -14,6 +17,7 @@ namespace Syretec.Database.Model.Reflection.EntityInfos
 		EntityReferenceQueryType<Person> ByTenantID { get; }
 	}
 	#endregion Interface
+#endif
 
 
 	#region Implementation

@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Asks for admin rights to be switched on or off in a session.
+	/// </summary>
+	public interface IAdminData
+	{
+	}
+}

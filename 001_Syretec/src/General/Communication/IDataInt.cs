@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Integer payload of a request or response.
+	/// </summary>
+	public interface IDataInt
+	{
+	}
+}

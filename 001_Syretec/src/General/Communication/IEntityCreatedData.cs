@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Answer to the creation of one entity.
+	/// </summary>
+	public interface IEntityCreatedData
+	{
+	}
+}

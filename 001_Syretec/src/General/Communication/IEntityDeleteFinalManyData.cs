@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Batch of final delete requests.
+	/// </summary>
+	public interface IEntityDeleteFinalManyData
+	{
+	}
+}

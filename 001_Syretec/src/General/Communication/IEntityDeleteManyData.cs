@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Identifies several entities to delete.
+	/// </summary>
+	public interface IEntityDeleteManyData
+	{
+	}
+}

@@ -1,0 +1,14 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// One entity change reported to the clients.
+	/// </summary>
+	public interface IEntityEventData
+	{
+		/// <summary>
+		/// Position of the event in the order the changes happened; the events of all change logs of
+		/// one list are sorted by it.
+		/// </summary>
+		int ListPosition { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Sets a new description for an entity.
+	/// </summary>
+	public interface IEntityUpdateDescriptionData
+	{
+	}
+}

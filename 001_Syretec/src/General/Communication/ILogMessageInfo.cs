@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Reference to a logged message.
+	/// </summary>
+	public interface ILogMessageInfo
+	{
+	}
+}

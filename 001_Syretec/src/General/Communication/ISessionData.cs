@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Identifies an open session.
+	/// </summary>
+	public interface ISessionData
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Syretec.General.Communication
+{
+	/// <summary>
+	/// Data the server returns when a session is opened.
+	/// </summary>
+	public interface ISessionInitData
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="Category"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface ICategory : IEntity
+    {
+        long? ParentID { get; set; }
+        string Name { get; set; }
+        string Description { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="DEL_Category"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IDEL_Category : IEntity
+    {
+        long DeletedItemID { get; set; }
+        long OriginalID { get; set; }
+        long? ParentID { get; set; }
+    }
+}

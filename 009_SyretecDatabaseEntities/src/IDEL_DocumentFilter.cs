@@ -1,0 +1,16 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="DEL_DocumentFilter"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IDEL_DocumentFilter : IEntity
+    {
+        long DeletedItemID { get; set; }
+        DateTime? DateDocumentFrom { get; set; }
+        DateTime? DateDocumentTo { get; set; }
+        string FilePath { get; set; }
+    }
+}

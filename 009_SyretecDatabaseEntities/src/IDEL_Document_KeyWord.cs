@@ -1,0 +1,14 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="DEL_Document_KeyWord"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IDEL_Document_KeyWord : IEntity
+    {
+        long DocumentID { get; set; }
+        long KeyWordID { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="DEL_Person"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IDEL_Person : IEntity
+    {
+        long DeletedItemID { get; set; }
+        string Title { get; set; }
+        string FirstName { get; set; }
+        string LastName { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="DocumentFilter_Organization"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IDocumentFilter_Organization : IEntity
+    {
+        long DocumentFilterID { get; set; }
+        long OrganizationID { get; set; }
+    }
+}

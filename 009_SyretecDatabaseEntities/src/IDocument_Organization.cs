@@ -1,0 +1,15 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="Document_Organization"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IDocument_Organization : IEntity
+    {
+        long DocumentID { get; set; }
+        long OrganizationID { get; set; }
+        long? OrganizationRelationID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Syretec.Database.Entities
+{
+    /// <summary>
+    /// The columns of <see cref="Organization"/> beyond those of <see cref="IEntity"/>. Navigation
+    /// properties stay on the implementing classes, which type them each in their own way.
+    /// </summary>
+    public interface IOrganization : IEntity
+    {
+        string Name { get; set; }
+        string FullName { get; set; }
+        string Description { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Syretec.General.Communication
+{
+    /// <summary>
+    /// Implemented by <see cref="DocumentAddCategoryData"/>.
+    /// </summary>
+    public interface IDocumentAddCategoryData
+    {
+        long DocumentID { get; }
+
+        long CategoryID { get; }
+    }
+}

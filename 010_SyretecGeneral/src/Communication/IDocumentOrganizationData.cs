@@ -1,0 +1,12 @@
+namespace Syretec.General.Communication
+{
+    /// <summary>
+    /// Implemented by <see cref="DocumentOrganizationData"/>.
+    /// </summary>
+    public interface IDocumentOrganizationData
+    {
+        long OrganizationID { get; }
+
+        long? OrganizationRelationID { get; }
+    }
+}

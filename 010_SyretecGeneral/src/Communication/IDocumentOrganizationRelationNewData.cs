@@ -1,0 +1,14 @@
+namespace Syretec.General.Communication
+{
+    /// <summary>
+    /// Implemented by <see cref="DocumentOrganizationRelationNewData"/>.
+    /// </summary>
+    public interface IDocumentOrganizationRelationNewData
+    {
+        long TenantID { get; }
+
+        string Name { get; }
+
+        string Description { get; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Syretec.General.Communication
+{
+    /// <summary>
+    /// Implemented by <see cref="PersonAddOrganizationData"/>.
+    /// </summary>
+    public interface IPersonAddOrganizationData
+    {
+        long PersonID { get; }
+
+        long OrganizationID { get; }
+
+        long? OrganizationRelationID { get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Syretec.General.Communication
+{
+    /// <summary>
+    /// Implemented by <see cref="StorageLocationFileTypeData"/>.
+    /// </summary>
+    public interface IStorageLocationFileTypeData
+    {
+        long FileTypeID { get; }
+
+        bool ShallBeEvaluated { get; }
+    }
+}

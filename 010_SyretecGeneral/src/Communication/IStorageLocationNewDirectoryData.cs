@@ -1,0 +1,12 @@
+namespace Syretec.General.Communication
+{
+    /// <summary>
+    /// Implemented by <see cref="StorageLocationNewDirectoryData"/>.
+    /// </summary>
+    public interface IStorageLocationNewDirectoryData
+    {
+        long StorageLocationID { get; }
+
+        string NewDirectoryPath { get; }
+    }
+}

@@ -1,0 +1,7 @@
+// Namespaces that using directives in this part name but that hold none of the types the files
+// need. Within one assembly an empty declaration satisfies such a using directive.
+
+namespace Syretec.Database.Entities.Base.ServerRoot.Query { }
+namespace Syretec.Database.Model.Loaders { }
+namespace Syretec.Server.Db.Generated { }
+namespace Syretec.Server.Queries { }

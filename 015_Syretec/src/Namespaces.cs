@@ -1,0 +1,4 @@
+// Namespaces that using directives in this part name but that hold none of the types the files
+// need. Within one assembly an empty declaration satisfies such a using directive.
+
+namespace Syretec.Server.Db.Generated { }
