@@ -4,8 +4,9 @@ using System;
 namespace Syretec.Database.Entities
 {
     /// <summary>
-    /// The columns of <see cref="DEL_DocPropDetDateTime"/> beyond those of <see cref="IEntity"/>. Navigation
-    /// properties stay on the implementing classes, which type them each in their own way.
+    /// The columns of <see cref="DEL_DocPropDetDateTime"/> beyond those of <see cref="IEntity"/>.
+    /// Navigation properties stay on the implementing classes, which type them each in their own
+    /// way.
     /// </summary>
     public interface IDEL_DocPropDetDateTime : IEntity
     {

@@ -3,8 +3,9 @@ using System;
 namespace Syretec.Database.Entities
 {
     /// <summary>
-    /// The columns of <see cref="DEL_DocumentPersonRelation"/> beyond those of <see cref="IEntity"/>. Navigation
-    /// properties stay on the implementing classes, which type them each in their own way.
+    /// The columns of <see cref="DEL_DocumentPersonRelation"/> beyond those of <see
+    /// cref="IEntity"/>. Navigation properties stay on the implementing classes, which type them
+    /// each in their own way.
     /// </summary>
     public interface IDEL_DocumentPersonRelation : IEntity
     {

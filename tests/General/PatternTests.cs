@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Syretec.Database.Entities;
+using Syretec.General.Communication;
 using Syretec.General.Pattern;
 using Xunit;
 

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq.Expressions;
 using Syretec.Client.CommandProcessing.RemoteCommands;
 using Syretec.Client.Commands.DocumentPerRelationCmd;
-using Syretec.Client.Commands.General;
 using Syretec.Client.Command;
 using Syretec.Client.Contracts;
 using Syretec.Client.Controls;

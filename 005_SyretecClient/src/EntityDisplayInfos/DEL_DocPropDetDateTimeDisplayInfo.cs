@@ -8,7 +8,6 @@ using Syretec.Client.Binders;
 using Syretec.Client.Controls;
 using Syretec.Client.Controls.StandardEntityControls;
 using Syretec.Client.EntityViewModels;
-using Syretec.Client.ListView;
 using Syretec.Client.Resources;
 using Syretec.Database.Entities;
 using Syretec.Database.Model;

@@ -21,15 +21,7 @@ using Syretec.Client.Controls;
 using Syretec.Client.Shared.Base;
 using Syretec.Client.Resources;
 using Syretec.Client.Persistence.Base;
-using Syretec.Client.Database;
 using Syretec.Client.Global;
-using Syretec.Client.Data;
-using Syretec.Client.Database.EntityAccessors;
-using Syretec.Client.Database.Linq;
-using Syretec.Client.Database.Entities;
-using Syretec.Client.Database.Query;
-using Syretec.Client.Database.Path;
-using Syretec.Client.Database.Path.PathEntities;
 using Syretec.Composition;
 
 using Syretec.Client.EntityViewModels;

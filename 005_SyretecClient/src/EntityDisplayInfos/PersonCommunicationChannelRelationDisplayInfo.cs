@@ -29,10 +29,8 @@ using Syretec.Client.Command;
 using Syretec.Client.Commands;
 using Syretec.Client.Dialogs;
 using Syretec.Client.Dialogs.DocMgmt;
-using Syretec.Client.Action;
 using Syretec.Client.Actions.Entities;
 using Syretec.Client.Commands.PersonComRelationCmd;
-using Syretec.Client.Data;
 using static Syretec.General.BaseResources.StandardMessages;
 
 namespace Syretec.Client.EntityDisplayInfos

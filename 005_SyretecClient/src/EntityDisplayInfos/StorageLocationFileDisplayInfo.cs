@@ -26,7 +26,6 @@ using Syretec.Client.Commands;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Resources;
 using Syretec.Client.Command;
-using Syretec.Client.Controls.Resources;
 
 using Syretec.Client.DocMgmtUserMessages;
 

@@ -532,6 +532,7 @@ namespace Syretec.Client.EntityViewModels
         long IEntity.ID
         {
             // Explicit set, so only code holding an IEntity reference can assign the ID.
+            get { return ID; }
             set { ID = value; }
         }
     }

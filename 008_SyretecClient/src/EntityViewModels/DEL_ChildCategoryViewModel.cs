@@ -584,6 +584,7 @@ namespace Syretec.Client.EntityViewModels
         long IEntity.ID
         {
             // Only code holding an IEntity reference can set the ID.
+            get { return ID; }
             set { ID = value; }
         }
     }

@@ -11,7 +11,6 @@ using Syretec.General.Trace;
 using Syretec.Client;
 using Syretec.General.Plugin;
 using Syretec.General.Processes;
-using Syretec.Client.Database.Messages;
 using Syretec.DocMgmt.Client.Db.Generated;
 using Syretec.General.Communication;
 using Syretec.Client.Global;
@@ -294,7 +293,7 @@ namespace Syretec.Client.EntityViewModels
 		/// Explicit interface setter so IEntity consumers can assign the ID while the public ID
 		/// stays as the base class defines it.
 		/// </summary>
-		long Syretec.Database.IEntity.ID { set { ID = value; } }
+		long Syretec.Database.IEntity.ID { get { return ID; } set { ID = value; } }
 
 		/// <summary>
 		/// The view model implements IDEL_CommunicationChannel itself, so it is returned as its own

@@ -5,7 +5,6 @@ using Syretec.Client;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
 using Syretec.Database;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.DataViewQuery;
@@ -282,10 +281,11 @@ namespace Syretec.Client.EntityViewModels
 
         #region Explicit Interface Properties
         /// <summary>
-        /// Only a setter is declared here; reads of ID go to the base class.
+        /// Reads and writes of ID go to the base class.
         /// </summary>
         long IEntity.ID
         {
+            get { return base.ID; }
             set { base.ID = value; }
         }
         #endregion

@@ -9,7 +9,6 @@ using Syretec.General.Trace;
 using Syretec.Client;
 using Syretec.General.Plugin;
 using Syretec.General.Processes;
-using Syretec.Client.Database.Messages;
 using Syretec.DocMgmt.Client.Db.Generated;
 using Syretec.General.Communication;
 using Syretec.Client.Global;
@@ -25,16 +24,16 @@ namespace Syretec.Client.EntityViewModels
 	/// <summary>
 	/// Marks the factory for discovery by the composition container.
 	/// </summary>
-	[Composition.ContainerRegistrationInfoClass]
+	[Syretec.Composition.ContainerRegistrationInfoClass]
 	public class DEL_DocPropDetDateTimePatternViewModelFactory : EntityViewModelFactoryBase<DEL_DocPropDetDateTimePatternViewModel>
 	{
 
-		[Composition.ContainerRegisterMethod]
-		public static void Register(Composition.IGenericRegistrationContainer c)
+		[Syretec.Composition.ContainerRegisterMethod]
+		public static void Register(Syretec.Composition.IGenericRegistrationContainer c)
 		{
 			// Registered under the pattern entity name so pattern list items in
 			// DEL_DocPropDetDateTimeViewModel can be created by this factory.
-			Composition.ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DEL_DocPropDetDateTimePatternViewModelFactory>(c, DEL_DocPropDetDateTimePattern.ENTITY_NAME);
+			Syretec.Composition.ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DEL_DocPropDetDateTimePatternViewModelFactory>(c, DEL_DocPropDetDateTimePattern.ENTITY_NAME);
 		}
 		/// <summary>
 		/// Returns a new view model on each call; nothing is cached.

@@ -11,7 +11,6 @@ using Syretec.General.Trace;
 using Syretec.Client;
 using Syretec.General.Plugin;
 using Syretec.General.Processes;
-using Syretec.Client.Database.Messages;
 using Syretec.DocMgmt.Client.Db.Generated;
 using Syretec.General.Communication;
 using Syretec.Client.Global;
@@ -28,16 +27,16 @@ namespace Syretec.Client.EntityViewModels
 	/// Marks the class for discovery by the composition container, which calls the method marked as
 	/// register method.
 	/// </summary>
-	[Composition.ContainerRegistrationInfoClass]
+	[Syretec.Composition.ContainerRegistrationInfoClass]
 	public class DEL_DocPropDetDateTimeViewModelFactory : EntityViewModelFactoryBase<DEL_DocPropDetDateTimeViewModel>
 	{
 
-		[Composition.ContainerRegisterMethod]
-		public static void Register(Composition.IGenericRegistrationContainer c)
+		[Syretec.Composition.ContainerRegisterMethod]
+		public static void Register(Syretec.Composition.IGenericRegistrationContainer c)
 		{
 			// Registers this factory under the entity name so the client can create view models
 			// for this entity by name.
-			Composition.ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DEL_DocPropDetDateTimeViewModelFactory>(c, DEL_DocPropDetDateTime.ENTITY_NAME);
+			Syretec.Composition.ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DEL_DocPropDetDateTimeViewModelFactory>(c, DEL_DocPropDetDateTime.ENTITY_NAME);
 		}
 		public override DEL_DocPropDetDateTimeViewModel CreateEntityViewModel(EntityPathes pathes)
 		{
@@ -313,7 +312,7 @@ namespace Syretec.Client.EntityViewModels
 		/// <summary>
 		/// Explicit interface setter so IEntity consumers can assign the ID.
 		/// </summary>
-		long Syretec.Database.IEntity.ID { set { ID = value; } }
+		long Syretec.Database.IEntity.ID { get { return ID; } set { ID = value; } }
 
 		public override IEntity AsEntity()
 		{

@@ -280,6 +280,7 @@ namespace Syretec.Client.EntityViewModels
         Int64 Syretec.Database.IEntity.ID
 #pragma warning restore 0108
         {
+            get { return base.ID; }
             set
             {
                 base.ID = value;

@@ -225,5 +225,5 @@ public class DEL_DocumentFilter_FileTypeViewModel : EntityViewModel, IDEL_Docume
     /// Explicit setter so entity code can assign the ID through IEntity while the public ID is left
     /// as the base defines it.
     /// </summary>
-    long IEntity.ID { set => ID = value; }
+    long IEntity.ID { get => ID; set => ID = value; }
 }

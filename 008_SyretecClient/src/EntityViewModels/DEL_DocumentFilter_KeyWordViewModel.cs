@@ -235,5 +235,5 @@ public class DEL_DocumentFilter_KeyWordViewModel : EntityViewModel, IDEL_Documen
     /// <summary>
     /// Explicit setter so entity code can assign the ID through IEntity.
     /// </summary>
-    long IEntity.ID { set => ID = value; }
+    long IEntity.ID { get => ID; set => ID = value; }
 }

@@ -376,6 +376,7 @@ namespace Syretec.Client.EntityViewModels
         {
             // The explicit implementation means ID can only be set through an IEntity reference.
             // Ordinary callers of the view model cannot change the ID.
+            get => base.ID;
             set => base.ID = value;
         }
     }

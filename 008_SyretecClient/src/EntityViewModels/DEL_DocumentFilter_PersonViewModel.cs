@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -329,10 +328,11 @@ namespace Syretec.Client.EntityViewModels
                 #region IEntity members
 
                 /// <summary>
-                /// Only a setter is given here; the value is forwarded to the base ID.
+                /// The value is read from and forwarded to the base ID.
                 /// </summary>
                 long IEntity.ID
                 {
+                        get { return base.ID; }
                         set { base.ID = value; }
                 }
 

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -323,10 +322,11 @@ namespace Syretec.Client.EntityViewModels
                 #region IEntity members
 
                 /// <summary>
-                /// Write-only on the interface; the value goes to the base ID.
+                /// The value comes from and goes to the base ID.
                 /// </summary>
                 long IEntity.ID
                 {
+                        get { return base.ID; }
                         set { base.ID = value; }
                 }
 

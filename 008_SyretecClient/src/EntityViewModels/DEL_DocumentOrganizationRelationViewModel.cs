@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -308,10 +307,11 @@ namespace Syretec.Client.EntityViewModels
                 #region IEntity members
 
                 /// <summary>
-                /// Setter only; it forwards to the base ID.
+                /// It forwards to the base ID.
                 /// </summary>
                 long IEntity.ID
                 {
+                        get { return base.ID; }
                         set { base.ID = value; }
                 }
 

@@ -236,7 +236,7 @@ namespace Syretec.Client.EntityViewModels
         /// <summary>
         /// Explicit setter so the entity interface can assign the ID, which the base owns.
         /// </summary>
-        long IEntity.ID { set { ID = value; } }
+        long IEntity.ID { get { return ID; } set { ID = value; } }
         
     }
 }

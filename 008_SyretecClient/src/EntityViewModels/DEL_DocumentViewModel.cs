@@ -337,10 +337,11 @@ namespace Syretec.Client.EntityViewModels
 		}
 
 		/// <summary>
-		/// IEntity.ID has only a setter, so this explicit implementation forwards writes to the
+		/// This explicit implementation of IEntity.ID forwards reads and writes to the
 		/// public ID property.
 		/// </summary>
 		long IEntity.ID {
+			get { return this.ID; }
 			set {
 				this.ID = value;
 			}

@@ -2,7 +2,6 @@ using Syretec.Client;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
 using Syretec.Composition;
-using Syretec.Client.Database;
 using Syretec.Client.Library;
 using Syretec.Client.ViewModel;
 using Syretec.General.Logging;

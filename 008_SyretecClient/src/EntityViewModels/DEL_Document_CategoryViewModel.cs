@@ -240,7 +240,7 @@ namespace Syretec.Client.EntityViewModels
         /// <summary>
         /// Explicit setter so the entity interface can assign the ID held by the base.
         /// </summary>
-        long IEntity.ID { set { ID = value; } }
+        long IEntity.ID { get { return ID; } set { ID = value; } }
         
     }
 }

@@ -470,6 +470,7 @@ namespace Syretec.Client.EntityViewModels
         /// <inheritdoc/>
         long IEntity.ID
         {
+            get { return this.ID; }
             set
             {
                 // The explicit interface setter lets entity data code assign ID through IEntity by

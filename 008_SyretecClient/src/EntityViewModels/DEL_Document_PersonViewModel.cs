@@ -460,6 +460,7 @@ namespace Syretec.Client.EntityViewModels
         /// <inheritdoc/>
         long IEntity.ID
         {
+            get { return this.ID; }
             set
             {
                 // The explicit interface setter forwards an ID assigned through IEntity to the ID

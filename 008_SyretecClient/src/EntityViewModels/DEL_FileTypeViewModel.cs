@@ -282,6 +282,7 @@ namespace Syretec.Client.EntityViewModels
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return ID; }
 			set
 			{
 				ID = value;

@@ -278,6 +278,7 @@ public class DEL_LocationViewModel
     /// </summary>
     long Syretec.Database.IEntity.ID
     {
+        get { return ID; }
         set 
         {
             ID = value; 

@@ -152,6 +152,6 @@ namespace Syretec.Client.EntityViewModels
 		/// Explicit IEntity setter forwards to the base ID so entity code can assign IDs without a
 		/// public setter on the view model.
 		/// </summary>
-		long IEntity.ID { set => base.ID = value; }
+		long IEntity.ID { get => base.ID; set => base.ID = value; }
 	}
 }

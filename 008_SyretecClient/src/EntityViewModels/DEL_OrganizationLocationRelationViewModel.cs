@@ -175,6 +175,6 @@ namespace Syretec.Client.EntityViewModels
 		/// The explicit interface setter stays off the public surface while letting entity code
 		/// assign the ID.
 		/// </summary>
-		long IEntity.ID { set => base.ID = value; }
+		long IEntity.ID { get => base.ID; set => base.ID = value; }
 	}
 }

@@ -281,6 +281,7 @@ public class DEL_OrganizationViewModel
     /// </summary>
     long Syretec.Database.IEntity.ID
     {
+        get { return ID; }
         set 
         {
             ID = value; 

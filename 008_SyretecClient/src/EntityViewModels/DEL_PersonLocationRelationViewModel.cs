@@ -218,6 +218,7 @@ namespace Syretec.Client.EntityViewModels
       /// </summary>
       Int64 IEntity.ID
          {
+         get { return this.ID; }
          set
             {
             this.ID = value;

@@ -241,6 +241,7 @@ namespace Syretec.Client.EntityViewModels
       /// </summary>
       Int64 IEntity.ID
          {
+         get { return this.ID; }
          set
             {
             this.ID = value;

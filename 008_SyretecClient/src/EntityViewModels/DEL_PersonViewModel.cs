@@ -289,6 +289,7 @@ namespace Syretec.Client.EntityViewModels
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return this.ID; }
 			set { this.ID = value; }
 		}
 		

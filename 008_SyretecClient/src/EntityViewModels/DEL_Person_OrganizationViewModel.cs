@@ -233,6 +233,6 @@ namespace Syretec.Client.EntityViewModels
         /// Explicit IEntity setter forwards to the base ID, so code holding only the IEntity
         /// interface can assign an ID.
         /// </summary>
-        long IEntity.ID { set => base.ID = value; }
+        long IEntity.ID { get => base.ID; set => base.ID = value; }
     }
 }

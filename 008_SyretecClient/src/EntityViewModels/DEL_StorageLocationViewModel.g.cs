@@ -454,6 +454,7 @@ namespace Syretec.Client.EntityViewModels
         
         long IEntity.ID
         {
+            get { return this.ID; }
             set
             {
                 this.ID = value;

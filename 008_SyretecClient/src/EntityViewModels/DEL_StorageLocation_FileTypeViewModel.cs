@@ -280,5 +280,5 @@ public class DEL_StorageLocation_FileTypeViewModel: EntityViewModel, IDEL_Storag
    }   
 
    // ------------------- View model interface access -------------------
-   long IEntity.ID { set { base.ID = value; } }
+   long IEntity.ID { get { return base.ID; } set { base.ID = value; } }
 }

@@ -1,3 +1,4 @@
+using Syretec.Database;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
 using Syretec.Client.ViewModel;
@@ -19,7 +20,7 @@ namespace Syretec.Client.EntityViewModels
     /// value, the last value read from the database (_db) and a flag (_equal) telling whether the
     /// two still match.
     /// </summary>
-    public class DocPropDetDateTimePatternViewModel : Syretec.Client.ViewModel.EntityViewModel, Syretec.Database.Entities.IDocPropDetDateTimePattern
+    public class DocPropDetDateTimePatternViewModel : Syretec.Client.ViewModel.EntityViewModel, Syretec.Database.Entities.IDocPropDetDateTimePattern, IDocPropDetDateTimePatternViewModel
     {
         #region Fields
             /// <summary>
@@ -342,6 +343,7 @@ namespace Syretec.Client.EntityViewModels
         /// </summary>
         long IEntity.ID
         {
+            get { return this.ID; }
             set
             {
                 this.ID = value;

@@ -264,5 +264,5 @@ public class DocPropDetDateTimeViewModel: EntityViewModel, IDocPropDetDateTimeVi
    }   
 
    // ------------------- View model interface access -------------------
-   long IEntity.ID { set { base.ID = value; } }
+   long IEntity.ID { get { return base.ID; } set { base.ID = value; } }
 }

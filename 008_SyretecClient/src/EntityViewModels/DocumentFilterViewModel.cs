@@ -235,6 +235,7 @@ namespace Syretec.Client.EntityViewModels
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 		#endregion properties

@@ -143,6 +143,7 @@ namespace Syretec.Client.EntityViewModels
 
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 		#endregion properties

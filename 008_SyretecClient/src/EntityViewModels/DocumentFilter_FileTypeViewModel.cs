@@ -1,3 +1,6 @@
+using Syretec.Client.ViewModel;
+using Syretec.General.Trace;
+
 namespace Syretec.Client.EntityViewModels;
 
 /// <summary>
@@ -317,6 +320,7 @@ public class DocumentFilter_FileTypeViewModel : EntityViewModel,
     /// </summary>
     long Database.IEntity.ID
     {
+        get => ID;
         set => ID = value;
     }
 

@@ -1,3 +1,7 @@
+using Syretec.Client.ViewModel;
+using Syretec.Composition;
+using Syretec.General.Trace;
+
 namespace Syretec.Client.EntityViewModels;
 
 /// <summary>
@@ -343,6 +347,7 @@ public class DocumentFilter_KeyWordViewModel : EntityViewModel,
     /// </summary>
     long Database.IEntity.ID
     {
+        get => ID;
         set => ID = value;
     }
 

@@ -278,7 +278,7 @@ namespace Syretec.Client.EntityViewModels
 		/// Explicit setter needed because IEntity exposes ID as writable. It forwards to the
 		/// inherited ID.
 		/// </summary>
-		long IEntity.ID { set { this.ID = value; } }
+		long IEntity.ID { get { return this.ID; } set { this.ID = value; } }
 
 		#endregion BaseEntity
 	}

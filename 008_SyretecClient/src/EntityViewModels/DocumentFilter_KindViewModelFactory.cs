@@ -1,3 +1,6 @@
+using Syretec.Client.ViewModel;
+using Syretec.Composition;
+
 namespace Syretec.Client.EntityViewModels;
 
 /// <summary>

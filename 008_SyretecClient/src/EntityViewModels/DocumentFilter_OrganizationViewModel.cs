@@ -288,7 +288,7 @@ namespace Syretec.Client.EntityViewModels
 		/// <summary>
 		/// IEntity requires a writable ID. This explicit setter forwards to the inherited property.
 		/// </summary>
-		long IEntity.ID { set { this.ID = value; } }
+		long IEntity.ID { get { return this.ID; } set { this.ID = value; } }
 
 		#endregion BaseEntity
 	}

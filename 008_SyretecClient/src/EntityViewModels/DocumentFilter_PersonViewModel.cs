@@ -8,8 +8,6 @@ using Syretec.Database.Model;
 using Syretec.Database.Model.Path;
 using Syretec.Database.SpecialValues;
 using Syretec.Client;
-using Syretec.Client.Database;
-using Syretec.Client.Type;
 using Syretec.Client.ViewModel;
 using Syretec.General.Exceptions;
 using Syretec.General.Info;
@@ -29,7 +27,7 @@ namespace Syretec.Client.EntityViewModels
         /// Explicit setter so the entity contract can assign the key while the public surface keeps
         /// the base ID.
         /// </summary>
-        Int64 IEntity.ID { set => this.ID = value; }
+        Int64 IEntity.ID { get => this.ID; set => this.ID = value; }
     
         /// <summary>
         /// Per column, the plain field is the edited value, the _db field is the last stored value,

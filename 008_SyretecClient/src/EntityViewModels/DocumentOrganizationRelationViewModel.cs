@@ -8,8 +8,6 @@ using Syretec.Database.Model;
 using Syretec.Database.Model.Path;
 using Syretec.Database.SpecialValues;
 using Syretec.Client;
-using Syretec.Client.Database;
-using Syretec.Client.Type;
 using Syretec.Client.ViewModel;
 using Syretec.General.Exceptions;
 using Syretec.General.Info;
@@ -43,7 +41,7 @@ namespace Syretec.Client.EntityViewModels
     /// </summary>
     public class DocumentOrganizationRelationViewModel : EntityViewModel, IDocumentOrganizationRelation, IDocumentOrganizationRelationViewModel
     {
-        Int64 IEntity.ID { set => this.ID = value; }
+        Int64 IEntity.ID { get => this.ID; set => this.ID = value; }
     
         /// <summary>
         /// Built once for all instances; it turns the stored description document string into plain

@@ -245,11 +245,12 @@ namespace Syretec.Client.EntityViewModels
         }
 
         /// <summary>
-        /// Explicit set-only implementation so code working through IEntity can assign the id,
+        /// Explicit implementation so code working through IEntity can assign the id,
         /// while the view model keeps its own ID member.
         /// </summary>
         long IEntity.ID
         {
+            get { return ID; }
             set { ID = value; }
         }
 

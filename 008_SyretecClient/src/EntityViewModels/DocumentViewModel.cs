@@ -1,7 +1,6 @@
 #pragma warning disable CS8618
 
 using Syretec.Client;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database.Entities;
@@ -497,7 +496,7 @@ public class DocumentViewModel: EntityViewModel, Syretec.Database.Entities.IDocu
 	/// <summary>
 	/// Explicit implementation that gives IEntity a setter for ID and forwards it to the base ID.
 	/// </summary>
-	long Syretec.Database.IEntity.ID { set => base.ID = value; }
+	long Syretec.Database.IEntity.ID { get => base.ID; set => base.ID = value; }
 
 }
 

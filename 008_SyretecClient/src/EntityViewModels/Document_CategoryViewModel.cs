@@ -226,6 +226,7 @@ namespace Syretec.Client.EntityViewModels
 
         long IEntity.ID
         {
+            get { return ID; }
             set { ID = value; }
         }
 

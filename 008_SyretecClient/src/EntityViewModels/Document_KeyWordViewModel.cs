@@ -1,5 +1,4 @@
 using Syretec.Client;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -228,6 +227,6 @@ namespace Syretec.Client.EntityViewModels
         /// The interface setter writes through to the base ID, so code holding only IEntity can
         /// assign an ID.
         /// </summary>
-        long IEntity.ID { set { ID = value; } }
+        long IEntity.ID { get { return ID; } set { ID = value; } }
     }
 }

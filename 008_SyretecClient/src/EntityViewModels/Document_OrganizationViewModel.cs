@@ -1,5 +1,4 @@
 using Syretec.Client;
-using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -270,6 +269,6 @@ namespace Syretec.Client.EntityViewModels
         /// <summary>
         /// Lets code holding only IEntity assign the ID through the base property.
         /// </summary>
-        long IEntity.ID { set { ID = value; } }
+        long IEntity.ID { get { return ID; } set { ID = value; } }
     }
 }

@@ -289,6 +289,6 @@ namespace Syretec.Client.EntityViewModels
         /// <summary>
         /// Explicit setter so IEntity can assign the ID. The base class owns the ID value.
         /// </summary>
-        long IEntity.ID { set => base.ID = value; }
+        long IEntity.ID { get => base.ID; set => base.ID = value; }
     }
 }

@@ -268,11 +268,12 @@ namespace Syretec.Client.EntityViewModels
         }
 
         /// <summary>
-        /// Only the explicit interface setter is declared here; it writes straight to the base ID.
+        /// The explicit interface property reads and writes straight to the base ID.
         /// </summary>
         long IEntity.ID
         {
 
+            get { return base.ID; }
             set { base.ID = value; }
         }
 
@@ -576,6 +577,7 @@ namespace Syretec.Client.EntityViewModels
         long IEntity.ID
         {
 
+            get { return base.ID; }
             set { base.ID = value; }
         }
 

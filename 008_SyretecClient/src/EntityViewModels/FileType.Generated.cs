@@ -313,6 +313,6 @@ namespace Syretec.Client.EntityViewModels
         /// <summary>
         /// Explicit setter so IEntity can assign the ID, stored in the base class.
         /// </summary>
-        long IEntity.ID { set => base.ID = value; }
+        long IEntity.ID { get => base.ID; set => base.ID = value; }
     }
 }

@@ -126,10 +126,11 @@ public class KeyWordViewModel : Syretec.Client.ViewModel.EntityViewModel, IKeyWo
 	}
 
 	/// <summary>
-	/// Only the setter is implemented explicitly; reads of ID resolve to the base member.
+	/// Implemented explicitly; reads and writes of ID go to the base member.
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set { base.ID = value; }
 	}
 

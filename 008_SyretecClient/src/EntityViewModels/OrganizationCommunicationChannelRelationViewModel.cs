@@ -264,7 +264,7 @@ namespace Syretec.Client.EntityViewModels
     long rowVersion_db;
     bool rowVersion_equal;
     EntityViewModelCalculatedProperty<IOrganizationCommunicationChannelRelationViewModel, System.String> descriptionPlain;
-    long IEntity.ID { set { this.ID = value; } }
+    long IEntity.ID { get { return this.ID; } set { this.ID = value; } }
   }
 }
 

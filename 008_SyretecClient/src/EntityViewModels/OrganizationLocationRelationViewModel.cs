@@ -218,6 +218,7 @@ namespace Syretec.Client.EntityViewModels
         /// </summary>
         long IEntity.ID
         {
+            get { return base.ID; }
             set
             {
                 base.ID = value;

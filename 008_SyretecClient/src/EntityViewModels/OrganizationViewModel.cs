@@ -288,7 +288,7 @@ namespace Syretec.Client.EntityViewModels
     /// <summary>
     /// Explicit IEntity.ID setter that forwards to the ID of the base view model.
     /// </summary>
-    long IEntity.ID { set { this.ID = value; } }
+    long IEntity.ID { get { return this.ID; } set { this.ID = value; } }
   }
 }
 

@@ -278,7 +278,7 @@ namespace Syretec.Client.EntityViewModels
         /// <summary>
         /// This explicit setter routes IEntity.ID writes to the base ID property.
         /// </summary>
-        long Syretec.Database.IEntity.ID { set { this.ID = value; } }
+        long Syretec.Database.IEntity.ID { get { return this.ID; } set { this.ID = value; } }
 
         #endregion
     } // class Organization_LocationViewModel

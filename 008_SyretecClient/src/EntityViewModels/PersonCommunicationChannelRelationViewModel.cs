@@ -247,6 +247,7 @@ namespace Syretec.Client.EntityViewModels
         /// </summary>
         Int64 IEntity.ID
         {
+            get { return ID; }
             set { ID = value; }
         }
 

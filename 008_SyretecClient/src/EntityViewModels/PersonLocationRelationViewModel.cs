@@ -254,10 +254,11 @@ namespace Syretec.Client.EntityViewModels
         #region Additional code ##########################################################################################
 
         /// <summary>
-        /// Only the setter is explicit; reads go through the inherited ID.
+        /// Explicit; reads and writes go through the inherited ID.
         /// </summary>
         Int64 IEntity.ID
         {
+            get { return ID; }
             set { ID = value; }
         }
 

@@ -229,6 +229,7 @@ namespace Syretec.Client.EntityViewModels
 
         Int64 IEntity.ID
         {
+            get { return ID; }
             set { ID = value; }
         }
 

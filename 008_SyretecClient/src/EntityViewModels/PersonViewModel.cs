@@ -281,7 +281,7 @@ namespace Syretec.Client.EntityViewModels
 
         #region IPerson Members
 
-        long Syretec.Database.IEntity.ID { set { this.ID = value; } }
+        long Syretec.Database.IEntity.ID { get { return this.ID; } set { this.ID = value; } }
 
         #endregion
     } // class PersonViewModel

@@ -155,6 +155,7 @@ namespace Syretec.Client.EntityViewModels
         /// </summary>
         Int64 IEntity.ID
         {
+            get => base.ID;
             set => base.ID = value;
         }
 

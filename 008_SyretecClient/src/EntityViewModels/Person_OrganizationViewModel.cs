@@ -201,7 +201,7 @@ public class Person_OrganizationViewModel : EntityViewModel, Syretec.Database.En
 	/// Explicit implementation gives the IEntity interface write access to ID without adding a
 	/// public setter on this class.
 	/// </summary>
-	long Syretec.Database.IEntity.ID { set { ID = value; } }
+	long Syretec.Database.IEntity.ID { get { return ID; } set { ID = value; } }
 	/// <summary>
 	/// <para>DO NOT modify, this code is auto-generated (<see cref="AutoGenerationTool"/>).</para>
 	/// </summary>

@@ -1338,7 +1338,7 @@ namespace Syretec.Client.EntityViewModels
         /// IEntity's ID setter is implemented explicitly and forwards to the inherited ID. It is
         /// reachable only through an IEntity reference.
         /// </summary>
-        long IEntity.ID { set { ID = value; } }
+        long IEntity.ID { get { return ID; } set { ID = value; } }
 
         #endregion
 

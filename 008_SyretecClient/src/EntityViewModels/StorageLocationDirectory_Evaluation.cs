@@ -12,9 +12,6 @@ using Syretec.Database.Relation;
 using Syretec.Database.Relation.Sorting;
 using Syretec.Database.Relation.Filtering._1;
 using Syretec.Client;
-using Syretec.Client.Database;
-using Syretec.Client.Database.EntityCommunication;
-using Syretec.Client.Database.EntityReferences;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Model.Path;
 using Syretec.Client.Communication.Standard;
@@ -699,7 +696,7 @@ namespace Syretec.Client.EntityViewModels
         /// This explicit interface setter lets entity-level code assign the ID through IEntity
         /// while the public ID stays in the base class.
         /// </summary>
-        long IEntity.ID { set { base.ID = value; } }
+        long IEntity.ID { get { return base.ID; } set { base.ID = value; } }
     
         #endregion Methods
     }

@@ -316,6 +316,6 @@ namespace Syretec.Client.EntityViewModels
     /// Explicit interface setter, so only code that holds an IEntity can assign the ID; it writes
     /// straight to the base ID.
     /// </summary>
-    long IEntity.ID { set { base.ID = value; } }
+    long IEntity.ID { get { return base.ID; } set { base.ID = value; } }
   }
 }

@@ -492,6 +492,7 @@ namespace Syretec.Client.EntityViewModels
 		/// </summary>
 		long IEntity.ID 
 		{
+			get { return this.ID; }
 			set
 			{
 				this.ID = value;

@@ -1,3 +1,4 @@
+using Syretec.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
@@ -291,6 +292,7 @@ public class StorageLocation_FileTypeViewModel
     /// </summary>
     long IEntity.ID
     {
+        get { return base.ID; }
         set
         {
             base.ID = value;

@@ -135,6 +135,14 @@ namespace Syretec.Tests.Database.Query
             Assert.Throws<ArgumentException>(() => loader.Load(db, model.Category.GetIdQuery(1), EntityPathes.Empty));
         }
 
+        [Fact]
+        public void EveryRegisteredLoaderBelongsToOneQueryTypeOfTheModel()
+        {
+            foreach (var loader in loaders)
+                Assert.Equal(loader.QueryTypeName, model.GetEntityInfo(loader.EntityName).GetQueryTypeByName(loader.QueryTypeName).Name);
+            Assert.Equal(loaders.Count, loaders.Select(l => l.EntityName + "." + l.QueryTypeName).Distinct().Count());
+        }
+
         IReadOnlyList<IEntity> Load(Syretec.Database.Model.Query.IEntityQuery query, EntityPathes pathes)
         {
             using var db = CreateDb();

@@ -5,5 +5,6 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface IEntityCreatedData
 	{
+		long NewEntityID { get; }
 	}
 }

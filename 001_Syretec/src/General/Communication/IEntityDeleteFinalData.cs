@@ -6,5 +6,11 @@ namespace Syretec.General.Communication
 	public interface IEntityDeleteFinalData
 	{
 		long ID { get; }
+
+		/// <summary>
+		/// True when ID is the ID of the recycle bin entry, false when it is the ID of the deleted
+		/// entity's archive row.
+		/// </summary>
+		bool IsDeletedItem { get; }
 	}
 }

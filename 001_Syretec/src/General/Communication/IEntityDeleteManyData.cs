@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Syretec.General.Communication
 {
 	/// <summary>
@@ -5,5 +7,6 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface IEntityDeleteManyData
 	{
+		IReadOnlyList<long> IDs { get; }
 	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Syretec.General.Communication
 {
 	/// <summary>
@@ -5,5 +7,11 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface IEntityQueryRequest
 	{
+		IEntityQueryInfo QueryInfo { get; }
+
+		/// <summary>
+		/// Navigation paths of the related entities to load with each entity.
+		/// </summary>
+		IReadOnlyList<string> Pathes { get; }
 	}
 }

@@ -5,5 +5,12 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface ILoginData
 	{
+		string UserDomain { get; }
+
+		string UserName { get; }
+
+		string HostDomain { get; }
+
+		string HostName { get; }
 	}
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Syretec.General.Communication
 {
 	/// <summary>
@@ -5,5 +7,8 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface ISessionData
 	{
+		long SessionID { get; }
+
+		Guid Token { get; }
 	}
 }

@@ -5,5 +5,7 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface ISessionInitData
 	{
+		ISessionData Session { get; }
+		IUserCredentials Credentials { get; }
 	}
 }

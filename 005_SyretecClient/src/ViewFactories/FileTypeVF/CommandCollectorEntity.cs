@@ -52,7 +52,6 @@ using Syretec.Client.View;
 using Syretec.Client.Base.ViewModel;
 using Syretec.Client.Resources;
 using Syretec.Client.ViewModel;
-using Syretec.Client.ViewModel.Task;
 using Syretec.Client.Base.Data;
 using Syretec.Client.Base.Resources;
 using Syretec.Client.Base.LogicalProcedure;

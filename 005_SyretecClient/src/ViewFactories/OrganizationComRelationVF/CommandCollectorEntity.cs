@@ -22,8 +22,6 @@ using Syretec.Client.ViewModel.Controls;
 using Syretec.Client.View.Controls;
 using Syretec.Client.UI;
 using Syretec.Client.ViewModel.Reference;
-using Syretec.Client.Data;
-using Syretec.Client.Database;
 using Syretec.Util;
 using Syretec.Composition;
 using Syretec.Client.Controls.Config;

@@ -228,8 +228,9 @@ namespace Syretec.Client.ViewModels.SampleData {
 		/// an ID value.
 		/// </summary>
 		long Syretec.Database.IEntity.ID {
-			// Write-only explicit implementation that forwards to the base ID, so callers must go
+			// Explicit implementation that forwards to the base ID, so callers must go
 			// through the interface to assign an ID.
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 		#endregion Interface-Backing Properties

@@ -192,6 +192,7 @@ namespace Syretec.Client.ViewModels.SampleData
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}
@@ -522,6 +523,7 @@ namespace Syretec.Client.ViewModels.SampleData
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}
@@ -1148,10 +1150,11 @@ namespace Syretec.Client.ViewModels.SampleData
 		}
 		
 		/// <summary>
-		/// Only the entity interface exposes this id setter, and it writes to the base id.
+		/// Only the entity interface exposes this id setter, and it reads and writes the base id.
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}
@@ -1457,6 +1460,7 @@ namespace Syretec.Client.ViewModels.SampleData
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}
@@ -1764,6 +1768,7 @@ namespace Syretec.Client.ViewModels.SampleData
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}
@@ -1960,6 +1965,7 @@ namespace Syretec.Client.ViewModels.SampleData
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}

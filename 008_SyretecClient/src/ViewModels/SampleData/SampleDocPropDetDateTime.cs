@@ -119,6 +119,7 @@ namespace Syretec.Client.ViewModels.SampleData
 		/// </summary>
 		long IEntity.ID
 		{
+			get { return base.ID; }
 			set { base.ID = value; }
 		}
 	}

@@ -60,6 +60,7 @@ namespace Syretec.Client.ViewModels.SampleData
         /// </summary>
         long Syretec.Database.IEntity.ID
         {
+            get { return base.ID; }
             set { base.ID = value; }
         }
 

@@ -164,11 +164,12 @@ public class SampleDocument_Person : Syretec.Client.ViewModel.SampleDataEntityVi
 	}
 
 	/// <summary>
-	/// Explicit setter only, routing writes through the interface to the base ID, so the sample
-	/// keeps one ID store.
+	/// Explicit implementation, routing reads and writes through the interface to the base ID,
+	/// so the sample keeps one ID store.
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

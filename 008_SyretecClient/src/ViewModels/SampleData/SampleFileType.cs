@@ -147,10 +147,11 @@ public class SampleFileType : Syretec.Client.ViewModel.SampleDataEntityViewModel
 	}
 
 	/// <summary>
-	/// Explicit setter only, routing interface writes to the base ID so there is one ID store.
+	/// Explicit implementation, routing interface reads and writes to the base ID so there is one ID store.
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

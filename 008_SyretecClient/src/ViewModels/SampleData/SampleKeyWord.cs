@@ -109,6 +109,7 @@ public class SampleKeyWord : Syretec.Client.ViewModel.SampleDataEntityViewModel,
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

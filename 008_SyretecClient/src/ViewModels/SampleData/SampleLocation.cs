@@ -145,6 +145,7 @@ public class SampleLocation : Syretec.Client.ViewModel.SampleDataEntityViewModel
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

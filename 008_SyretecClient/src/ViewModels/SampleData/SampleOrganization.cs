@@ -148,6 +148,7 @@ public class SampleOrganization : Syretec.Client.ViewModel.SampleDataEntityViewM
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -109,6 +109,7 @@ public class SampleOrganizationCommunicationChannelRelation : Syretec.Client.Vie
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

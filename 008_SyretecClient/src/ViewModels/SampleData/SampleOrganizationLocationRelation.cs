@@ -109,6 +109,7 @@ public class SampleOrganizationLocationRelation : Syretec.Client.ViewModel.Sampl
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

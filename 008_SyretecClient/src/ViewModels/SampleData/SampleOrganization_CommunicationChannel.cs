@@ -168,6 +168,7 @@ public class SampleOrganization_CommunicationChannel : Syretec.Client.ViewModel.
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -164,6 +164,7 @@ public class SampleOrganization_Location : Syretec.Client.ViewModel.SampleDataEn
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -176,6 +176,7 @@ public class SamplePerson : Syretec.Client.ViewModel.SampleDataEntityViewModel, 
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

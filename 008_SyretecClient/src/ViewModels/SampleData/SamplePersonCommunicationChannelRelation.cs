@@ -109,6 +109,7 @@ public class SamplePersonCommunicationChannelRelation : Syretec.Client.ViewModel
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

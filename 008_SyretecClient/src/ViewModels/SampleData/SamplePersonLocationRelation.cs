@@ -109,6 +109,7 @@ public class SamplePersonLocationRelation : Syretec.Client.ViewModel.SampleDataE
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -109,6 +109,7 @@ public class SamplePersonOrganizationRelation : Syretec.Client.ViewModel.SampleD
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -165,6 +165,7 @@ public class SamplePerson_CommunicationChannel : Syretec.Client.ViewModel.Sample
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -164,6 +164,7 @@ public class SamplePerson_Location : Syretec.Client.ViewModel.SampleDataEntityVi
 	/// </summary>
 	long Syretec.Database.IEntity.ID
 	{
+		get { return base.ID; }
 		set
 		{
 			base.ID = value;

@@ -113,6 +113,7 @@ namespace Syretec.Client.ViewModels.SampleData
             // The explicit IEntity.ID setter forwards to the inherited ID, so code holding only an
             // IEntity can assign keys without the property being settable through the class's own
             // surface.
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -207,8 +208,9 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
-            // As in the other sample types, this write-only explicit member forwards to the
+            // As in the other sample types, this explicit member forwards to the
             // inherited ID.
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -296,6 +298,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -379,6 +382,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -462,6 +466,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -555,6 +560,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -645,6 +651,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -745,6 +752,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -845,6 +853,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -956,6 +965,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -1039,6 +1049,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -1143,6 +1154,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -1251,6 +1263,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -1334,6 +1347,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }
@@ -1417,6 +1431,7 @@ namespace Syretec.Client.ViewModels.SampleData
 
         long IEntity.ID
         {
+            get { return this.ID; }
             set { this.ID = value; }
         }
     }

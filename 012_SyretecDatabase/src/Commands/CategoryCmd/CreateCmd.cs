@@ -4,6 +4,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General;
     using Syretec.General.Communication;
     using Syretec.Server.Commands;
+    using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
     /// <summary>
     /// Creates a category under the given tenant and returns the new ID. The parent is not checked

@@ -12,6 +12,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.Trace;
     using Syretec.General.UAC;
     using Syretec.Server.Commands;
+    using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
     /// <summary>
     /// Moves a category and its whole subtree into the recycle bin as one DEL_Category record, then

@@ -6,6 +6,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.Data;
     using Syretec.General.Trace;
     using Syretec.Server.Commands;
+    using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
     /// <summary>
     /// Permanently purges a recycled category by removing its deleted-item record, and also removes

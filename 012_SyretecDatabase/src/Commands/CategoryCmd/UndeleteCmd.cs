@@ -9,6 +9,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.Communication;
     using Syretec.General.Messages;
     using Syretec.Server.Commands;
+    using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
     /// <summary>
     /// Restores a recycled category and its subtree as new rows. The restored categories get new

@@ -9,6 +9,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.Exceptions;
     using Syretec.General.Messages;
     using Syretec.Server.Commands;
+    using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
     internal class UpdateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, ICategoryUpdateData, NoData>
         where TDbContainer : class, IDocMgmtDbContainerDefault

@@ -11,6 +11,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.UAC;
     using Syretec.General.UserMessagesEntity;
     using Syretec.Server.Commands;
+    using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
     /// <summary>
     /// Re-parents one category. Both IDs must be valid, so this cannot move a category to the top

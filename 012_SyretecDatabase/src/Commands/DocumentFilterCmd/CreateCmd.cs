@@ -4,6 +4,7 @@ using Syretec.General.Communication;
 using Syretec.General.UAC;
 using Syretec.General.UserMessagesEntity;
 using Syretec.Server.Commands;
+using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
 namespace Syretec.Database.Commands.DocumentFilterCmd;
 

@@ -10,6 +10,7 @@ using Syretec.General.Trace;
 using Syretec.General.UAC;
 using Syretec.General.UserMessagesEntity;
 using Syretec.Server.Commands;
+using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
 namespace Syretec.Database.Commands.DocumentFilterCmd;
 
@@ -69,7 +70,7 @@ internal class DeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IEnti
     public static void CreateDeletedItem(ApplicationEvent evt, TDbContainer db, DocumentFilter docfilter)
     {
         DeletedItem delitem =
-            Functions.EntityManagement.CreateDeletedItem(evt, docfilter, Descriptors.DocumentFilterDesc.EntityNameID);
+            Functions.EntityManagement.CreateDeletedItem(evt, docfilter, Entities.Descriptors.DocumentFilterDesc.EntityNameID);
         // Name and description go on the DeletedItem and not on DEL_DocumentFilter.
         delitem.ItemName = docfilter.Name;
         delitem.ItemDescription = docfilter.Description;

@@ -26,9 +26,9 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         {
         }
 
-        protected override Messages.UserMessage? CreateWarningLogMessage() => new MsgPersonLocationRelationUndel_Warning();
+        protected override General.Messages.UserMessage? CreateWarningLogMessage() => new MsgPersonLocationRelationUndel_Warning();
 
-        protected override Messages.UserMessage? CreateWarningLogMesssageDeail(IEnumerable<Messages.UserMessage> messages) => new MsgPersonLocationRelationUndel_WarningDetail(messages);
+        protected override General.Messages.UserMessage? CreateWarningLogMesssageDeail(IEnumerable<General.Messages.UserMessage> messages) => new MsgPersonLocationRelationUndel_WarningDetail(messages);
 
         protected override long ExecuteDb()
         {

@@ -27,9 +27,9 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
         {
         }
 
-        protected override Messages.UserMessage? CreateWarningLogMessage() => new MsgPersonOrganizationRelationUndel_Warning();
+        protected override General.Messages.UserMessage? CreateWarningLogMessage() => new MsgPersonOrganizationRelationUndel_Warning();
 
-        protected override Messages.UserMessage? CreateWarningLogMesssageDeail(IEnumerable<Messages.UserMessage> messages) => new MsgPersonOrganizationRelationUndel_WarningDetail(messages);
+        protected override General.Messages.UserMessage? CreateWarningLogMesssageDeail(IEnumerable<General.Messages.UserMessage> messages) => new MsgPersonOrganizationRelationUndel_WarningDetail(messages);
 
         protected override long ExecuteDb()
         {

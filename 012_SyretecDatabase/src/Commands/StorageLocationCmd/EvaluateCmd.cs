@@ -316,13 +316,13 @@ internal class EvaluateCmd<TDbContainer>
 
 			result.Add(new StorageLocationEvalFileResultData(
 				file.ID,
-				FileName: fileName,
-				FileDateTime: dateTime,
-				DocumentKindID: docKindId,
-				CategoryList: categoryIdList,
-				KeyWordList: keyWordIdList,
-				DocumentOrganizationList: docOrganizationList,
-				DocumentPersonList: docPersonList)
+				name: fileName,
+				dateDocumentPublished: dateTime,
+				kindID: docKindId,
+				categories: categoryIdList,
+				keyWords: keyWordIdList,
+				organizations: docOrganizationList,
+				persons: docPersonList)
 			);
 		}
 

@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Syretec.Database.Entities;
 using Syretec.Database.EntityMappings;
 using Syretec.Database.Functions;
@@ -42,8 +43,8 @@ internal class CorrectFilePathCmd<TDbContainer>(IUACConfig uacConfig, IOrphanFil
         int count = file.ShallBeEvaluated == true ? 1 : 0;
         int orphanCount = file.ShallBeEvaluated == true && file.Exclusion == ExclusionType.NotExcluded ? 1 : 0;
 
-        FileSystemManagement.UpdateCountersForDirectory(storageLocation, directoryDict, dir, numberOfDocs: 1,
-                                                        numberOfSizeBytes: count, numberOfOrphanDocs: orphanCount);
+        FileSystemManagement.UpdateCountersForDirectory(storageLocation, directoryDict, dir, countDocs: 1,
+                                                        countDocsEval: count, countDocsEvalIncluded: orphanCount);
     }
 
     protected override NoData ExecuteDb()

@@ -4,7 +4,6 @@ using Syretec.Client.Commands.DocMgmt;
 using Syretec.Client.ComponentModel;
 using Syretec.Client.Composition;
 using Syretec.Client.Controls;
-using Syretec.Client.Database;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.EntityViewModels.Validation;
 using Syretec.Client.Navigation;

@@ -5,8 +5,6 @@ using Syretec.Client.CommandContainer;
 using Syretec.Client.Command;
 using Syretec.Client.Composition;
 using Syretec.Client.Controls;
-using Syretec.Client.Database;
-using Syretec.Client.Database.Command;
 using Syretec.Client.DBOEntityViewModels.Query;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.EntityViewModels.Validation;

@@ -3,7 +3,6 @@ using System;
 using Syretec.Client.Command;
 using Syretec.Client.CommandContainer;
 using Syretec.Client.Composition;
-using Syretec.Client.Control.Builder.Info;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Navigation;

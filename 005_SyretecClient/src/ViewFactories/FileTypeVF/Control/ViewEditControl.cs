@@ -55,7 +55,6 @@ using Syretec.Client.Base.Data;
 using Syretec.Client.Base.Resources;
 using Syretec.Client.Resources;
 using Syretec.Client.ViewModel;
-using Syretec.Client.ViewModel.Task;
 using Syretec.Client.Base.LogicalProcedure;
 using Syretec.Client.CommandData;
 using Syretec.Client.Base.CommandData;

@@ -1,5 +1,4 @@
 using Syretec.Client.EntityViewModels;
-using Syretec.Client.Data;
 using Syretec.Client.ViewModel;
 using Syretec.Client.Values;
 using Syretec.Client.View;
@@ -8,7 +7,6 @@ using Syretec.Client.ViewModel.Validation;
 using Syretec.MDbLayer.SvcQrDef.Reference;
 using Syretec.MDbLayer.SvcQrDef;
 using Syretec.Util;
-using Syretec.Client.Database;
 using Syretec.General.Database;
 using System.Windows;
 using Syretec.Client.UI.Controls;

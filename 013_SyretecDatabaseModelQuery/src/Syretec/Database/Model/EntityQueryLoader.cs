@@ -80,10 +80,5 @@ namespace Syretec.Database.Model
                 throw new ArgumentException($"{GetType().Name}: container is of type {container.GetType().Name}, expected was {typeof(TContainer).Name}", nameof(container));
             return Load(typedContainer, query, pathes);
         }
-
-        public override string ToString()
-        {
-            return $"{GetType().Name} EntityName={EntityName} QueryTypeName={QueryTypeName}";
-        }
     }
 }

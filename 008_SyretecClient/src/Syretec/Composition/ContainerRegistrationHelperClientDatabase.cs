@@ -1,0 +1,54 @@
+using System;
+using Syretec.Client.ViewModel;
+
+namespace Syretec.Composition {
+	/// <summary>
+	/// Registrations the client database types share: the factory of the view models of an entity
+	/// and the display information of an entity.
+	/// </summary>
+	public static class ContainerRegistrationHelperClientDatabase {
+		/// <summary>
+		/// Registers the factory as a singleton of its own type, and under the entity name as the
+		/// factory of that entity type.
+		/// </summary>
+		public static void RegisterEntityViewModelFactory<TFactory>(
+			IGenericRegistrationContainer c,
+			string entityName
+		) where TFactory : IEntityViewModelFactory {
+			if (c == null) {
+				throw new ArgumentNullException(nameof(c));
+			}
+			if (string.IsNullOrEmpty(entityName)) {
+				throw new ArgumentNullException(nameof(entityName));
+			}
+
+			c.RegisterSingletonServiceType<TFactory>();
+			c.RegisterInterface4SingletonServiceType<IEntityViewModelFactory, TFactory>(entityName);
+		}
+
+		/// <summary>
+		/// Registers the display information as a singleton for its interface, and under the
+		/// entity name and the entity name ID, so it is found by either key.
+		/// </summary>
+		public static void RegisterEntityDisplayInfo<TInterface, TImplementation>(
+			IGenericRegistrationContainer c,
+			string entityName,
+			string entityNameID
+		) where TImplementation : TInterface {
+			if (c == null) {
+				throw new ArgumentNullException(nameof(c));
+			}
+			if (string.IsNullOrEmpty(entityName)) {
+				throw new ArgumentNullException(nameof(entityName));
+			}
+			if (string.IsNullOrEmpty(entityNameID)) {
+				throw new ArgumentNullException(nameof(entityNameID));
+			}
+
+			c.RegisterSingletonServiceType<TImplementation>();
+			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>();
+			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>(entityName);
+			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>(entityNameID);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace Syretec.Client.ViewModel
+{
+    /// <summary>
+    /// View model of a view that is opened with a parameter, such as the ID of the entity it
+    /// shows; views without one pass NoData.Instance.
+    /// </summary>
+    /// <typeparam name="TParameter">Type of the parameter the view is opened with.</typeparam>
+    public abstract class ViewModelBase<TParameter> : ViewModel
+    {
+        private readonly TParameter parameterValue;
+
+        protected ViewModelBase(TParameter parameterValue)
+        {
+            this.parameterValue = parameterValue;
+        }
+
+        /// <summary>
+        /// The parameter the view was opened with.
+        /// </summary>
+        public TParameter ParameterValue
+        {
+            get { return this.parameterValue; }
+        }
+    }
+}
