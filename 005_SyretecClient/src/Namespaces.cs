@@ -52,7 +52,6 @@ namespace Syretec.Client.Dialogs { }
 namespace Syretec.Client.Dialogs.DocMgmt { }
 namespace Syretec.Client.Docking { }
 namespace Syretec.Client.DomainMessaging.Entity { }
-namespace Syretec.Client.Entities { }
 namespace Syretec.Client.Extensions { }
 namespace Syretec.Client.FrameworkDataEdit { }
 namespace Syretec.Client.Global { }

@@ -18,8 +18,6 @@ namespace Syretec.Client.EntityViewModelsContainer { }
 namespace Syretec.Client.Exceptions { }
 namespace Syretec.Client.Extensions { }
 namespace Syretec.Client.Formatter { }
-namespace Syretec.Client.Localizations { }
-namespace Syretec.Client.Localizations.CommonLocalization { }
 namespace Syretec.Client.Messages { }
 namespace Syretec.Client.Metadata { }
 namespace Syretec.Client.Model { }
@@ -31,7 +29,6 @@ namespace Syretec.Client.SaveViewModel { }
 namespace Syretec.Client.Services { }
 namespace Syretec.Client.Shortcuts { }
 namespace Syretec.Client.StandardControls { }
-namespace Syretec.Client.Threading { }
 namespace Syretec.Client.Trace { }
 namespace Syretec.Client.UserRequests { }
 namespace Syretec.Client.Validation { }

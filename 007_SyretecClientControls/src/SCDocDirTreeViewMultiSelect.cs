@@ -45,7 +45,7 @@ namespace Syretec.Client.Controls
     /// </summary>
     public sealed override void OnApplyTemplate()
     {
-      Syretec.Client.StandardControls.SCControl.OnApplyTemplate(
+      SCControl.OnApplyTemplate(
         Syretec.Client.Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
     }
 

@@ -79,5 +79,5 @@ public class SCFileSystemFileInfoView
     /// SCOnApplyTemplate.
     /// </summary>
     public sealed override void OnApplyTemplate()
-        => OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
+        => SCControl.OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
 }

@@ -83,7 +83,7 @@ public class SCFileTypeEdit
     /// point.
     /// </summary>
     public override void OnApplyTemplate()
-        => OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
+        => SCControl.OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
 
     public IFileTypeViewModel SCFileType
     {

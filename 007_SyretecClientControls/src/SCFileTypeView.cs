@@ -48,7 +48,7 @@ public class SCFileTypeView
     /// </summary>
     public sealed override void OnApplyTemplate()
     {
-        OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
+        SCControl.OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
 
         SetBinding<SCFileTypeView, string>(
             (SCTextBox)GetTemplateChild(PART_TxtExtension),

@@ -80,7 +80,7 @@ public class SCFilterTabItemHeader
     }
 
     public sealed override void OnApplyTemplate()
-        => OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
+        => SCControl.OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
 
     public UserMessage SCText
     {

@@ -88,7 +88,7 @@ public class SCKeyWordDocumentsView
     }
 
     public sealed override void OnApplyTemplate()
-        => OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
+        => SCControl.OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
 
     public KeyWordDocumentsControlViewModel SCDataContext
     {

@@ -75,7 +75,7 @@ public class SCKeyWordEdit
     }
 
     public sealed override void OnApplyTemplate()
-        => OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
+        => SCControl.OnApplyTemplate(Tracer.Instance, this, ThisClass, SCOnApplyTemplate);
 
     public IKeyWordViewModel SCKeyWord
     {

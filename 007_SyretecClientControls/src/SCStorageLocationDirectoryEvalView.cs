@@ -1,7 +1,7 @@
 using Syretec.Client;
 using Syretec.Client.CommandContainer;
 using Syretec.Client.Command;
-using Syretec.Client.Composition.UIDataDatabase;
+using static Syretec.Client.Composition.UIDataDatabase;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Database;

@@ -13,7 +13,6 @@ namespace Syretec.Client.Controls
     /// with the descriptor of the value map. SCValue is the chosen value.
     /// </summary>
     public class SCValueDescriptorComboBox<T, TView> : DRABETROComboBox
-        where T : struct, Enum
         where TView : SCValueDescriptorView<T>
     {
         private static readonly Type ThisClass = typeof(SCValueDescriptorComboBox<T, TView>);
@@ -26,8 +25,8 @@ namespace Syretec.Client.Controls
         {
             if (map == null) throw new ArgumentNullException(nameof(map));
 
-            // Every value the map describes can be chosen, in the order of the enumeration.
-            ItemsSource = Enum.GetValues(typeof(T)).Cast<T>().Where(v => map.GetDescriptorByValue(v) != null).ToList();
+            // Every value the map describes can be chosen, in the order of the map.
+            ItemsSource = map.Descriptors.Select(d => d.Value).ToList();
             ItemTemplate = SCControl.CreateDataTemplate<TView>(new PropertyBindingDefinition<TView>(c => c.SCValue));
             SetBinding(SelectedItemProperty, new Binding(nameof(SCValue)) { RelativeSource = RelativeSource.Self, Mode = BindingMode.TwoWay });
         }

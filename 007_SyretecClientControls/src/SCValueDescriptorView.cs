@@ -88,7 +88,6 @@ namespace Syretec.Client.Controls
     /// Shows a value of type T by the descriptor its value map has for it.
     /// </summary>
     public class SCValueDescriptorView<T> : SCValueDescriptorView
-        where T : struct, Enum
     {
         private static readonly Type ThisClass = typeof(SCValueDescriptorView<T>);
 

@@ -3,6 +3,7 @@ using Syretec.Client.CommandContainer;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.StandardControls.Shared;
 using Syretec.Client.ViewModels;
+using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
 using System;

@@ -26,7 +26,7 @@ namespace Syretec.Composition {
 
          // GetTypes includes nested and internal types. The class attribute is not inherited, so a
          // derived class is evaluated only when it carries the attribute itself.
-         foreach (var type in assembly.GetTypes ()) {
+         foreach (var type in GetLoadableTypes (assembly)) {
             if (!type.IsDefined (typeof (ContainerRegistrationInfoClassAttribute), false)) {
                continue;
             }
@@ -37,6 +37,19 @@ namespace Syretec.Composition {
             foreach (var method in methods) {
                InvokeRegisterMethod (type, method, c);
             }
+         }
+      }
+
+      /// <summary>
+      /// Die Typen einer Assembly, ohne die, deren Abhängigkeiten hier fehlen
+      /// </summary>
+      static Type[] GetLoadableTypes (Assembly assembly) {
+         try {
+            return assembly.GetTypes ();
+         } catch (ReflectionTypeLoadException ex) {
+            // The App assembly holds WPF types, which cannot load where WPF is missing (the tests on
+            // Linux); its registration classes do not depend on them and still run.
+            return ex.Types.Where (t => t != null).ToArray ();
          }
       }
 

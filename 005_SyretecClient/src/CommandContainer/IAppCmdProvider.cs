@@ -29,6 +29,12 @@ namespace Syretec.Client.CommandContainer
         AppCmdDescriptor GetCommand(string name);
 
         /// <summary>
+        /// Result a dialog closes with, as its commands decided: true when confirmed, false when
+        /// cancelled, null while no command has decided.
+        /// </summary>
+        bool? DialogResult { get; }
+
+        /// <summary>
         /// Creates the commands; runs once, after the view model is initialized.
         /// </summary>
         void Initialize(ApplicationEvent evt);

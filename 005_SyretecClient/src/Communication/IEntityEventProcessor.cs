@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
@@ -5,7 +6,7 @@ using Syretec.General.Trace;
 namespace Syretec.Client.Communication
 {
     /// <summary>
-    /// Brings the entities the client holds up to date with the changes the server reports.
+    /// Passes the changes the server reports on to the parts of the client that hold entities.
     /// </summary>
     public interface IEntityEventProcessor
     {
@@ -13,5 +14,11 @@ namespace Syretec.Client.Communication
         /// Processes one change report; runs on the thread that created the connection.
         /// </summary>
         Task ProcessEntitiesChangedAsync(ApplicationEvent evt, IEntityChangeLogListData changes);
+
+        /// <summary>
+        /// Raised for every change report; the parts of the client that hold entities subscribe
+        /// here to bring them up to date.
+        /// </summary>
+        event EventHandler<EntitiesChangedEventArgs> EntitiesChanged;
     }
 }

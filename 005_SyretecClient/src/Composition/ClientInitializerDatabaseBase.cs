@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -12,6 +11,7 @@ using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.General.Communication;
 using Syretec.General.Data;
+using Syretec.General.Info;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.Composition
@@ -189,17 +189,7 @@ namespace Syretec.Client.Composition
         /// </summary>
         protected virtual ILoginData CreateLoginData(ApplicationEvent evt)
         {
-            string hostDomain = string.Empty;
-            try
-            {
-                hostDomain = IPGlobalProperties.GetIPGlobalProperties().DomainName ?? string.Empty;
-            }
-            catch (NetworkInformationException)
-            {
-                // A machine without network configuration has no domain.
-            }
-
-            return new LoginData(Environment.UserDomainName, Environment.UserName, hostDomain, Environment.MachineName);
+            return LoginInfo.GetCurrentLoginData();
         }
 
         /// <summary>

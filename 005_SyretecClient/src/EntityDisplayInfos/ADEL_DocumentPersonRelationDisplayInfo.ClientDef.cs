@@ -97,10 +97,10 @@ namespace Syretec.Client.EntityDisplayInfos
 		/// Open and list paths both fetch DeletedItem, the only navigation the columns and the
 		/// binder read.
 		/// </summary>
-		private static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> defaultOpenPathes =
-			new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> (p=>p.DeletedItem);
-		private static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> defaultListPathes =
-			new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> (p=>p.DeletedItem);
+		private static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> defaultOpenPathes =
+			new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> (p=>p.DeletedItem);
+		private static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> defaultListPathes =
+			new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentPersonRelationPath> (p=>p.DeletedItem);
 		#endregion List Binding
 
 		#region Logic

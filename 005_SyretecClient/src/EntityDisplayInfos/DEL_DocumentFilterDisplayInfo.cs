@@ -48,11 +48,11 @@ namespace Syretec.Client.EntityDisplayInfos
       /// Open and list both load only the DeletedItem path, the single property the grid and the
       /// name binder read.
       /// </summary>
-      private static readonly Database.Model.Path.EntityPathes<DEL_DocumentFilterPath> defaultOpenPathes = new Database.Model.Path.EntityPathes<DEL_DocumentFilterPath>
+      private static readonly Syretec.Database.Model.Path.EntityPathes<DEL_DocumentFilterPath> defaultOpenPathes = new Syretec.Database.Model.Path.EntityPathes<DEL_DocumentFilterPath>
       (
          p => p.DeletedItem
       );
-      private static readonly Database.Model.Path.EntityPathes<DEL_DocumentFilterPath> defaultListPathes = new Database.Model.Path.EntityPathes<DEL_DocumentFilterPath>
+      private static readonly Syretec.Database.Model.Path.EntityPathes<DEL_DocumentFilterPath> defaultListPathes = new Syretec.Database.Model.Path.EntityPathes<DEL_DocumentFilterPath>
       (
          p => p.DeletedItem
       );

@@ -44,11 +44,11 @@ namespace Syretec.Client.EntityDisplayInfos
       /// </summary>
       private static readonly EntityGridListViewModeInfo gridInfo = CreateEntityGridListViewModeInfo();
 
-      private static readonly Database.Model.Path.EntityPathes<DEL_DocumentKindPath> defaultOpenPathes = new Database.Model.Path.EntityPathes<DEL_DocumentKindPath>
+      private static readonly Syretec.Database.Model.Path.EntityPathes<DEL_DocumentKindPath> defaultOpenPathes = new Syretec.Database.Model.Path.EntityPathes<DEL_DocumentKindPath>
       (
          p => p.DeletedItem
       );
-      private static readonly Database.Model.Path.EntityPathes<DEL_DocumentKindPath> defaultListPathes = new Database.Model.Path.EntityPathes<DEL_DocumentKindPath>
+      private static readonly Syretec.Database.Model.Path.EntityPathes<DEL_DocumentKindPath> defaultListPathes = new Syretec.Database.Model.Path.EntityPathes<DEL_DocumentKindPath>
       (
          p => p.DeletedItem
       );

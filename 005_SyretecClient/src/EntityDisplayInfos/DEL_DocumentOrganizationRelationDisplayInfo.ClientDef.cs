@@ -99,10 +99,10 @@ namespace Syretec.Client.EntityDisplayInfos
 		/// Open and list paths both load only DeletedItem, which is the one navigation that every
 		/// column and the binder read.
 		/// </summary>
-		private static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> defaultOpenPathes =
-			new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> (p=>p.DeletedItem);
-		private static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> defaultListPathes =
-			new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> (p=>p.DeletedItem);
+		private static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> defaultOpenPathes =
+			new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> (p=>p.DeletedItem);
+		private static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> defaultListPathes =
+			new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DEL_DocumentOrganizationRelationPath> (p=>p.DeletedItem);
 		#endregion List Binding
 
 		#region Logic

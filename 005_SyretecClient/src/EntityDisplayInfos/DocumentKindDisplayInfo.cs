@@ -45,7 +45,7 @@ namespace Syretec.Client.EntityDisplayInfos
 
         #region entity name
 
-        public static readonly string ENTITY_NAME = Database.Entities.DocumentKind.ENTITY_NAME;
+        public static readonly string ENTITY_NAME = Syretec.Database.Entities.DocumentKind.ENTITY_NAME;
 
         #endregion
 
@@ -56,7 +56,7 @@ namespace Syretec.Client.EntityDisplayInfos
         /// The ID is formatted with the invariant culture, so the registration key is the same
         /// string on every machine whatever its regional settings.
         /// </summary>
-        public static readonly string ENTITY_NAME_ID = Database.Entities.DocumentKind.ENTITY_NAME_ID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static readonly string ENTITY_NAME_ID = Syretec.Database.Entities.DocumentKind.ENTITY_NAME_ID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         #endregion
 

@@ -39,7 +39,7 @@ namespace Syretec.Client.EntityDisplayInfos
 
         #region entity name
 
-        public static readonly string ENTITY_NAME = Database.Entities.DocumentOrganizationRelation.ENTITY_NAME;
+        public static readonly string ENTITY_NAME = Syretec.Database.Entities.DocumentOrganizationRelation.ENTITY_NAME;
 
         #endregion
 
@@ -48,7 +48,7 @@ namespace Syretec.Client.EntityDisplayInfos
         /// <summary>
         /// Invariant culture keeps the ID key independent of the user's regional settings.
         /// </summary>
-        public static readonly string ENTITY_NAME_ID = Database.Entities.DocumentOrganizationRelation.ENTITY_NAME_ID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static readonly string ENTITY_NAME_ID = Syretec.Database.Entities.DocumentOrganizationRelation.ENTITY_NAME_ID.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endregion
 
 

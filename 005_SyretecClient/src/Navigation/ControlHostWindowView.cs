@@ -70,8 +70,11 @@ namespace Syretec.Client.Navigation
         public bool? ShowDialog(ApplicationEvent evt)
         {
             Initialize(evt);
-            return window.ShowDialog();
+            DialogResult = window.ShowDialog();
+            return DialogResult;
         }
+
+        public bool? DialogResult { get; private set; }
 
         public bool Activate(ApplicationEvent evt)
         {

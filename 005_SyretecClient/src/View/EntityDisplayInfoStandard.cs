@@ -129,11 +129,11 @@ namespace Syretec.Client.View
         #region Entity commands
 
         /// <summary>
-        /// Creates the entity that is found at the path of the view model on the server.
+        /// Creates the entity that is found at the path of the view model on the server; null when
+        /// the entity cannot be created through its display info.
         /// </summary>
         public IAppCmdEntityCreate CreateCmd_Create(IViewModel viewModel, string viewModelEntityPath, ViewActionAfterCreate viewAction = ViewActionAfterCreate.ViewEdit)
-            => CreateCmd_CreateInternal(viewModel, viewModel, viewModelEntityPath, viewAction)
-               ?? throw NotSupported("created");
+            => CreateCmd_CreateInternal(viewModel, viewModel, viewModelEntityPath, viewAction);
 
         public IAppCmdEntityCreate CreateCmd_Create<TViewModel>(TViewModel viewModel, Expression<Func<TViewModel, object>> entitySelector, ViewActionAfterCreate viewAction = ViewActionAfterCreate.ViewEdit)
             where TViewModel : class, IViewModel
@@ -141,11 +141,10 @@ namespace Syretec.Client.View
 
         /// <summary>
         /// Deletes the entity found at the path of the view model; the entry goes to the recycle
-        /// bin.
+        /// bin. Null when the entity cannot be deleted through its display info.
         /// </summary>
         public IAppCmdEntity CreateCmd_Delete(IViewModel viewModel, string viewModelEntityPath, bool closeViewOnSuccess)
-            => CreateCmd_DeleteInternal(viewModel, viewModel, viewModelEntityPath, closeViewOnSuccess)
-               ?? throw NotSupported("deleted");
+            => CreateCmd_DeleteInternal(viewModel, viewModel, viewModelEntityPath, closeViewOnSuccess);
 
         public IAppCmdEntity CreateCmd_Delete<TViewModel>(TViewModel viewModel, Expression<Func<TViewModel, object>> entitySelector, bool closeViewOnSuccess)
             where TViewModel : class, IViewModel
@@ -179,9 +178,5 @@ namespace Syretec.Client.View
                     "The entity {0} has no {1} of flavor {2}.", EntityName, viewKind, flavor));
             return viewType;
         }
-
-        private NotSupportedException NotSupported(string action)
-            => new NotSupportedException(string.Format(CultureInfo.InvariantCulture,
-                "Entities {0} are not {1} through their display info.", EntityName, action));
     }
 }

@@ -21,6 +21,12 @@ namespace Syretec.Client.View
         bool? ShowDialog(ApplicationEvent evt);
 
         /// <summary>
+        /// How the user closed the window shown as dialog: true when confirmed, false or null
+        /// when cancelled; null as long as the window has not been shown as dialog.
+        /// </summary>
+        bool? DialogResult { get; }
+
+        /// <summary>
         /// Brings the window to the front, restoring it when it is minimized. False when the window
         /// has closed.
         /// </summary>

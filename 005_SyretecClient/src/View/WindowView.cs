@@ -21,6 +21,7 @@ namespace Syretec.Client.View
     {
         private readonly IGenericPropertyBinder windowTitleBinder;
         private bool isWindowClosing;
+        private bool isDialog;
 
         public WindowView(TViewModel viewModel, TCommandProvider commandProvider, TWindow window, IViewInfo viewInfo, IGenericPropertyBinder windowTitleBinder)
             : base(viewModel, commandProvider, window, viewInfo)
@@ -40,8 +41,12 @@ namespace Syretec.Client.View
         public bool? ShowDialog(ApplicationEvent evt)
         {
             Initialize(evt);
-            return Window.ShowDialog();
+            isDialog = true;
+            DialogResult = Window.ShowDialog();
+            return DialogResult;
         }
+
+        public bool? DialogResult { get; private set; }
 
         public bool Activate(ApplicationEvent evt)
         {
@@ -74,11 +79,16 @@ namespace Syretec.Client.View
         protected override void CloseControl(ApplicationEvent evt)
         {
             // A window that is closing by itself is not closed a second time.
-            if (!isWindowClosing)
-            {
-                isWindowClosing = true;
+            if (isWindowClosing)
+                return;
+            isWindowClosing = true;
+
+            // A dialog closes with the result its commands decided on, which ShowDialog returns.
+            bool? result = CommandProvider?.DialogResult;
+            if (isDialog && result.HasValue)
+                Window.DialogResult = result;
+            else
                 Window.Close();
-            }
         }
 
         private void Window_Closed(object sender, EventArgs e)

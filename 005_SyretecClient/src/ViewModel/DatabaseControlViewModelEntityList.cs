@@ -13,7 +13,7 @@ namespace Syretec.Client.ViewModel
     /// initialized.
     /// </summary>
     public class DatabaseControlViewModelEntityList<TEntityViewModel, TFactory, TIEntityViewModel, TQueryParameter>
-        : ViewModel, IDatabaseControlViewModelEntityList<TIEntityViewModel>
+        : ViewModel, IDatabaseControlViewModelEntityList<TIEntityViewModel>, IControlViewModelBase<TQueryParameter>
         where TEntityViewModel : EntityViewModel, TIEntityViewModel
         where TFactory : EntityViewModelFactoryBase<TEntityViewModel>, new()
         where TIEntityViewModel : class, IEntityViewModel
@@ -40,7 +40,7 @@ namespace Syretec.Client.ViewModel
         /// </summary>
         public EntityListViewModel<TEntityViewModel, TFactory, TIEntityViewModel, TQueryParameter> EntityList => entityList;
 
-        IEntityListViewModel<TIEntityViewModel> IDatabaseControlViewModelEntityList<TIEntityViewModel>.EntityList => entityList;
+        IEntityListViewModel<TIEntityViewModel> IDatabaseViewModelWithEntityList<TIEntityViewModel>.EntityList => entityList;
 
         IEntityListViewModelBase IDatabaseViewModelEntityList.EntityListBase => entityList;
 

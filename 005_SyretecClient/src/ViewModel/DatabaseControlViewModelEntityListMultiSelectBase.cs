@@ -11,7 +11,7 @@ namespace Syretec.Client.ViewModel
     /// loaded again is no longer checked.
     /// </summary>
     public abstract class DatabaseControlViewModelEntityListMultiSelectBase<TEntityViewModel, TIEntityViewModel, TQueryParameter>
-        : ViewModel, IDatabaseControlViewModelEntityList<TIEntityViewModel>
+        : ViewModel, IDatabaseControlViewModelEntityList<TIEntityViewModel>, IControlViewModelBase<TQueryParameter>
         where TEntityViewModel : EntityViewModel, TIEntityViewModel
         where TIEntityViewModel : class, IEntityViewModel
     {

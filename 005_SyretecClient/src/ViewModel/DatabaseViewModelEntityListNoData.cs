@@ -18,5 +18,10 @@ namespace Syretec.Client.ViewModel
             : base(queryType, pathes)
         {
         }
+
+        /// <summary>
+        /// How the view presents the list.
+        /// </summary>
+        public ListPresentationViewModel Presentation { get; } = new ListPresentationViewModel();
     }
 }

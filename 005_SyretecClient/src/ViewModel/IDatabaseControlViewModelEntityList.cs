@@ -4,12 +4,8 @@ namespace Syretec.Client.ViewModel
     /// View model of a list of entities of the database, in a view of its own or as a part of
     /// another view.
     /// </summary>
-    public interface IDatabaseControlViewModelEntityList<TIEntityViewModel> : IDatabaseViewModelEntityList
+    public interface IDatabaseControlViewModelEntityList<TIEntityViewModel> : IDatabaseViewModelEntityList, IDatabaseViewModelWithEntityList<TIEntityViewModel>
         where TIEntityViewModel : class, IEntityViewModel
     {
-        /// <summary>
-        /// The list of the entities.
-        /// </summary>
-        IEntityListViewModel<TIEntityViewModel> EntityList { get; }
     }
 }

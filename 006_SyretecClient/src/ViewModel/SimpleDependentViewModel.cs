@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Syretec.General.Trace;
@@ -16,6 +17,7 @@ namespace Syretec.Client.ViewModel
 
         private CancellationTokenSource loadCancellation;
         private bool isLoading;
+        private bool hasLocalUnsavedChanges;
 
         protected SimpleDependentViewModel()
         {
@@ -28,6 +30,37 @@ namespace Syretec.Client.ViewModel
         {
             get { return isLoading; }
             protected set { SetPropertyValue(ref isLoading, value); }
+        }
+
+        /// <summary>
+        /// True while the user has changed something in this view model that is not saved yet.
+        /// </summary>
+        public bool HasLocalUnsavedChanges
+        {
+            get { return hasLocalUnsavedChanges; }
+        }
+
+        /// <summary>
+        /// Sets whether there are changes not saved yet.
+        /// </summary>
+        protected void SetHasLocalUnsavedChanges(ApplicationEvent evt, bool value)
+        {
+            SetPropertyValue(ref hasLocalUnsavedChanges, value, nameof(HasLocalUnsavedChanges));
+        }
+
+        /// <summary>
+        /// Stores the value, tells of the change and then calls the handler with the old and the
+        /// new value, if the value differs from the stored one.
+        /// </summary>
+        /// <returns>True if the value changed.</returns>
+        protected bool SetPropertyValue<T>(ref T field, T value, Action<T, T> onChanged, [CallerMemberName] string propertyName = null)
+        {
+            T oldValue = field;
+            if (!SetPropertyValue(ref field, value, propertyName))
+                return false;
+
+            onChanged?.Invoke(oldValue, value);
+            return true;
         }
 
         /// <summary>

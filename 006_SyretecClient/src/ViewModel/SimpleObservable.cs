@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -32,6 +33,21 @@ namespace Syretec.Client.ViewModel
 
             field = value;
             OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
+        /// Stores the value, tells of the change and then calls the handler with the old and the
+        /// new value, if the value differs from the stored one.
+        /// </summary>
+        /// <returns>True if the value changed.</returns>
+        protected bool SetPropertyValue<T>(ref T field, T value, Action<T, T> onChanged, [CallerMemberName] string propertyName = null)
+        {
+            T oldValue = field;
+            if (!SetPropertyValue(ref field, value, propertyName))
+                return false;
+
+            onChanged?.Invoke(oldValue, value);
             return true;
         }
     }

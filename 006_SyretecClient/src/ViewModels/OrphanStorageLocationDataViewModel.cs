@@ -1,4 +1,4 @@
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Entities;

@@ -1,5 +1,5 @@
-using Syretec.Client.Composition.UIDataDatabase;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDatabase;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;

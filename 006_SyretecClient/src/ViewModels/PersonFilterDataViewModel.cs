@@ -1,4 +1,4 @@
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Database.Model.Path.PathEntities;
 using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Query;

@@ -1,8 +1,9 @@
 using System;
 using Syretec.Client.ViewModel;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
+using PathEntities = Syretec.Database.Model.Path.PathEntities;
 using Syretec.Database.Model.Query;
 
 namespace Syretec.Client.ViewModels

@@ -1,11 +1,12 @@
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
+using PathEntities = Syretec.Database.Model.Path.PathEntities;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.ViewModels

@@ -5,6 +5,7 @@ using Syretec.Client;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
 using Syretec.Database;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.DataViewQuery;

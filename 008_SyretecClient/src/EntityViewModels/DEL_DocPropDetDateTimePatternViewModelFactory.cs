@@ -9,6 +9,7 @@ using Syretec.General.Trace;
 using Syretec.Client;
 using Syretec.General.Plugin;
 using Syretec.General.Processes;
+using Syretec.Client.Database.Messages;
 using Syretec.DocMgmt.Client.Db.Generated;
 using Syretec.General.Communication;
 using Syretec.Client.Global;

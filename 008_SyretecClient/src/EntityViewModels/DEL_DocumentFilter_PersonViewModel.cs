@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -146,7 +147,7 @@ namespace Syretec.Client.EntityViewModels
                 /// The base data is set up first; then the child view models for the two references
                 /// are created, each by the factory named in its type arguments.
                 /// </summary>
-                protected override void InitializeData(Trace.ApplicationEvent evt)
+                protected override void InitializeData(Syretec.General.Trace.ApplicationEvent evt)
                 {
                         base.InitializeData(evt);
 
@@ -163,7 +164,7 @@ namespace Syretec.Client.EntityViewModels
                 /// linked view model is reset too, and isNull is handed on so it knows whether the
                 /// row is absent.
                 /// </summary>
-                protected override void ResetAllPropertiesToDefault(Trace.ApplicationEvent evt, bool isNull)
+                protected override void ResetAllPropertiesToDefault(Syretec.General.Trace.ApplicationEvent evt, bool isNull)
                 {
                         base.ResetAllPropertiesToDefault(evt, isNull);
                         
@@ -255,7 +256,7 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// No translated columns here, so only the base observers are dropped.
                 /// </summary>
-                protected override void UnsubscribeAllTranslationObservers(Trace.ApplicationEvent evt)
+                protected override void UnsubscribeAllTranslationObservers(Syretec.General.Trace.ApplicationEvent evt)
                 {
                         base.UnsubscribeAllTranslationObservers(evt);
                 }
@@ -268,7 +269,7 @@ namespace Syretec.Client.EntityViewModels
                 /// The view model is its own entity, since it implements IDEL_DocumentFilter_Person
                 /// directly.
                 /// </summary>
-                public override Database.IEntity AsEntity()
+                public override Syretec.Database.IEntity AsEntity()
                 {
                         return this;
                 }
@@ -312,12 +313,12 @@ namespace Syretec.Client.EntityViewModels
                 /// Async form of the DocumentFilterID setter, with evt for tracing; the returned
                 /// task stands for the work of updating the linked view model.
                 /// </summary>
-                public Task SetDocumentFilterIDAsync(Trace.ApplicationEvent evt, long value)
+                public Task SetDocumentFilterIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value)
                 {
                         return SetPropertyValueReferenceAsync(evt, "DocumentFilterID", ref documentFilterID, ref documentFilterID_db, ref documentFilterID_equal, documentFilter, value);
                 }
                         
-                public Task SetTenantIDAsync(Trace.ApplicationEvent evt, long value)
+                public Task SetTenantIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value)
                 {
                         return SetPropertyValueReferenceAsync(evt, "TenantID", ref tenantID, ref tenantID_db, ref tenantID_equal, tenant, value);
                 }

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -152,7 +153,7 @@ namespace Syretec.Client.EntityViewModels
                 /// Base set up first, then the DeletedItem and Tenant child view models, each made
                 /// by its own factory.
                 /// </summary>
-                protected override void InitializeData(Trace.ApplicationEvent evt)
+                protected override void InitializeData(Syretec.General.Trace.ApplicationEvent evt)
                 {
                         base.InitializeData(evt);
 
@@ -169,7 +170,7 @@ namespace Syretec.Client.EntityViewModels
                 /// reference's view model is reset right after its key, and is told through isNull
                 /// whether the row is absent.
                 /// </summary>
-                protected override void ResetAllPropertiesToDefault(Trace.ApplicationEvent evt, bool isNull)
+                protected override void ResetAllPropertiesToDefault(Syretec.General.Trace.ApplicationEvent evt, bool isNull)
                 {
                         base.ResetAllPropertiesToDefault(evt, isNull);
                         
@@ -255,7 +256,7 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// No translated columns, so there is nothing here beyond the base.
                 /// </summary>
-                protected override void UnsubscribeAllTranslationObservers(Trace.ApplicationEvent evt)
+                protected override void UnsubscribeAllTranslationObservers(Syretec.General.Trace.ApplicationEvent evt)
                 {
                         base.UnsubscribeAllTranslationObservers(evt);
                 }
@@ -267,7 +268,7 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// This object implements IDEL_DocumentKind itself.
                 /// </summary>
-                public override Database.IEntity AsEntity()
+                public override Syretec.Database.IEntity AsEntity()
                 {
                         return this;
                 }
@@ -306,12 +307,12 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// Async form of the DeletedItemID setter, with evt for tracing.
                 /// </summary>
-                public Task SetDeletedItemIDAsync(Trace.ApplicationEvent evt, long value)
+                public Task SetDeletedItemIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value)
                 {
                         return SetPropertyValueReferenceAsync(evt, "DeletedItemID", ref deletedItemID, ref deletedItemID_db, ref deletedItemID_equal, deletedItem, value);
                 }
                         
-                public Task SetTenantIDAsync(Trace.ApplicationEvent evt, long value)
+                public Task SetTenantIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value)
                 {
                         return SetPropertyValueReferenceAsync(evt, "TenantID", ref tenantID, ref tenantID_db, ref tenantID_equal, tenant, value);
                 }

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;
@@ -145,7 +146,7 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// Base first, then the child view models for DeletedItem and Tenant.
                 /// </summary>
-                protected override void InitializeData(Trace.ApplicationEvent evt)
+                protected override void InitializeData(Syretec.General.Trace.ApplicationEvent evt)
                 {
                         base.InitializeData(evt);
 
@@ -161,7 +162,7 @@ namespace Syretec.Client.EntityViewModels
                 /// Each key is reset together with its linked view model; isNull tells that view
                 /// model whether the row is absent.
                 /// </summary>
-                protected override void ResetAllPropertiesToDefault(Trace.ApplicationEvent evt, bool isNull)
+                protected override void ResetAllPropertiesToDefault(Syretec.General.Trace.ApplicationEvent evt, bool isNull)
                 {
                         base.ResetAllPropertiesToDefault(evt, isNull);
                         
@@ -240,7 +241,7 @@ namespace Syretec.Client.EntityViewModels
                 
                 #region First level object tree transforations
 
-                protected override void UnsubscribeAllTranslationObservers(Trace.ApplicationEvent evt)
+                protected override void UnsubscribeAllTranslationObservers(Syretec.General.Trace.ApplicationEvent evt)
                 {
                         base.UnsubscribeAllTranslationObservers(evt);
                 }
@@ -252,7 +253,7 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// The view model stands in as the entity itself.
                 /// </summary>
-                public override Database.IEntity AsEntity()
+                public override Syretec.Database.IEntity AsEntity()
                 {
                         return this;
                 }
@@ -291,12 +292,12 @@ namespace Syretec.Client.EntityViewModels
                 /// <summary>
                 /// Async form of the DeletedItemID setter, with evt for tracing.
                 /// </summary>
-                public Task SetDeletedItemIDAsync(Trace.ApplicationEvent evt, long value)
+                public Task SetDeletedItemIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value)
                 {
                         return SetPropertyValueReferenceAsync(evt, "DeletedItemID", ref deletedItemID, ref deletedItemID_db, ref deletedItemID_equal, deletedItem, value);
                 }
                         
-                public Task SetTenantIDAsync(Trace.ApplicationEvent evt, long value)
+                public Task SetTenantIDAsync(Syretec.General.Trace.ApplicationEvent evt, long value)
                 {
                         return SetPropertyValueReferenceAsync(evt, "TenantID", ref tenantID, ref tenantID_db, ref tenantID_equal, tenant, value);
                 }

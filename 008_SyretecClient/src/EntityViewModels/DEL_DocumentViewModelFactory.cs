@@ -2,6 +2,7 @@ using Syretec.Client;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
 using Syretec.Composition;
+using Syretec.Client.Database;
 using Syretec.Client.Library;
 using Syretec.Client.ViewModel;
 using Syretec.General.Logging;

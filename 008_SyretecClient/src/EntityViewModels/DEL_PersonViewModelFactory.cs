@@ -16,6 +16,7 @@ using Syretec.General.Communication;
 using Syretec.General.Standard;
 using Syretec.General.Standard.Entities;
 using Syretec.Client;
+using Syretec.Client.Database;
 using Syretec.Client.Page;
 using Syretec.Client.Page.Entity;
 using Syretec.Client.ViewModel;

@@ -8,7 +8,7 @@ namespace Syretec.Client.EntityViewModels;
 /// edited value, the last loaded value (_db) and a flag for whether the two still match.
 /// </summary>
 public class DocumentFilter_FileTypeViewModel : EntityViewModel,
-                                                Database.Entities.IDocumentFilter_FileType,
+                                                Syretec.Database.Entities.IDocumentFilter_FileType,
                                                 IDocumentFilter_FileTypeViewModel
 {
     #region fields
@@ -48,10 +48,10 @@ public class DocumentFilter_FileTypeViewModel : EntityViewModel,
     /// The entity name passed here must match the name used elsewhere for this entity, since the
     /// base class receives it as the entity name.
     /// </summary>
-    public DocumentFilter_FileTypeViewModel(Database.Model.Path.EntityPathes pathes)
+    public DocumentFilter_FileTypeViewModel(Syretec.Database.Model.Path.EntityPathes pathes)
         : this("DocumentFilter_FileType", pathes) { }
 
-    protected DocumentFilter_FileTypeViewModel(string entityName, Database.Model.Path.EntityPathes pathes)
+    protected DocumentFilter_FileTypeViewModel(string entityName, Syretec.Database.Model.Path.EntityPathes pathes)
         : base(entityName, pathes)
     {
         // Nothing has been edited yet, so every column starts out matching its loaded value.
@@ -170,14 +170,14 @@ public class DocumentFilter_FileTypeViewModel : EntityViewModel,
     /// along with the loaded values.
     /// </summary>
     protected override void UpdateScalarDbProperties(Action<EntityViewModel, long> queryParameterUpdater,
-                                                     Database.IEntity               entityData,
+                                                     Syretec.Database.IEntity               entityData,
                                                      bool                           forceFieldChange)
     {
         base.UpdateScalarDbProperties(queryParameterUpdater, entityData, forceFieldChange);
 
         // The incoming entity is cast to this entity's interface; data of a different entity type
         // cannot supply these columns.
-        var castEntityData = CastToEntityType<Database.Entities.IDocumentFilter_FileType>(entityData);
+        var castEntityData = CastToEntityType<Syretec.Database.Entities.IDocumentFilter_FileType>(entityData);
 
         SetPropertyValueReferenceDb(queryParameterUpdater,
                                     "DocumentFilterID",
@@ -281,7 +281,7 @@ public class DocumentFilter_FileTypeViewModel : EntityViewModel,
     /// <summary>
     /// The view model itself implements the entity interface, so it is returned with no copy made.
     /// </summary>
-    public override Database.IEntity AsEntity()
+    public override Syretec.Database.IEntity AsEntity()
     {
         return this;
     }
@@ -318,7 +318,7 @@ public class DocumentFilter_FileTypeViewModel : EntityViewModel,
     /// The entity interface needs a writable ID; this explicit setter forwards it to the inherited
     /// ID property.
     /// </summary>
-    long Database.IEntity.ID
+    long Syretec.Database.IEntity.ID
     {
         get => ID;
         set => ID = value;

@@ -18,14 +18,14 @@ public class DocumentFilter_KeyWordViewModelFactory : EntityViewModelFactoryBase
     {
         ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DocumentFilter_KeyWordViewModelFactory>(
             c,
-            Database.Entities.DocumentFilter_KeyWord.ENTITY_NAME);
+            Syretec.Database.Entities.DocumentFilter_KeyWord.ENTITY_NAME);
     }
 
 
     /// <summary>
     /// Each call returns a new instance built from the given paths.
     /// </summary>
-    public override DocumentFilter_KeyWordViewModel CreateEntityViewModel(Database.Model.Path.EntityPathes pathes)
+    public override DocumentFilter_KeyWordViewModel CreateEntityViewModel(Syretec.Database.Model.Path.EntityPathes pathes)
     {
         return new DocumentFilter_KeyWordViewModel(pathes);
     }
@@ -39,7 +39,7 @@ public class DocumentFilter_KeyWordViewModelFactory : EntityViewModelFactoryBase
 /// edited value, the last loaded value (_db) and a flag for whether the two still match.
 /// </summary>
 public class DocumentFilter_KeyWordViewModel : EntityViewModel,
-                                               Database.Entities.IDocumentFilter_KeyWord,
+                                               Syretec.Database.Entities.IDocumentFilter_KeyWord,
                                                IDocumentFilter_KeyWordViewModel
 {
     #region fields
@@ -79,10 +79,10 @@ public class DocumentFilter_KeyWordViewModel : EntityViewModel,
     /// The entity name passed here must match the name used elsewhere for this entity, since the
     /// base class receives it as the entity name.
     /// </summary>
-    public DocumentFilter_KeyWordViewModel(Database.Model.Path.EntityPathes pathes)
+    public DocumentFilter_KeyWordViewModel(Syretec.Database.Model.Path.EntityPathes pathes)
         : this("DocumentFilter_KeyWord", pathes) { }
 
-    protected DocumentFilter_KeyWordViewModel(string entityName, Database.Model.Path.EntityPathes pathes)
+    protected DocumentFilter_KeyWordViewModel(string entityName, Syretec.Database.Model.Path.EntityPathes pathes)
         : base(entityName, pathes)
     {
         // Nothing has been edited yet, so every column starts out matching its loaded value.
@@ -201,14 +201,14 @@ public class DocumentFilter_KeyWordViewModel : EntityViewModel,
     /// along with the loaded values.
     /// </summary>
     protected override void UpdateScalarDbProperties(Action<EntityViewModel, long> queryParameterUpdater,
-                                                     Database.IEntity               entityData,
+                                                     Syretec.Database.IEntity               entityData,
                                                      bool                           forceFieldChange)
     {
         base.UpdateScalarDbProperties(queryParameterUpdater, entityData, forceFieldChange);
 
         // The incoming entity is cast to this entity's interface; data of a different entity type
         // cannot supply these columns.
-        var castEntityData = CastToEntityType<Database.Entities.IDocumentFilter_KeyWord>(entityData);
+        var castEntityData = CastToEntityType<Syretec.Database.Entities.IDocumentFilter_KeyWord>(entityData);
 
         SetPropertyValueReferenceDb(queryParameterUpdater,
                                     "DocumentFilterID",
@@ -311,7 +311,7 @@ public class DocumentFilter_KeyWordViewModel : EntityViewModel,
     /// <summary>
     /// The view model itself implements the entity interface, so it is returned with no copy made.
     /// </summary>
-    public override Database.IEntity AsEntity()
+    public override Syretec.Database.IEntity AsEntity()
     {
         return this;
     }
@@ -345,7 +345,7 @@ public class DocumentFilter_KeyWordViewModel : EntityViewModel,
     /// The entity interface needs a writable ID; this explicit setter forwards it to the inherited
     /// ID property.
     /// </summary>
-    long Database.IEntity.ID
+    long Syretec.Database.IEntity.ID
     {
         get => ID;
         set => ID = value;

@@ -17,14 +17,14 @@ public class DocumentFilter_KindViewModelFactory : EntityViewModelFactoryBase<Do
     {
         ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<DocumentFilter_KindViewModelFactory>(
             c,
-            Database.Entities.DocumentFilter_Kind.ENTITY_NAME);
+            Syretec.Database.Entities.DocumentFilter_Kind.ENTITY_NAME);
     }
 
 
     /// <summary>
     /// Each call returns a new instance built from the given paths.
     /// </summary>
-    public override DocumentFilter_KindViewModel CreateEntityViewModel(Database.Model.Path.EntityPathes pathes)
+    public override DocumentFilter_KindViewModel CreateEntityViewModel(Syretec.Database.Model.Path.EntityPathes pathes)
     {
         return new DocumentFilter_KindViewModel(pathes);
     }

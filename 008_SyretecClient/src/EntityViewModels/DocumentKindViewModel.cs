@@ -8,6 +8,7 @@ using Syretec.Database.Model;
 using Syretec.Database.Model.Path;
 using Syretec.Database.SpecialValues;
 using Syretec.Client;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.General.Exceptions;
 using Syretec.General.Info;

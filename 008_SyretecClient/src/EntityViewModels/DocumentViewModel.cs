@@ -1,6 +1,7 @@
 #pragma warning disable CS8618
 
 using Syretec.Client;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database.Entities;

@@ -1,4 +1,5 @@
 using Syretec.Client;
+using Syretec.Client.Database;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database;

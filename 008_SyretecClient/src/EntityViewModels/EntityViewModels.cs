@@ -44,7 +44,7 @@ namespace Syretec.Client.EntityViewModels
 
             this.descriptionPlain
              = this.AddCalculatedProperty<ICategoryViewModel, string>(
-                    nameof(ICategory.DescriptionPlain),
+                    nameof(ICategoryViewModel.DescriptionPlain),
                     descriptionPlainCalcInfo);
         }
 
@@ -363,7 +363,7 @@ namespace Syretec.Client.EntityViewModels
 
             this.descriptionPlain
              = this.AddCalculatedProperty<ICommunicationChannelViewModel, string>(
-                    nameof(ICommunicationChannel.DescriptionPlain),
+                    nameof(ICommunicationChannelViewModel.DescriptionPlain),
                     descriptionPlainCalcInfo);
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Linq.Expressions;
 using Syretec.Composition;
+using Syretec.Client.Database;
 using Syretec.General.Communication;
 using Syretec.DocMgmt.Com.Db.Generated;
 using Syretec.General;

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Linq.Expressions;
 using System.IO;
 using Syretec.Composition;
+using Syretec.Client.Database;
 using Syretec.General.Communication;
 using Syretec.DocMgmt.Com.Db.Generated;
 using Syretec.General;

@@ -24,7 +24,7 @@ namespace Syretec.Client.EntityViewModels
         {
             // Links the factory to the entity name, so records of that entity are built by this
             // factory.
-            ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<Organization_CommunicationChannelViewModelFactory>(c, Entities.Organization_CommunicationChannel.ENTITY_NAME);
+            ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<Organization_CommunicationChannelViewModelFactory>(c, Syretec.Database.Entities.Organization_CommunicationChannel.ENTITY_NAME);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Syretec.Client.EntityViewModels
         public static void Register(IGenericRegistrationContainer c)
         {
             // Assigns this factory to Organization_Location records by their entity name.
-            ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<Organization_LocationViewModelFactory>(c, Entities.Organization_Location.ENTITY_NAME);
+            ContainerRegistrationHelperClientDatabase.RegisterEntityViewModelFactory<Organization_LocationViewModelFactory>(c, Syretec.Database.Entities.Organization_Location.ENTITY_NAME);
         }
 
         public override Organization_LocationViewModel CreateEntityViewModel(EntityPathes pathes)

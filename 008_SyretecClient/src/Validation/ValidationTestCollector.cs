@@ -11,14 +11,6 @@ namespace Syretec.Client.Validation
     {
         private readonly List<IValidationTest> validationTests = new List<IValidationTest>();
 
-        /// <summary>
-        /// The checks in the order they were added.
-        /// </summary>
-        public IReadOnlyList<IValidationTest> ValidationTests
-        {
-            get { return this.validationTests; }
-        }
-
         public void AddValidationTest(IValidationTest validationTest)
         {
             if (validationTest != null)

@@ -12,18 +12,6 @@ namespace Syretec.Client.Validation
             : base(ValidationState.Error, propertyName, ruleFunction,
                 () => new ValErrEntStringMaxLength(EntityDisplayNames.GetEntityName(entityName), EntityDisplayNames.GetPropertyName(entityName, propertyName), maxLength))
         {
-            this.EntityName = entityName;
-            this.MaxLength = maxLength;
         }
-
-        /// <summary>
-        /// Name of the entity type the property belongs to.
-        /// </summary>
-        public string EntityName { get; }
-
-        /// <summary>
-        /// The greatest number of characters allowed.
-        /// </summary>
-        public int MaxLength { get; }
     }
 }

@@ -12,12 +12,6 @@ namespace Syretec.Client.Validation
             : base(ValidationState.Error, propertyName, ruleFunction,
                 () => new ValErrEntPropNotEmpty(EntityDisplayNames.GetEntityName(entityName), EntityDisplayNames.GetPropertyName(entityName, propertyName)))
         {
-            this.EntityName = entityName;
         }
-
-        /// <summary>
-        /// Name of the entity type the property belongs to.
-        /// </summary>
-        public string EntityName { get; }
     }
 }

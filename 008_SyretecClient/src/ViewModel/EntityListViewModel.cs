@@ -33,7 +33,6 @@ namespace Syretec.Client.ViewModel
         private readonly ObservableCollection<TIEntityViewModel> entities = new ObservableCollection<TIEntityViewModel>();
         private readonly ReadOnlyObservableCollection<TIEntityViewModel> observedEntities;
 
-        private TQueryParameter queryParameter;
         private TIEntityViewModel selectedItem;
         private bool isLoading;
 
@@ -73,30 +72,6 @@ namespace Syretec.Client.ViewModel
         public event EventHandler<ListChangedEventArgs> ListChanged;
 
         #region Properties
-
-        /// <summary>
-        /// Query type of a list of its own; null for the list of an entity view model.
-        /// </summary>
-        public IEntityQueryType QueryType
-        {
-            get { return this.queryType; }
-        }
-
-        /// <summary>
-        /// The references and lists each entity view model of the list builds.
-        /// </summary>
-        public EntityPathes Pathes
-        {
-            get { return this.pathes; }
-        }
-
-        /// <summary>
-        /// The parameter of the last query.
-        /// </summary>
-        public TQueryParameter QueryParameter
-        {
-            get { return this.queryParameter; }
-        }
 
         public ReadOnlyObservableCollection<TIEntityViewModel> ObservedEntities
         {
@@ -165,9 +140,6 @@ namespace Syretec.Client.ViewModel
             {
                 throw new InvalidOperationException("Die Liste wird von ihrer Entität gefüllt und hat keine eigene Abfrage.");
             }
-
-            this.queryParameter = parameterValue;
-            this.OnPropertyChanged(nameof(this.QueryParameter));
 
             if (!this.IsValidQueryParameter(parameterValue))
             {

@@ -75,14 +75,6 @@ namespace Syretec.Client.ViewModel
             get { return this.entityName; }
         }
 
-        /// <summary>
-        /// The references and lists this view model builds and fills.
-        /// </summary>
-        public EntityPathes Pathes
-        {
-            get { return this.pathes; }
-        }
-
         public UniqueID ObjectID
         {
             get { return this.objectID; }

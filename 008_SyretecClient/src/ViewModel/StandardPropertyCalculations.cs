@@ -25,7 +25,7 @@ namespace Syretec.Client.ViewModel
         /// document. A text that is no such document is returned as it is; null gives an empty
         /// text.
         /// </summary>
-        public static string GetPlainTextFormDocumentString(string documentString)
+        public static string GetPlainTextFormDocumentString(this string documentString)
         {
             if (string.IsNullOrWhiteSpace(documentString))
             {

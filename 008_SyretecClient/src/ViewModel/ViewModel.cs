@@ -36,14 +36,6 @@ namespace Syretec.Client.ViewModel
         }
 
         /// <summary>
-        /// True once Close has run.
-        /// </summary>
-        public bool IsClosed
-        {
-            get { return this.isClosed; }
-        }
-
-        /// <summary>
         /// Runs InitializeData, initializes the children added so far and then calls
         /// OnInitialized. Children added during InitializeData are initialized right after it.
         /// </summary>
@@ -116,14 +108,6 @@ namespace Syretec.Client.ViewModel
             {
                 child.Initialize(evt);
             }
-        }
-
-        /// <summary>
-        /// The child view models in the order they were added.
-        /// </summary>
-        protected IReadOnlyList<IViewModel> ChildViewModels
-        {
-            get { return this.childViewModels; }
         }
 
         /// <summary>

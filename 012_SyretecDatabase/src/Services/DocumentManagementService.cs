@@ -1921,7 +1921,7 @@ namespace Syretec.Database.Services
             // Bulk final delete of documents through the shared helper.
             return this.DeleteFinalManyEntities(
                 deleteManyData,
-                nameof(DeleteFinalManyPersons),
+                nameof(DeleteFinalManyDocuments),
                 (p, db) => new Database.Commands.DocumentCmd.DeleteFinalCmd<IDocMgmtDbContainerDefault>(
                     this.UACConfig,
                     p,

@@ -144,7 +144,10 @@ namespace Syretec.Database
         /// <summary>
         /// Counts the stored rows of other tables whose foreign keys point at
         /// <paramref name="entity"/>. References between rows of the same table, such as the
-        /// children of a category, are not counted: the commands handle those themselves.
+        /// children of a category, are not counted: the commands handle those themselves. Nor are
+        /// the rows the entity owns (a cascading link, e.g. the categories of a document), which
+        /// go with it, nor the row the entity itself refers to when that row points back at it
+        /// (the file of a document).
         /// </summary>
         public int GetForeignKeyReferenceCount<TEntity>(ApplicationEvent evt, TEntity entity)
             where TEntity : class, IEntity
@@ -157,12 +160,17 @@ namespace Syretec.Database
             int count = 0;
             foreach (IForeignKey foreignKey in entityType.GetReferencingForeignKeys())
             {
-                if (foreignKey.DeclaringEntityType == entityType)
+                if (foreignKey.DeclaringEntityType == entityType || foreignKey.DeleteBehavior == DeleteBehavior.Cascade)
                 {
                     continue;
                 }
+                // The ID of the row of the referencing table that the entity points at, if any.
+                long? partnerID = entityType.GetForeignKeys()
+                                            .Where(fk => fk.PrincipalEntityType == foreignKey.DeclaringEntityType)
+                                            .Select(fk => (long?)fk.Properties[0].PropertyInfo.GetValue(entity))
+                                            .FirstOrDefault(id => id != null);
                 count += (int)CountReferencingRowsMethod.MakeGenericMethod(foreignKey.DeclaringEntityType.ClrType)
-                                                        .Invoke(this, [foreignKey.Properties[0].PropertyInfo, entity.ID]);
+                                                        .Invoke(this, [foreignKey.Properties[0].PropertyInfo, entity.ID, partnerID]);
             }
 
             Tracer.Instance.TraceInfo(evt, new TraceMethodRef(this, ThisClass, nameof(GetForeignKeyReferenceCount)),
@@ -172,24 +180,30 @@ namespace Syretec.Database
 
         /// <summary>
         /// Number of rows of <typeparamref name="TDependent"/> whose foreign key
-        /// <paramref name="foreignKey"/> holds <paramref name="principalID"/>. The ID goes into the
-        /// query as a parameter.
+        /// <paramref name="foreignKey"/> holds <paramref name="principalID"/>, without the row with
+        /// the ID <paramref name="excludedID"/>. The IDs go into the query as parameters.
         /// </summary>
-        private int CountReferencingRows<TDependent>(PropertyInfo foreignKey, long principalID)
+        private int CountReferencingRows<TDependent>(PropertyInfo foreignKey, long principalID, long? excludedID)
             where TDependent : class
         {
-            var principal = new PrincipalKey { ID = principalID };
+            var principal = new PrincipalKey { ID = principalID, ExcludedID = excludedID ?? 0 };
             ParameterExpression row = Expression.Parameter(typeof(TDependent), "row");
             Expression key = Expression.Convert(Expression.Property(Expression.Constant(principal), nameof(PrincipalKey.ID)), foreignKey.PropertyType);
-            Expression<Func<TDependent, bool>> references = Expression.Lambda<Func<TDependent, bool>>(
-                Expression.Equal(Expression.Property(row, foreignKey), key), row);
+            Expression condition = Expression.Equal(Expression.Property(row, foreignKey), key);
+            if (excludedID != null)
+            {
+                Expression excluded = Expression.Property(Expression.Constant(principal), nameof(PrincipalKey.ExcludedID));
+                condition = Expression.AndAlso(condition, Expression.NotEqual(Expression.Property(row, nameof(IEntity.ID)), excluded));
+            }
 
-            return Set<TDependent>().Count(references);
+            return Set<TDependent>().Count(Expression.Lambda<Func<TDependent, bool>>(condition, row));
         }
 
         private sealed class PrincipalKey
         {
             public long ID { get; set; }
+
+            public long ExcludedID { get; set; }
         }
 
         #endregion

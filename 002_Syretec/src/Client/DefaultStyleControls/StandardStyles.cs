@@ -497,7 +497,7 @@ namespace Syretec.Client.DefaultStyleControls
         #endregion Constructors
     }
 
-    public class DRABETROMenu : Menu
+    public class DRABETROMenu : System.Windows.Controls.Menu
     {
         #region Private Fields
 

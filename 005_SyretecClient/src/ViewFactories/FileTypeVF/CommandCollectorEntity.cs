@@ -59,7 +59,6 @@ using Syretec.Client.CommandData;
 using Syretec.Client.Base.CommandData;
 using Syretec.Client.LogicalProcedure;
 using Syretec.Client.ViewFactories.FileTypeVF.SimpleControl;
-using Syretec.Client.Composition.UIData.FileType;
 using Syretec.DocMgmt.Client.Base;
 using Syretec.DocMgmt.Client.Controls;
 using Syretec.Client.Commands;

@@ -7,7 +7,7 @@ namespace Syretec.Client.ViewTypeInfo.DocumentPerRelationVTI
     using General.UAC;
 
     using View;
-    using Composition;
+    using Syretec.Composition;
 
     /// <summary>
     /// View type for the list of document–person relation types, opened without input data.

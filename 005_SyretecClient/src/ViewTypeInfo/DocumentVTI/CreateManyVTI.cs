@@ -1,6 +1,6 @@
 namespace Syretec.Client.ViewTypeInfo.DocumentVTI
 {
-    using Composition;
+    using Syretec.Composition;
     using Controls;
     using General.Messages;
     using General.UAC;

@@ -7,7 +7,7 @@ namespace Syretec.Client.ViewTypeInfo.DocumentVTI
     using General.UAC;
 
     using View;
-    using Composition;
+    using Syretec.Composition;
 
     /// <summary>
     /// View type for the main document list, opened without input data.

@@ -1,6 +1,6 @@
 namespace Syretec.Client.ViewTypeInfo.FileSystemVTI
 {
-    using Composition;
+    using Syretec.Composition;
     using Controls;
     using General.Messages;
     using General.UAC;

@@ -5,7 +5,7 @@ namespace Syretec.Client.ViewTypeInfo.FileTypeVTI
     using General.UAC;
     using Syretec.General.Data;
     using View;
-    using Composition;
+    using Syretec.Composition;
 
     /// <summary>
     /// View type for the file type list in multi-select mode, opened without input data.

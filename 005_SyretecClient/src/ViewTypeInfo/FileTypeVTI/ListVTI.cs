@@ -7,7 +7,7 @@ namespace Syretec.Client.ViewTypeInfo.FileTypeVTI
     using General.UAC;
 
     using View;
-    using Composition;
+    using Syretec.Composition;
 
     /// <summary>
     /// View type for the full file type list, opened without input data.

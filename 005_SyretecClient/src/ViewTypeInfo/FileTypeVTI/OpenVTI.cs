@@ -1,6 +1,6 @@
 namespace Syretec.Client.ViewTypeInfo.FileTypeVTI
 {
-    using Composition;
+    using Syretec.Composition;
     using Controls;
     using Database.Entities;
     using General.Messages;

@@ -4,6 +4,7 @@ using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Navigation;
 using Syretec.Client.UserMessages;
+using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Entities;
 using Syretec.General.Communication;

@@ -1,6 +1,7 @@
 using System.Windows;
 using Syretec.Client.Command;
 using Syretec.Client.Composition;
+using Syretec.Client.Controls;
 using Syretec.Client.DocMgmtUserMessages;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Provider;

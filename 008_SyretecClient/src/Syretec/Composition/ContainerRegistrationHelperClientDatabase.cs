@@ -12,7 +12,7 @@ namespace Syretec.Composition {
 		/// factory of that entity type.
 		/// </summary>
 		public static void RegisterEntityViewModelFactory<TFactory>(
-			IGenericRegistrationContainer c,
+			this IGenericRegistrationContainer c,
 			string entityName
 		) where TFactory : IEntityViewModelFactory {
 			if (c == null) {
@@ -31,7 +31,7 @@ namespace Syretec.Composition {
 		/// entity name and the entity name ID, so it is found by either key.
 		/// </summary>
 		public static void RegisterEntityDisplayInfo<TInterface, TImplementation>(
-			IGenericRegistrationContainer c,
+			this IGenericRegistrationContainer c,
 			string entityName,
 			string entityNameID
 		) where TImplementation : TInterface {

@@ -79,6 +79,8 @@ namespace Syretec.Database.Commands.CategoryCmd
                 .ToList();
 
             db.DEL_Category.Add(categoryDel);
+            // The subtree moves into the recycle bin with the category, so it leaves the live rows.
+            db.Categories.RemoveRange(allChildren);
         }
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData category, Syretec.Database.IDatabaseAction<TDbContainer> dbAction)

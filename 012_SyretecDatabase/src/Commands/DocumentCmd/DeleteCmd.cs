@@ -87,7 +87,9 @@ namespace Syretec.Database.Commands.DocumentCmd
          c => c.Organizations,
          c => c.Persons,
          c => c.Categories,
-         c => c.KeyWords)
+         c => c.KeyWords,
+         // Loaded so that removing the document frees its file (the file's DocumentID is set to null).
+         c => c.File)
       );
 
 

@@ -216,6 +216,9 @@ namespace Syretec.Database.Commands.DocumentCmd
                 }
             }
             Database.Documents.Add(doc);
+            // The file points back at the restored document, unless another document has it by now.
+            var file = Database.StorageLocationFiles.FirstOrDefault(c => c.ID == doc.FileID && c.DocumentID == null);
+            if (file != null) file.Document = doc;
 
             DeleteFinalCmd<TDbContainer>.DeleteFinal(Evt, Database, delDocument);
 

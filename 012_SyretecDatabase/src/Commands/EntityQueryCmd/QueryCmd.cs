@@ -28,10 +28,7 @@ namespace Syretec.Database.Commands.EntityQueryCmd
         public QueryCmd(IUACConfig uacConfig, IEntityQueryRequest data, IDatabaseAction<TDbContainer> db,
                         IEntityModel entityModel, IReadOnlyDictionary<string, IEntityQueryLoader> loaders,
                         IEntityQueryResponseComposerFactory composerFactory)
-            : base(uacConfig, StandardCommandIDs.RELOAD, new ParameterValidatorBase<IEntityQueryRequest>(
-                p => Functions.EntityManagement.CheckNotEmpty<General.UserMessagesEntity.Property_Name>(p.QueryInfo?.EntityName),
-                p => Functions.EntityManagement.CheckNotEmpty<General.UserMessagesEntity.Property_Name>(p.QueryInfo?.QueryTypeName)),
-                data, db)
+            : base(uacConfig, StandardCommandIDs.RELOAD, new ParameterValidatorBase<IEntityQueryRequest>(), data, db)
         {
             this.entityModel = entityModel ?? throw new ArgumentNullException(nameof(entityModel));
             this.loaders = loaders ?? throw new ArgumentNullException(nameof(loaders));

@@ -12,7 +12,6 @@ using Syretec.General.UserMessagesEntity;
 using Syretec.Server.Commands;
 using System.Collections.Generic;
 using System.Linq;
-using Syretec.General.UserMessagesEntity;
 
 namespace Syretec.Database.Commands.OrganizationCmd;
 /// <summary>

@@ -3,7 +3,6 @@ using Syretec.Database.Functions;
 using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Path.PathEntities;
 using Syretec.Database.UserMessagesDb;
-using Syretec.General.UserMessagesEntity;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.UAC;

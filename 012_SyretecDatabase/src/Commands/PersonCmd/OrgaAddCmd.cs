@@ -34,7 +34,7 @@ internal class OrgaAddCmd<TDbContainer>(IUACConfig usacConfig, IPersonAddOrganiz
     {
         // Person, organization and optional relation are loaded before any tenant check, so an
         // unknown ID fails here no matter which tenant it belongs to.
-        Person person = EntityManagement.GetEntityByID<Person, Entity_Person>(Evt, Database.Persons, ParameterValue.PersonID);
+        Person person = EntityManagement.GetEntityByID<Person, Entity_Person>(Evt, Database.Persons, ParameterValue.PersonID, c => c.Organizations);
         Organization org = EntityManagement.GetEntityByID<Organization, Entity_Organization>(Evt, Database.Organizations, ParameterValue.OrganizationID);
         PersonOrganizationRelation? rel = ParameterValue.OrganizationRelationID!=null ?
             EntityManagement.GetEntityByID<PersonOrganizationRelation, Entity_PersonOrganizationRelation>(Evt, Database.PersonOrganizationRelations, ParameterValue.OrganizationRelationID.Value) : null;

@@ -81,7 +81,7 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
             if (references > 0)
             {
                 throw new UserMessageException(
-                    new Database.UserMessagesDb.PersonLocRelCannotBeDeletedRefs(por.Name, references));
+                    new Database.UserMessagesDb.PersonOrgRelCannotBeDeletedRefs(por.Name, references));
             }
             // The deleted-item record is written before the removal, so both go in the same
             // SaveChanges.

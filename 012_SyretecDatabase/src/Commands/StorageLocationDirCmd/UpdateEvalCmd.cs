@@ -35,7 +35,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
             var dir = item.StorageLocationDirectory;
             // Access is decided by the folder's tenant, not by any value taken from the request.
             EnforceTenantAllowed(dir.TenantID);
-            EnforceNoConcurrency(dir.RowVersion, dir);
+            EnforceNoConcurrency(ParameterValue.RowVersion, dir);
 
             // Unlike SetEvaluations, the expression is stored exactly as given, with no trimming.
             item.Expression = ParameterValue.Expression;

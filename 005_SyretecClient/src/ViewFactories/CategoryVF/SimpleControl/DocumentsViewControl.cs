@@ -57,6 +57,7 @@ namespace Syretec.Client.ViewFactories.CategoryVF.SimpleControl
 
 		private class CommandProvider : AppCmdProviderSimpleControlEntityBaseGen<CategoryDocumentsControlViewModel, ICategoryDisplayInfo>
 		{
+			public CommandProvider(CategoryDocumentsControlViewModel viewModel) : base(viewModel) { }
 			protected override void AddAllCommands(ApplicationEvent evt)
 			{
 				// Opens the selected document's file path; this needs a selected item when the

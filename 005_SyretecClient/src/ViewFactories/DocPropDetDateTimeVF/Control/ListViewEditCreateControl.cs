@@ -123,7 +123,7 @@ namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.Control
 
 		/***************************************************************************/
 
-		private static readonly EntityPathes<Database.Model.Path.PathEntities.DocPropDetDateTimePath> path_validation = new EntityPathes<Database.Model.Path.PathEntities.DocPropDetDateTimePath>();
+		private static readonly EntityPathes<Syretec.Database.Model.Path.PathEntities.DocPropDetDateTimePath> path_validation = new EntityPathes<Syretec.Database.Model.Path.PathEntities.DocPropDetDateTimePath>();
 
 		private class Validator : EntityValidator<DocPropDetDateTimeViewModel, IDocPropDetDateTimeViewModel, DocPropDetDateTimeValidationTestAdderFactory>
 		{

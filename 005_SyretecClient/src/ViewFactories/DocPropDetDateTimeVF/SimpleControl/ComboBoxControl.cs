@@ -22,7 +22,7 @@ using static Syretec.Database.Model.Reflection.IEntityInfo;
 using static System.Net.Mime.MediaTypeNames;
 using System.Linq.Expressions;
 using Syretec.Client.StandardControls;
-using Syretec.Client.Composition.UIData;
+using static Syretec.Client.Composition.UIData;
 using Syretec.Client.DataStructures;
 using Syretec.Client.Resources;
 using Syretec.Client.ViewFactories.DocMgmt;
@@ -120,7 +120,7 @@ namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.SimpleControl
         /// <summary>
         /// Passes ViewFlavor on so the table's commands match the way it is displayed.
         /// </summary>
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocPropDetDateTimeViewModel, DocPropDetDateTimeViewModelFactory, IDocPropDetDateTimeViewModel, Data.NoData> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocPropDetDateTimeViewModel, DocPropDetDateTimeViewModelFactory, IDocPropDetDateTimeViewModel, Data.NoData> viewModel)
         {
             return new CommandProvider(viewModel, ViewFlavor);
         }
@@ -134,7 +134,7 @@ namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.SimpleControl
             /// <summary>
             /// Only the base table commands. The date pattern toolbar commands are not added here.
             /// </summary>
-            protected override void AddAllCommands(Trace.ApplicationEvent evt)
+            protected override void AddAllCommands(Syretec.General.Trace.ApplicationEvent evt)
             {
                 base.AddAllCommands(evt);
             }

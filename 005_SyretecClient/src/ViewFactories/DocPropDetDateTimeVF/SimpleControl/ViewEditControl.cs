@@ -39,7 +39,7 @@ namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.SimpleControl
 
 		/***************************************************************************/
 
-		private static readonly EntityPathes<Database.Model.Path.PathEntities.DocPropDetDateTimePath> path_validation = new EntityPathes<Database.Model.Path.PathEntities.DocPropDetDateTimePath>(c => c.Patterns);
+		private static readonly EntityPathes<Syretec.Database.Model.Path.PathEntities.DocPropDetDateTimePath> path_validation = new EntityPathes<Syretec.Database.Model.Path.PathEntities.DocPropDetDateTimePath>(c => c.Patterns);
 
 		/// <summary>
 		/// Validates only the Patterns path of the entity, as given in path_validation.

@@ -36,7 +36,7 @@ namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.SimpleControl
 
 		/***************************************************************************/
 
-		private static readonly EntityPathes<Database.Model.Path.PathEntities.DocPropDetDateTimePath> path_validation = new EntityPathes<Database.Model.Path.PathEntities.DocPropDetDateTimePath>(c => c.Patterns);
+		private static readonly EntityPathes<Syretec.Database.Model.Path.PathEntities.DocPropDetDateTimePath> path_validation = new EntityPathes<Syretec.Database.Model.Path.PathEntities.DocPropDetDateTimePath>(c => c.Patterns);
 
 		/// <summary>
 		/// Checks only the Patterns path, the same path set the edit-only control uses.

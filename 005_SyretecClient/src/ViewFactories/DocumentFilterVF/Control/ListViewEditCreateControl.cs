@@ -35,7 +35,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.Control
             ContainerRegistrationClientHelper.RegisterControlViewFactory<ListViewEditCreateControl>(c, FORM_ID);
         }
 
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Trace.ApplicationEvent evt, ViewModel.DatabaseViewModelEntityListNoData<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseViewModelEntityListNoData<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel> viewModel)
         {
             return new CommandProvider(viewModel);
         }
@@ -96,7 +96,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.Control
             ContainerRegistrationClientHelper.RegisterControlViewFactory<ViewEditControl>(c, FORM_ID);
         }
 
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Trace.ApplicationEvent evt, ViewModel.DatabaseViewModelEntity<DocumentFilterViewModel, DocumentFilterViewModelFactory> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseViewModelEntity<DocumentFilterViewModel, DocumentFilterViewModelFactory> viewModel)
         {
             return new CommandProvider(viewModel);
         }
@@ -104,7 +104,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.Control
         /// <summary>
         /// Validation paths held by this control factory and shared by all its validators.
         /// </summary>
-        static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DocumentFilterPath> path_validation = new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DocumentFilterPath>();
+        static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DocumentFilterPath> path_validation = new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DocumentFilterPath>();
 
         /// <summary>
         /// The full-control validator derives from EntityValidator, not from EntityControlValidator
@@ -141,7 +141,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.Control
             /// The base commands come first, then those from the collector, as in the
             /// simple-control providers.
             /// </summary>
-            protected override void AddAllCommands(Trace.ApplicationEvent evt)
+            protected override void AddAllCommands(Syretec.General.Trace.ApplicationEvent evt)
             {
                 base.AddAllCommands(evt);
                 var c = new CommandCollectorEntity();

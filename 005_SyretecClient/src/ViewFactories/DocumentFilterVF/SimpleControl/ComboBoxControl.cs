@@ -108,7 +108,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
         /// Hands the view flavour to the provider so its commands match the way this table is
         /// displayed.
         /// </summary>
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel, Data.NoData> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel, Data.NoData> viewModel)
         {
             return new CommandProvider(viewModel, ViewFlavor);
         }
@@ -123,7 +123,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
             /// Adds nothing beyond the base commands. This override is the place to add
             /// table-specific commands.
             /// </summary>
-            protected override void AddAllCommands(Trace.ApplicationEvent evt)
+            protected override void AddAllCommands(Syretec.General.Trace.ApplicationEvent evt)
             {
                 base.AddAllCommands(evt);
             }
@@ -152,7 +152,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
             ContainerRegistrationClientHelper.RegisterSimpleControlViewFactory<Controls.SCEntityViewEdit, ViewEditControl>(c, FORM_ID);
         }
 
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntity<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntity<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel> viewModel)
         {
             return new CommandProivder(viewModel);
         }
@@ -161,7 +161,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
         /// One static set of document filter paths, shared by every Validator instance of this
         /// factory.
         /// </summary>
-        static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DocumentFilterPath> path_validation = new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DocumentFilterPath>();
+        static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DocumentFilterPath> path_validation = new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DocumentFilterPath>();
 
         /// <summary>
         /// Validates a document filter edited inside a simple control, using the paths in
@@ -203,7 +203,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
             /// <summary>
             /// Adds the base commands first, then any commands from the collector.
             /// </summary>
-            protected override void AddAllCommands(Trace.ApplicationEvent evt)
+            protected override void AddAllCommands(Syretec.General.Trace.ApplicationEvent evt)
             {
                 base.AddAllCommands(evt);
                 // The name resolves inside this namespace's scope, so this may not be the
@@ -237,7 +237,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
             ContainerRegistrationClientHelper.RegisterSimpleControlViewFactory<Controls.SCEntityViewEditCreate, ViewEditCreateControl>(c, FORM_ID);
         }
 
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntity<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntity<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel> viewModel)
         {
             return new CommandProivder(viewModel);
         }
@@ -246,7 +246,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
         /// A static copy of its own, separate from the one in ViewEditControl, with the same path
         /// type.
         /// </summary>
-        static readonly Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DocumentFilterPath> path_validation = new Database.Model.Path.EntityPathes<Database.Model.Path.PathEntities.DocumentFilterPath>();
+        static readonly Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DocumentFilterPath> path_validation = new Syretec.Database.Model.Path.EntityPathes<Syretec.Database.Model.Path.PathEntities.DocumentFilterPath>();
 
         class Validator : Validation.EntityControlValidator
         <
@@ -288,7 +288,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
             /// <summary>
             /// Commands are added in a fixed order: the base set, then the collector's.
             /// </summary>
-            protected override void AddAllCommands(Trace.ApplicationEvent evt)
+            protected override void AddAllCommands(Syretec.General.Trace.ApplicationEvent evt)
             {
                 base.AddAllCommands(evt);
                 var c = new CommandCollectorEntity();

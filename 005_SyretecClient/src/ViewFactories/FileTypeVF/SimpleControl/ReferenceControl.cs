@@ -59,14 +59,13 @@ using Syretec.Client.Base.LogicalProcedure;
 using Syretec.Client.CommandData;
 using Syretec.Client.Base.CommandData;
 using Syretec.Client.LogicalProcedure;
-using Syretec.Client.Composition.UIData.FileType;
 using Syretec.DocMgmt.Client.Base;
 using Syretec.DocMgmt.Client.Controls;
 using System.Windows;
 using Syretec.Client.Navigation.SimpleControl;
 using Syretec.Client.Navigation.Control;
 using Syretec.DocMgmt.Client.Base.Composition.UIData;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.EntityViewModels;
 namespace Syretec.Client.ViewFactories.FileTypeVF.SimpleControl
 {

@@ -59,12 +59,11 @@ using Syretec.Client.Base.LogicalProcedure;
 using Syretec.Client.CommandData;
 using Syretec.Client.Base.CommandData;
 using Syretec.Client.LogicalProcedure;
-using Syretec.Client.Composition.UIData.FileType;
 using Syretec.DocMgmt.Client.Base;
 using Syretec.DocMgmt.Client.Controls;
 using System.Windows;
 using Syretec.Client.Navigation.SimpleControl;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.EntityViewModels.Validation;
 namespace Syretec.Client.ViewFactories.FileTypeVF.SimpleControl

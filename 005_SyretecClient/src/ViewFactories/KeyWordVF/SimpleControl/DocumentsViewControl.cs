@@ -64,6 +64,7 @@ namespace Syretec.Client.ViewFactories.KeyWordVF.SimpleControl
 
         private class CommandProvider : AppCmdProviderSimpleControlEntityBaseGen<KeyWordDocumentsControlViewModel, IKeyWordDisplayInfo>
         {
+            public CommandProvider(KeyWordDocumentsControlViewModel viewModel) : base(viewModel) { }
             /// <summary>
             /// The open command reads the file path of the selected document when it runs, so it
             /// acts on whatever row is selected at that moment.

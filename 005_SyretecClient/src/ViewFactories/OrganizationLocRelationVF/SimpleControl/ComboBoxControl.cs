@@ -17,7 +17,7 @@ using Syretec.Client.Module.UI.SyreTec.Syretec.DocMgmt.Db.Generated.Repository.E
 using Syretec.Client;
 using Syretec.Client.CommandContainer.AppCmdInfo;
 using Syretec.Client.Commands.OrganizationLocRelationCmd;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Navigation;

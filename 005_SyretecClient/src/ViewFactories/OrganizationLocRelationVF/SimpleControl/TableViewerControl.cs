@@ -13,7 +13,7 @@ using System.Linq.Expressions;
 using Syretec.Client.CommandContainer.AppCmdInfo;
 using Syretec.Client.Module.UI.SyreTec.Syretec.DocMgmt.Client.Base.Entity;
 using Syretec.Client.Commands.OrganizationLocRelationCmd;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Navigation;

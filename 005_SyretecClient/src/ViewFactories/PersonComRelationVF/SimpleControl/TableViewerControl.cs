@@ -1,7 +1,7 @@
 using Syretec.Client.CommandContainer;
 using Syretec.Client.Command;
 using Syretec.Composition;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.DomainMessaging.Entity;
 using Syretec.Client.Navigation;

@@ -4,7 +4,7 @@ using Syretec.Composition;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
 using Syretec.Database.Common;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Command;
 using Syretec.Client.CommandContainer;
 using Syretec.Client.Commands.PersonCmd;

@@ -8,7 +8,7 @@ using Syretec.Client.Navigation;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 using Syretec.Client.ViewModels;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Composition;
 using Syretec.General.Trace;
 using Syretec.General.Messages;

@@ -1,6 +1,6 @@
 using Syretec.Composition;
 using Syretec.Database.Common;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.Docking;
 using Syretec.Client.Navigation;

@@ -67,6 +67,7 @@ namespace Syretec.Client.ViewFactories.PersonVF.SimpleControl
 			IPersonDisplayInfo
 		>
 		{
+			public CommandProvider(PersonDocumentsControlViewModel viewModel) : base(viewModel) { }
 			protected override void AddAllCommands(ApplicationEvent evt)
 			{
 				// The file path is read from the selected document when the command runs; if

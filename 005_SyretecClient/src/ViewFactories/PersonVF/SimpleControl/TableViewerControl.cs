@@ -2,7 +2,7 @@ using Syretec.Composition;
 using Syretec.General.Data;
 using Syretec.General.Trace;
 using Syretec.Database.Model.Query;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Command;
 using Syretec.Client.CommandContainer;
 using Syretec.Client.Controls;

@@ -4,7 +4,7 @@ using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Path.PathEntities;
 using Syretec.Client.Command;
 using Syretec.Client.CommandContainer;
-using Syretec.Client.Composition.UIDataDocMgmt;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.EntityViewModels.Validation;

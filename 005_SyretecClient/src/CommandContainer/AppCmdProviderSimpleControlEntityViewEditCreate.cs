@@ -1,0 +1,27 @@
+using Syretec.Client.Validation;
+using Syretec.Client.View;
+using Syretec.Client.ViewModel;
+
+namespace Syretec.Client.CommandContainer
+{
+    /// <summary>
+    /// Command provider of a part of a view that views, edits and creates the entity of its view
+    /// model. A view model that gets the ID of its entity only later starts without creating.
+    /// </summary>
+    public abstract class AppCmdProviderSimpleControlEntityViewEditCreate<TIEntityViewModel, TDisplayInfo>
+        : AppCmdProviderSimpleControlEntityViewEditCreateBase<IDatabaseControlViewModelEntity<TIEntityViewModel>, TDisplayInfo>
+        where TIEntityViewModel : class
+        where TDisplayInfo : class, IEntityDisplayInfoSimple
+    {
+        protected AppCmdProviderSimpleControlEntityViewEditCreate(IDatabaseControlViewModelEntity<TIEntityViewModel> viewModel, IValidator validator, bool viewModelHasID_At_InitialSetup = false, bool createIfIDDefault = true, int viewFlavor = 0)
+            : base(viewModel, vm => vm.Entity, validator, createIfIDDefault && !viewModelHasID_At_InitialSetup, viewFlavor)
+        {
+            ViewModelHasIDAtInitialSetup = viewModelHasID_At_InitialSetup;
+        }
+
+        /// <summary>
+        /// True when the hosting view passes the ID of the entity right away.
+        /// </summary>
+        public bool ViewModelHasIDAtInitialSetup { get; }
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using Syretec.Client.Command;
+using Syretec.Client.Composition;
+using Syretec.Client.Resources;
+using Syretec.Client.Validation;
+using Syretec.Client.View;
+using Syretec.Client.ViewModel;
+using Syretec.General.Trace;
+
+namespace Syretec.Client.CommandContainer
+{
+    /// <summary>
+    /// Command provider of a part of a view that views and edits one entity and also creates new
+    /// ones: starting to create gives the view model a new entity under a new client ID, which the
+    /// create command then stores on the server.
+    /// </summary>
+    public abstract class AppCmdProviderSimpleControlEntityViewEditCreateBase<TViewModel, TDisplayInfo> : AppCmdProviderSimpleControlEntityViewEditBase<TViewModel, TDisplayInfo>
+        where TViewModel : class, IViewModel
+        where TDisplayInfo : class, IEntityDisplayInfoSimple
+    {
+        private static readonly Type ThisClass = typeof(AppCmdProviderSimpleControlEntityViewEditCreateBase<TViewModel, TDisplayInfo>);
+
+        protected AppCmdProviderSimpleControlEntityViewEditCreateBase(TViewModel viewModel, Expression<Func<TViewModel, object>> entitySelector, IValidator validator, bool createIfIDDefault, int viewFlavor = 0)
+            : base(viewModel, entitySelector, validator, viewFlavor)
+        {
+            CreateIfIDDefault = createIfIDDefault;
+        }
+
+        /// <summary>
+        /// True when the part starts creating a new entity as long as its view model has none.
+        /// </summary>
+        public bool CreateIfIDDefault { get; }
+
+        /// <summary>
+        /// The command that stores the new entity on the server.
+        /// </summary>
+        protected abstract IAppCmdEntityCreate CreateCommandCreateNewItem();
+
+        /// <summary>
+        /// Gives the view model a new, empty entity under a new client ID. A derived provider sets
+        /// the defaults of the new entity after calling the base.
+        /// </summary>
+        protected virtual async Task PrepareClientCreateAsync(ApplicationEvent evt)
+        {
+            if (SCViewModel is IControlViewModelBase<long> parameterized)
+                await parameterized.UpdateQueryParameterAsync(evt, UIDataDatabase.CreateNewEntityID()).ConfigureAwait(true);
+        }
+
+        protected override void AddAllCommands(ApplicationEvent evt)
+        {
+            base.AddAllCommands(evt);
+
+            IAppCmdEntityCreate create = CreateCommandCreateNewItem();
+            if (create != null)
+                AddCommand(StandardCmdNames.CMD_CREATE_NEW_ITEM, create, StandardCmdIconDefs.CmdCreateNewItem);
+
+            AddCommand(StandardCmdNames.CMD_CREATE_START, new AppCmdClientStartNew(SCViewModel, PrepareClientCreateAsync), StandardCmdIconDefs.CmdCreateNewItem);
+
+            if (CreateIfIDDefault && SCViewModel is DatabaseControlViewModelEntityBase<long> control && !control.HasValidParameter)
+                _ = StartCreateAsync(evt);
+        }
+
+        private async Task StartCreateAsync(ApplicationEvent evt)
+        {
+            try
+            {
+                await PrepareClientCreateAsync(evt).ConfigureAwait(true);
+            }
+            catch (Exception ex)
+            {
+                Tracer.Instance.TraceException(evt, new TraceMethodRef(this, ThisClass, nameof(StartCreateAsync)), ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.ComponentModel;
+using System.Windows.Data;
+
+namespace Syretec.Client.ViewModel
+{
+    /// <summary>
+    /// View model of a tree of entities of one kind, e.g. the categories with their sub
+    /// categories.
+    /// </summary>
+    public interface IEntityTreeViewModel : INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Name of the entity type of the nodes.
+        /// </summary>
+        string EntityName { get; }
+
+        /// <summary>
+        /// The root nodes as the tree view shows them.
+        /// </summary>
+        ListCollectionView RootTreeItemsView { get; }
+
+        /// <summary>
+        /// The node the user has selected; null while nothing is selected.
+        /// </summary>
+        IEntityTreeItemViewModel SelectedTreeItem { get; }
+
+        /// <summary>
+        /// What the tree view reports as selected: a node, or the item of a node.
+        /// </summary>
+        object SelectedTreeItemContext { get; set; }
+    }
+}

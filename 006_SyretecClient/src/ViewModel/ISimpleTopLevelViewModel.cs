@@ -1,0 +1,10 @@
+namespace Syretec.Client.ViewModel
+{
+    /// <summary>
+    /// View model at the top of a view that can be hosted both as a window and as a part of
+    /// another view.
+    /// </summary>
+    public interface ISimpleTopLevelViewModel : IViewModel
+    {
+    }
+}
