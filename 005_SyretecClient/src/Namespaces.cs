@@ -94,6 +94,7 @@ namespace Syretec.Client.Utilities { }
 namespace Syretec.Client.Utils { }
 namespace Syretec.Client.Validation { }
 namespace Syretec.Client.Validation.TestMethods { }
+namespace Syretec.Client.ValidationV1 { }
 namespace Syretec.Client.Values { }
 namespace Syretec.Client.View.Controls { }
 namespace Syretec.Client.View.DataTemplates { }
@@ -106,6 +107,7 @@ namespace Syretec.Client.View.ViewInfoClassAccess { }
 namespace Syretec.Client.ViewControllerModel { }
 namespace Syretec.Client.ViewFactories.DocMgmt { }
 namespace Syretec.Client.ViewFactories.GeneralVF.Window.Editors { }
+namespace Syretec.Client.ViewFactories.GeneralVF.Window.Editors.EditorsV1 { }
 namespace Syretec.Client.ViewFactory { }
 namespace Syretec.Client.ViewManagement { }
 namespace Syretec.Client.ViewModel { }
@@ -117,7 +119,10 @@ namespace Syretec.Client.ViewModel.Table { }
 namespace Syretec.Client.ViewModel.Validation { }
 namespace Syretec.Client.ViewModels.Filter { }
 namespace Syretec.Client.Viewmodels { }
+namespace Syretec.Client.Views.WindowStd { }
+namespace Syretec.Com { }
 namespace Syretec.Command.RemoteModule { }
+namespace Syretec.Common { }
 namespace Syretec.Communication.CommandBase.Database { }
 namespace Syretec.Composition.Container { }
 namespace Syretec.Controls.Layout { }
@@ -132,6 +137,7 @@ namespace Syretec.Database.Base.Query { }
 namespace Syretec.Database.Base.Trigger { }
 namespace Syretec.Database.Common { }
 namespace Syretec.Database.Controls.Query { }
+namespace Syretec.Database.Core { }
 namespace Syretec.Database.DataOperation { }
 namespace Syretec.Database.Entities.Info { }
 namespace Syretec.Database.Linq { }
@@ -162,6 +168,7 @@ namespace Syretec.Database.QueryClient { }
 namespace Syretec.Database.QueryData.QueryCondition.BasicSearch { }
 namespace Syretec.DocMgmt.Client { }
 namespace Syretec.DocMgmt.Client.Base { }
+namespace Syretec.DocMgmt.Client.Base.Composition.UIData { }
 namespace Syretec.DocMgmt.Client.Base.QueryEntities { }
 namespace Syretec.DocMgmt.Client.Commands.PersonCmd { }
 namespace Syretec.DocMgmt.Client.Commands.PersonLocRelationCmd { }
@@ -218,5 +225,8 @@ namespace Syretec.General.UserMessagesAccess { }
 namespace Syretec.General.UserMessagesCommon { }
 namespace Syretec.General.UserMessagesGeneral { }
 namespace Syretec.General.UserMessagesSystem { }
+namespace Syretec.Language { }
 namespace Syretec.MDbLayer.SvcQrDef { }
 namespace Syretec.MDbLayer.SvcQrDef.Reference { }
+namespace Syretec.UI { }
+namespace Syretec.Util { }

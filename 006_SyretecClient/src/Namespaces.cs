@@ -106,3 +106,4 @@ namespace Syretec.General.Translation { }
 namespace Syretec.General.UserData { }
 namespace Syretec.General.Wpf.Filter { }
 namespace Syretec.Threading { }
+namespace Syretec.Client.Database.Classes { }

@@ -1,7 +1,6 @@
 // Namespaces that using directives in this part name but that hold none of the types the files
 // need. Within one assembly an empty declaration satisfies such a using directive.
 
-namespace Syretec.Client.Client { }
 namespace Syretec.Client.Com { }
 namespace Syretec.Client.Com.Com2DB { }
 namespace Syretec.Client.Communication.Base { }
@@ -38,3 +37,4 @@ namespace Syretec.General.Types { }
 namespace Syretec.General.Validation { }
 namespace Syretec.Protocoll { }
 namespace Syretec.Protocoll.Communication { }
+namespace Syretec.Client.Com.Com2DB.Generated { }

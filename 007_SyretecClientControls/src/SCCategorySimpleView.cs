@@ -52,7 +52,7 @@ public class SCCategorySimpleView: SCCategorySimpleViewBase {
     SCControl.SetBinding(icon, SCEntityDragIcon.SCEntityProperty, this, c => c.SCDataContext.Item);
 
     var txt = (DRABETROTextBlock)GetTemplateChild(PART_Txt);
-    SCControl.SetBinding(txt, Windows.TextBlock.TextProperty, this, c => c.SCDataContext.Item.Name);
+    SCControl.SetBinding(txt, System.Windows.Controls.TextBlock.TextProperty, this, c => c.SCDataContext.Item.Name);
 
     var drop = (SCEntityDropTarget)GetTemplateChild(PART_Drop);
     drop.SCEntityName = Syretec.Database.Entities.Category.ENTITY_NAME;

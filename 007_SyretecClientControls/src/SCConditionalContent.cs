@@ -21,7 +21,7 @@ namespace Syretec.Client.Controls
         /// <summary>
         /// Template shown while no entry is selected.
         /// </summary>
-        protected static readonly DataTemplate dataTemplateNoEntrySelected = SCControl.CreateDataTemplate<Grid>();
+        protected static readonly DataTemplate dataTemplateNoEntrySelected = SCControl.CreateDataTemplate<System.Windows.Controls.Grid>();
 
         protected SCConditionalContent(GenericPropertyBinder<IControlWithTypedContent<TContent>, DataTemplate> binderTemplate)
         {

@@ -109,7 +109,7 @@ namespace Syretec.Client.Controls
         public static void DisableErrorTemplate(Type ownerType)
         {
             if (ownerType == null) throw new ArgumentNullException(nameof(ownerType));
-            Validation.ErrorTemplateProperty.OverrideMetadata(ownerType, new FrameworkPropertyMetadata(null));
+            System.Windows.Controls.Validation.ErrorTemplateProperty.OverrideMetadata(ownerType, new FrameworkPropertyMetadata(null));
         }
 
         /// <summary>

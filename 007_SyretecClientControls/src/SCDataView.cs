@@ -20,7 +20,7 @@ namespace Syretec.Client.Controls
                     (c, oldValue, newValue) => c.SCUpdateTemplate())
             });
 
-        private static readonly DataTemplate emptyTemplate = SCControl.CreateDataTemplate<Grid>();
+        private static readonly DataTemplate emptyTemplate = SCControl.CreateDataTemplate<System.Windows.Controls.Grid>();
 
         private readonly DataTemplate dataTemplate;
 

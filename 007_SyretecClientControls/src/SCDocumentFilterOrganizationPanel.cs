@@ -82,7 +82,7 @@ namespace Syretec.Client.Controls
 			};
 
 			// Sets the entity name that this panel handles to the organization entity.
-			this.SCEntityName = Database.Entities.Organization.ENTITY_NAME;
+			this.SCEntityName = Syretec.Database.Entities.Organization.ENTITY_NAME;
 		}
 
 		public string SCAppCmdNameOrganizationAdd

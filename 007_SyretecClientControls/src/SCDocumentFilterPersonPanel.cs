@@ -81,7 +81,7 @@ namespace Syretec.Client.Controls
 				SCContextMenuName = DocMgmtMenuNames.MENU_CTX_DOCFLT_PERSONS
 			};
 
-			this.SCEntityName = Database.Entities.Person.ENTITY_NAME;
+			this.SCEntityName = Syretec.Database.Entities.Person.ENTITY_NAME;
 		}
 
 		public string SCAppCmdNamePersonAdd

@@ -1,4 +1,3 @@
-using Syretec.Client.Client;
 using Syretec.Client.EntityViewModels;
 
 namespace Syretec.Client.Controls

@@ -22,7 +22,7 @@ namespace Syretec.Client.Controls
                 PropertyChangedCallback = (sender, args) => SCControl.OnSCPropertyChanged<SCEntityDragIcon, object>(sender, args,
                     (c, evt, oldValue, newValue) =>
                     {
-                        var displayInfo = SCEntityDisplayInfos.GetByEntity(evt, newValue) as EntityDisplayInfoSimple;
+                        var displayInfo = SCEntityDisplayInfos.GetByEntity(evt, newValue) as IEntityDisplayInfoSimple;
                         c.SCIconResourceKey = displayInfo?.EntityIcon?.GetIconInfo((int)c.SCSize)?.IconKey;
                     })
             });

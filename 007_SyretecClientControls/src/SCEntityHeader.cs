@@ -62,13 +62,14 @@ namespace Syretec.Client.Controls
             }
 
             object entity = SCEntity;
-            IBusinessObjectDisplayInfo displayInfo = SCEntityDisplayInfos.GetByEntity(evt, entity);
+            object displayInfo = SCEntityDisplayInfos.GetByEntity(evt, entity);
+            var nameBinder = SCEntityDisplayInfos.GetNameBinder(displayInfo);
 
-            icon.SCIconResourceKey = (displayInfo as EntityDisplayInfoSimple)?.EntityIcon?.GetIconInfo((int)icon.SCSize)?.IconKey;
+            icon.SCIconResourceKey = (displayInfo as IEntityDisplayInfoSimple)?.EntityIcon?.GetIconInfo((int)icon.SCSize)?.IconKey;
             BindingOperations.ClearBinding(text, TextBlock.TextProperty);
-            if (entity != null && displayInfo?.NameBinder != null)
+            if (entity != null && nameBinder != null)
             {
-                displayInfo.NameBinder.SetBinding(text, TextBlock.TextProperty, entity);
+                nameBinder.SetBinding(text, TextBlock.TextProperty, entity);
             }
             else
             {

@@ -96,12 +96,13 @@ namespace Syretec.Client.Controls
             }
 
             object entity = SCEntity;
-            IBusinessObjectDisplayInfo displayInfo = SCEntityDisplayInfos.GetByEntity(evt, entity);
+            object displayInfo = SCEntityDisplayInfos.GetByEntity(evt, entity);
+            var nameBinder = SCEntityDisplayInfos.GetNameBinder(displayInfo);
 
             BindingOperations.ClearBinding(run, Run.TextProperty);
-            if (entity != null && displayInfo?.NameBinder != null)
+            if (entity != null && nameBinder != null)
             {
-                displayInfo.NameBinder.SetBinding(run, Run.TextProperty, entity);
+                nameBinder.SetBinding(run, Run.TextProperty, entity);
             }
             else
             {

@@ -24,7 +24,7 @@ namespace Syretec.Client.Controls
         /// <summary>
         /// Template shown while there is no entity to edit.
         /// </summary>
-        protected static readonly DataTemplate dataTemplateEmpty = SCControl.CreateDataTemplate<Grid>();
+        protected static readonly DataTemplate dataTemplateEmpty = SCControl.CreateDataTemplate<System.Windows.Controls.Grid>();
 
         static SCEntityTemplateView()
         {

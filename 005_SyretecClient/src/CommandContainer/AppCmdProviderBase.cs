@@ -95,6 +95,19 @@ namespace Syretec.Client.CommandContainer
         }
 
         /// <summary>
+        /// Adds the commands a collector has gathered, with their menu references; a command of a
+        /// name the provider already has replaces the earlier one.
+        /// </summary>
+        protected void AddCommandsFromCollector(AppCmdCollectorBase collector)
+        {
+            if (collector == null)
+                throw new ArgumentNullException(nameof(collector));
+
+            foreach (AppCmdDescriptor descriptor in collector.Commands)
+                AddCommand(descriptor);
+        }
+
+        /// <summary>
         /// Places the two commands of a toggle, for example detail on and detail off, at the same
         /// position of a menu; the menu shows the one that can be executed.
         /// </summary>

@@ -32,10 +32,10 @@ namespace Syretec.Client.CommandContainer
         public TDisplayInfo DisplayInfo => displayInfo ??= UIDataDatabase.GetEntityDisplayInfo<TDisplayInfo>();
 
         /// <summary>
-        /// The display info as the standard display info of an entity that has views of its own;
-        /// null for other display infos. The standard commands of the providers are built with it.
+        /// The display info as the display info of an entity that has views of its own; null for
+        /// other display infos. The standard commands of the providers are built with it.
         /// </summary>
-        protected EntityDisplayInfoStandard StandardDisplayInfo => DisplayInfo as EntityDisplayInfoStandard;
+        protected IEntityDisplayInfoStandard StandardDisplayInfo => DisplayInfo as IEntityDisplayInfoStandard;
 
         /// <summary>
         /// Flavor of the view the commands belong to.

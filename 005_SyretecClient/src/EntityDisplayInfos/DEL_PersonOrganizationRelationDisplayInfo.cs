@@ -14,7 +14,6 @@ using Syretec.General.Collections;
 using Syretec.General.Messages;
 using Syretec.General.UserMessagesEntity;
 using System;
-using System.ComponentModel.Composition;
 using System.Globalization;
 using System.Windows;
 

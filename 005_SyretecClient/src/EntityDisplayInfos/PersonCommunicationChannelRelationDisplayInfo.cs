@@ -31,7 +31,6 @@ using Syretec.Client.Dialogs;
 using Syretec.Client.Dialogs.DocMgmt;
 using Syretec.Client.Actions.Entities;
 using Syretec.Client.Commands.PersonComRelationCmd;
-using static Syretec.General.BaseResources.StandardMessages;
 
 namespace Syretec.Client.EntityDisplayInfos
 {

@@ -24,7 +24,7 @@ namespace Syretec.Client.Navigation
             IViewInfo viewInfo = CreateViewInfo(viewTypeInfo, parameter);
             TViewModel viewModel = NewViewModel(evt, viewInfo.ViewID, ConvertParameter<TParameter>(parameter));
             IAppCmdProvider commandProvider = NewCommandProvider(evt, viewModel);
-            return new View(this, viewModel, commandProvider, new TControl(), viewInfo);
+            return WithDisposeViewModelPost(new View(this, viewModel, commandProvider, new TControl(), viewInfo));
         }
 
         protected abstract TViewModel NewViewModel(ApplicationEvent evt, UniqueID viewID, TParameter parameterValue);

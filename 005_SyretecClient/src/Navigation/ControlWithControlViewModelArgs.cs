@@ -4,11 +4,11 @@ using Syretec.Client.View;
 namespace Syretec.Client.Navigation
 {
     /// <summary>
-    /// What a hosting control passes when it asks a factory for its part: the factory, the view
-    /// type and the parameter the part starts with.
+    /// What a hosting control passes when it asks a factory, of a simple control or of a control
+    /// view, for its part: the factory, the view type and the parameter the part starts with.
     /// </summary>
     public sealed class ControlWithControlViewModelArgs<TFactory>
-        where TFactory : class, ISimpleControlViewFactory
+        where TFactory : class
     {
         public ControlWithControlViewModelArgs(TFactory factory, IViewTypeInfo viewTypeInfo, object parameter)
         {

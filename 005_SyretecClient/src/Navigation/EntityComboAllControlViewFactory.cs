@@ -38,7 +38,11 @@ namespace Syretec.Client.Navigation
 
         public TDisplayInfo DisplayInfo => displayInfo ??= UIDataDatabase.GetEntityDisplayInfo<TDisplayInfo>();
 
-        protected abstract IAppCmdProvider NewCommandProvider(ApplicationEvent evt, DatabaseControlViewModelEntityList<TEntityViewModel, TFactory, TIEntityViewModel, NoData> viewModel);
+        /// <summary>
+        /// The commands of the combo box; by default the one that opens the list of the entities.
+        /// </summary>
+        protected virtual IAppCmdProvider NewCommandProvider(ApplicationEvent evt, DatabaseControlViewModelEntityList<TEntityViewModel, TFactory, TIEntityViewModel, NoData> viewModel)
+            => new CommandProvider(viewModel, ViewFlavor);
 
         protected sealed override DatabaseControlViewModelEntityList<TEntityViewModel, TFactory, TIEntityViewModel, NoData> CreateViewModel(ApplicationEvent evt)
             => new DatabaseControlViewModelEntityList<TEntityViewModel, TFactory, TIEntityViewModel, NoData>(queryType, DisplayInfo.DefaultListPathes);
@@ -57,5 +61,13 @@ namespace Syretec.Client.Navigation
         }
 
         protected override IIconDefinition RetrieveTitleIcon() => DisplayInfo.EntityListIcon;
+
+        private sealed class CommandProvider : AppCmdProviderEntityComboBoxBase<IViewModel, TDisplayInfo>
+        {
+            public CommandProvider(IViewModel viewModel, int viewFlavor)
+                : base(viewModel, viewFlavor)
+            {
+            }
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace Syretec.Client.Navigation
 
             TViewModel viewModel = NewViewModel(evt, NoData.Instance);
             IAppCmdProvider commandProvider = NewCommandProvider(evt, viewModel);
-            return NewSimpleControlView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter));
+            return WithDisposeViewModelPost(NewSimpleControlView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter)));
         }
 
         protected abstract TViewModel NewViewModel(ApplicationEvent evt, NoData parameterValue);

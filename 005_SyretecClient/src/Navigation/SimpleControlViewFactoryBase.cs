@@ -26,8 +26,8 @@ namespace Syretec.Client.Navigation
             TViewModel viewModel = CreateViewModel(evt);
             IAppCmdProvider commandProvider = CreateCommandProvider(evt, viewModel);
             bool hasParameter = parameter != null && !(parameter is NoData);
-            return new View(this, viewModel, commandProvider, new TControl(), viewInfo,
-                hasParameter, hasParameter ? ConvertParameter<TQueryParameter>(parameter) : default);
+            return WithDisposeViewModelPost(new View(this, viewModel, commandProvider, new TControl(), viewInfo,
+                hasParameter, hasParameter ? ConvertParameter<TQueryParameter>(parameter) : default));
         }
 
         /// <summary>

@@ -2,10 +2,13 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Syretec.Client.Binders;
 using Syretec.Client.Composition;
 using Syretec.Client.View;
+using Syretec.Client.ViewModel;
 using Syretec.General.Messages;
+using Syretec.General.Trace;
 
 namespace Syretec.Client.Navigation
 {
@@ -86,6 +89,38 @@ namespace Syretec.Client.Navigation
 
             throw new ArgumentException(string.Format(CultureInfo.InvariantCulture,
                 "The view takes a parameter of type {0}, not {1}.", typeof(TParameter).Name, parameter.GetType().Name), nameof(parameter));
+        }
+
+        /// <summary>
+        /// Work left to do once a view of the factory has closed and its view model is closed,
+        /// such as releasing large data off the UI thread. The base has none.
+        /// </summary>
+        protected virtual Task DisposeViewModelPost(ApplicationEvent evt, IViewModel viewModel) => Task.CompletedTask;
+
+        /// <summary>
+        /// Lets <see cref="DisposeViewModelPost"/> run when the view closes; returns the view.
+        /// </summary>
+        protected TView WithDisposeViewModelPost<TView>(TView view)
+            where TView : class, IView
+        {
+            if (view != null)
+                view.Closed += async (sender, e) => await RunDisposeViewModelPostAsync(view.ViewModel).ConfigureAwait(true);
+            return view;
+        }
+
+        private async Task RunDisposeViewModelPostAsync(IViewModel viewModel)
+        {
+            ApplicationEvent evt = Tracer.Instance.GenericEvent;
+            var method = new TraceMethodRef(this, typeof(ViewFactoryBase), nameof(DisposeViewModelPost));
+            try
+            {
+                await DisposeViewModelPost(evt, viewModel).ConfigureAwait(true);
+            }
+            catch (Exception ex)
+            {
+                // The view is gone; a failure here can only be recorded.
+                Tracer.Instance.TraceException(evt, method, ex);
+            }
         }
 
         private static string GetTitleText(IViewInfo viewInfo)

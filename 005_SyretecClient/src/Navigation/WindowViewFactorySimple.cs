@@ -21,7 +21,7 @@ namespace Syretec.Client.Navigation
 
             TViewModel viewModel = NewViewModel(evt, ConvertParameter<TParameter>(parameter));
             TCommandProvider commandProvider = NewCommandProvider(evt, viewModel);
-            return NewWindowView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter));
+            return WithDisposeViewModelPost(NewWindowView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter)));
         }
 
         protected abstract TViewModel NewViewModel(ApplicationEvent evt, TParameter parameterValue);

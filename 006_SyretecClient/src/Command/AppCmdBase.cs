@@ -232,16 +232,7 @@ namespace Syretec.Client.Command
         /// </summary>
         protected static UserMessage GetUserMessage(Exception ex)
         {
-            if (ex is AggregateException aggregate && aggregate.InnerExceptions.Count == 1)
-                ex = aggregate.InnerExceptions[0];
-
-            if (ex is UserMessageException userMessageException)
-                return userMessageException.GetUserMessage();
-
-            if (ex is OperationCanceledException)
-                return new OperationCancelled();
-
-            return new GeneralError(ex);
+            return AppCmdMessages.FromFailure(ex);
         }
 
         /// <summary>

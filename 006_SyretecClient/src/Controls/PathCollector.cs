@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows;
-using Syretec.General.Info;
 
 namespace Syretec.Client.Controls
 {
@@ -34,24 +33,34 @@ namespace Syretec.Client.Controls
         /// <summary>
         /// Watches a path that starts at the owner.
         /// </summary>
-        public void AddPath(string path)
+        /// <returns>The collector, so further paths can follow.</returns>
+        public PathCollector<TOwner> AddPath(string path)
         {
-            AddPath(owner, path);
+            return AddPath(owner, path);
         }
 
         /// <summary>
         /// Watches the path the selector describes, starting at the source.
         /// </summary>
-        public void AddPath<TSource>(TSource source, Expression<Func<TSource, object>> pathSelector)
+        public PathCollector<TOwner> AddPath<TSource>(TSource source, Expression<Func<TSource, object>> pathSelector)
             where TSource : class
         {
-            AddPath(source, TypeInfo.GetMemberPath(pathSelector));
+            return AddPath(source, Syretec.General.Info.TypeInfo.GetMemberPath(pathSelector));
+        }
+
+        /// <summary>
+        /// Watches the path the selector describes, starting at the owner.
+        /// </summary>
+        public PathCollector<TOwner> AddPath<TSource>(Expression<Func<TSource, object>> pathSelector)
+            where TSource : class, TOwner
+        {
+            return AddPath(owner, Syretec.General.Info.TypeInfo.GetMemberPath(pathSelector));
         }
 
         /// <summary>
         /// Watches a path that starts at the source.
         /// </summary>
-        public void AddPath(object source, string path)
+        public PathCollector<TOwner> AddPath(object source, string path)
         {
             if (source == null)
                 throw new ArgumentNullException(nameof(source));
@@ -61,6 +70,7 @@ namespace Syretec.Client.Controls
                 throw new ObjectDisposedException(nameof(PathCollector<TOwner>));
 
             watchers.Add(new PathWatcher(source, path.Split('.'), onChanged));
+            return this;
         }
 
         /// <summary>

@@ -45,6 +45,11 @@ namespace Syretec.Client.ViewModel
 
         public ReadOnlyObservableCollection<TEntityViewModel> ObservedEntities { get; }
 
+        /// <summary>
+        /// The entity view models of the list in its order.
+        /// </summary>
+        public ReadOnlyObservableCollection<TEntityViewModel> Items => ObservedEntities;
+
         public IEnumerable<IEntityViewModel> EntityItems => entities;
 
         public int ItemCount => entities.Count;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Syretec.Database.Model.Path;
+using Syretec.Database.Model.Query;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.ViewModel
@@ -43,6 +44,21 @@ namespace Syretec.Client.ViewModel
         protected bool IsValidParameter(TQueryParameter parameterValue)
         {
             return queryParameterValidator == null || queryParameterValidator(parameterValue);
+        }
+
+        /// <summary>
+        /// Makes a list of entities the view model shows besides its entity and adds it as a
+        /// child; a list without parameter loads all entities of its query.
+        /// </summary>
+        protected EntityListViewModel<TListEntityViewModel, TListFactory, TIListEntityViewModel, TQueryParameter> CreateAddEntityListViewModel<TListEntityViewModel, TListFactory, TIListEntityViewModel, TQueryParameter>(
+            ApplicationEvent evt, IEntityQueryType queryType, EntityPathes listPathes, Func<TQueryParameter, bool> queryParameterValidator)
+            where TListEntityViewModel : EntityViewModel, TIListEntityViewModel
+            where TListFactory : EntityViewModelFactoryBase<TListEntityViewModel>, new()
+            where TIListEntityViewModel : class, IEntityViewModel
+        {
+            var list = EntityListCreation.Create<TListEntityViewModel, TListFactory, TIListEntityViewModel, TQueryParameter>(evt, queryType, listPathes, queryParameterValidator);
+            AddChild(evt, list);
+            return list;
         }
 
         public async Task UpdateQueryParameterAsync(ApplicationEvent evt, TQueryParameter parameterValue)

@@ -12,7 +12,7 @@ namespace Syretec.Client.ViewModel
     /// anew when the entity is set and whenever the list or a parent ID changes.
     /// </summary>
     /// <typeparam name="TIEntityViewModel">Interface of the entity view models.</typeparam>
-    public class EntityHierarchyViewModel<TIEntityViewModel> : SimpleObservable
+    public class EntityHierarchyViewModel<TIEntityViewModel> : ViewModel
         where TIEntityViewModel : class, IEntityViewModel
     {
         private readonly Func<TIEntityViewModel, long?> parentIdSelector;
@@ -73,6 +73,16 @@ namespace Syretec.Client.ViewModel
         private void Entity_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             Update(ApplicationEventFactory.Instance.NewEvent(nameof(EntityHierarchyViewModel<TIEntityViewModel>)));
+        }
+
+        protected override void CloseData(ApplicationEvent evt)
+        {
+            if (entityList != null)
+                entityList.ListChanged -= EntityList_ListChanged;
+            foreach (TIEntityViewModel entity in subscribedEntities)
+                entity.PropertyChanged -= Entity_PropertyChanged;
+            subscribedEntities.Clear();
+            base.CloseData(evt);
         }
 
         private void Update(ApplicationEvent evt)

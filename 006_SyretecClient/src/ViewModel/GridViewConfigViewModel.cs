@@ -6,7 +6,7 @@ namespace Syretec.Client.ViewModel
     /// Configuration of the columns of a table, known by its name, e.g. "DOC" for the tables of
     /// documents; the tables that share a name share their configuration.
     /// </summary>
-    public class GridViewConfigViewModel : SimpleObservable
+    public class GridViewConfigViewModel : ViewModel
     {
         public GridViewConfigViewModel(string configName)
         {

@@ -1,7 +1,7 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace Syretec.Client.ViewModel
 {
@@ -22,8 +22,9 @@ namespace Syretec.Client.ViewModel
         IEnumerable<IEntityViewModel> EntityItems { get; }
 
         /// <summary>
-        /// The entries of the list as objects, for code that filters them by type.
+        /// The entries of the list as they are now, for code that counts them or filters them by
+        /// type.
         /// </summary>
-        IEnumerable Items => EntityItems;
+        IReadOnlyCollection<IEntityViewModel> Items => EntityItems.ToList();
     }
 }

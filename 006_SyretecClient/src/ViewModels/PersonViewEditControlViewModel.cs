@@ -1,4 +1,4 @@
-using static Syretec.Client.Composition.UIDataDatabase;
+using Syretec.Client.Composition;
 using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.View;

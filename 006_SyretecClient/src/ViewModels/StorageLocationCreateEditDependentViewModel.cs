@@ -2,7 +2,6 @@ using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Model;
 using Syretec.Database.Model.Path;
-using PathEntities = Syretec.Database.Model.Path.PathEntities;
 using Syretec.Database.Query;
 using Syretec.DocMgmt.Entities;
 using Syretec.General.Data;

@@ -6,7 +6,6 @@ using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
-using PathEntities = Syretec.Database.Model.Path.PathEntities;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.ViewModels

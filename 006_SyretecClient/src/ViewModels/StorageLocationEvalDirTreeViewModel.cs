@@ -3,7 +3,6 @@ using Syretec.Client.ViewModel;
 using static Syretec.Client.Composition.UIDataDocMgmt;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
-using PathEntities = Syretec.Database.Model.Path.PathEntities;
 using Syretec.Database.Model.Query;
 using Syretec.General.Trace;
 

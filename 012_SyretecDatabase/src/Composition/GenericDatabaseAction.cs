@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Threading;
+using Syretec.Database.ChangeTracking;
 using Syretec.Database.Communication;
 using Syretec.General.Exceptions;
 using Syretec.General.Trace;
@@ -11,7 +13,8 @@ namespace Syretec.Database.Composition
     /// Database action of a server whose sessions are kept by <typeparamref name="TCallback"/>
     /// session manager: every call gets a new container from the factory, which is disposed when
     /// the call ends. Work for a session runs only while that session is open; the server itself
-    /// (session -1) may always run.
+    /// (session -1) may always run. What the work saved is reported to the open sessions, in
+    /// numbered change lists.
     /// </summary>
     /// <typeparam name="TCallback">Callback contract of the sessions.</typeparam>
     /// <typeparam name="TDbContainer">Database container the work gets.</typeparam>
@@ -20,6 +23,7 @@ namespace Syretec.Database.Composition
     {
         private readonly Lazy<ISessionManagerDatabaseBase<TCallback>> sessionManager;
         private readonly Lazy<IDbContainerFactory<TDbContainer>> containerFactory;
+        private long lastChangeListId;
 
         public GenericDatabaseAction(Lazy<ISessionManagerDatabaseBase<TCallback>> sessionManager, Lazy<IDbContainerFactory<TDbContainer>> containerFactory)
         {
@@ -58,7 +62,9 @@ namespace Syretec.Database.Composition
 
                 using (TDbContainer db = this.containerFactory.Value.CreateDbContainer())
                 {
-                    return action(db);
+                    TResult result = action(db);
+                    this.ReportChanges(evt, db);
+                    return result;
                 }
             }
             catch (Exception ex)
@@ -70,6 +76,21 @@ namespace Syretec.Database.Composition
             {
                 tracer.TraceEndFct(evt, method, resultEx);
             }
+        }
+
+        /// <summary>
+        /// Hands what the work saved to the session manager, which tells the clients; work that
+        /// saved nothing is not reported.
+        /// </summary>
+        private void ReportChanges(ApplicationEvent evt, TDbContainer db)
+        {
+            IEntityChangeLogTracker tracker = (db as DbContainerDefault)?.ChangeLogTracker;
+            if (tracker == null || tracker.SavedChanges.Count == 0)
+            {
+                return;
+            }
+
+            this.sessionManager.Value.EntitiesChanged(evt, tracker.CreateChangeLogList(Interlocked.Increment(ref this.lastChangeListId)));
         }
 
         private void EnforceSessionOpen(long sessionId)

@@ -312,15 +312,6 @@ namespace Syretec.Tests.Server.Jobs
             Assert.Equal(organizationId, restored.Organizations.Single().OrganizationID);
         }
 
-        [Fact]
-        public void DeleteDocumentFilter_IsRefusedForAFilterThatDoesNotExist()
-        {
-            var response = service.DeleteDocumentFilter(server.Request<IEntityDeleteData>(session, new EntityDeleteData(4711)));
-
-            Assert.Equal(FunctionResult.Failed, response.Result.Result);
-            Assert.Equal("EntityIDDoesNotExist", response.Result.UserMessage.FormatKey);
-        }
-
         [Theory]
         [InlineData(0)]
         [InlineData(1)]
@@ -348,7 +339,8 @@ namespace Syretec.Tests.Server.Jobs
         [InlineData(nameof(IDocumentManagementService.UndeleteDocumentFilter), "InvalidEntityID")]
         [InlineData(nameof(IDocumentManagementService.DeleteFinalDocumentFilter), "InvalidEntityID")]
         [InlineData("NewDocumentFilterWithoutName", "ValueMustNotBeEmpty")]
-        public void ARequestWithAnIDOfZeroOrWithoutName_IsRefusedWithItsUserMessage(string call, string formatKey)
+        [InlineData("DeleteDocumentFilterThatDoesNotExist", "EntityIDDoesNotExist")]
+        public void ARequestWithAnInvalidIDOrWithoutName_IsRefusedWithItsUserMessage(string call, string formatKey)
         {
             IServerResponseBase response = call switch
             {
@@ -361,6 +353,7 @@ namespace Syretec.Tests.Server.Jobs
                 nameof(IDocumentManagementService.UpdateDocumentFilterAddCategory) => AddCriterion(0, 0),
                 nameof(IDocumentManagementService.UpdateDocumentFilterRemovePerson) => RemoveCriterion(5, new EntityDeleteData(0)),
                 nameof(IDocumentManagementService.DeleteDocumentFilter) => service.DeleteDocumentFilter(server.Request<IEntityDeleteData>(session, new EntityDeleteData(0))),
+                "DeleteDocumentFilterThatDoesNotExist" => service.DeleteDocumentFilter(server.Request<IEntityDeleteData>(session, new EntityDeleteData(4711))),
                 nameof(IDocumentManagementService.UndeleteDocumentFilter) => service.UndeleteDocumentFilter(server.Request<IEntityDeleteFinalData>(session,
                     new EntityDeleteFinalData(false, 0, null))),
                 _ => service.DeleteFinalDocumentFilter(server.Request<IEntityDeleteFinalData>(session, new EntityDeleteFinalData(false, 0, null))),

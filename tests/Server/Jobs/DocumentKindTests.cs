@@ -139,5 +139,19 @@ namespace Syretec.Tests.Server.Jobs
             Assert.Equal("DocumentKindCannotBeDeletedRefs", response.Result.UserMessage.FormatKey);
             Assert.NotNull(ReadDocumentKind(id));
         }
+
+        [Fact]
+        public void UpdateDocumentKind_WithoutName_IsRefusedNamingTheName()
+        {
+            long id = NewDocumentKind("Quittung");
+
+            var response = service.UpdateDocumentKind(server.Request<IDocumentKindUpdateData>(session,
+                new DocumentKindUpdateData(id, ReadDocumentKind(id).RowVersion, " ", null)));
+
+            Assert.Equal(FunctionResult.Failed, response.Result.Result);
+            Assert.Equal("ValueMustNotBeEmpty", response.Result.UserMessage.FormatKey);
+            Assert.Equal("Property_Name", response.Result.UserMessage.Parameters.Single().UserMessageParameter.FormatKey);
+            Assert.Equal("Quittung", ReadDocumentKind(id).Name);
+        }
     }
 }

@@ -481,5 +481,28 @@ namespace Syretec.Tests.Server.Jobs
                 Assert.Contains(restored.KindID, db.DocumentKinds.Select(k => k.ID).ToList());
             }
         }
+
+        [Fact]
+        public void UndeleteDocument_LeavesTheFileWithTheDocumentThatWasMadeFromItMeanwhile()
+        {
+            var files = ScanFiles("Rechnung.pdf");
+            long oldId = CreateDocuments(NewDocument(files["Rechnung.pdf"], invoiceKindId)).Single();
+            service.DeleteDocument(server.Request<IEntityDeleteData>(session, new EntityDeleteData(oldId))).Result.ThrowExceptionOnFailed();
+            long newId = CreateDocuments(NewDocument(files["Rechnung.pdf"], offerKindId)).Single();
+            long delId;
+            using (var db = server.OpenDatabase())
+            {
+                delId = db.DEL_Document.Single().ID;
+            }
+
+            var response = service.UndeleteDocument(server.Request<IEntityDeleteFinalData>(session, new EntityDeleteFinalData(false, delId, null)));
+
+            response.Result.ThrowExceptionOnFailed();
+            using (var db = server.OpenDatabase())
+            {
+                Assert.Equal(2, db.Documents.Count());
+                Assert.Equal(newId, db.StorageLocationFiles.Single().DocumentID);
+            }
+        }
     }
 }

@@ -221,14 +221,19 @@ namespace Syretec.Tests.Server.Jobs
         }
 
         [Fact]
-        public void UpdatePersonAddOrganization_WithAnUnknownOrganization_IsRefused()
+        public void UpdatePersonAddOrganization_WithoutPersonOrWithAnUnknownOrganization_IsRefused()
         {
             long personId = NewPerson("Muster");
+            long organizationId = NewOrganization("Syretec");
 
-            var response = service.UpdatePersonAddOrganization(server.Request<IPersonAddOrganizationData>(session, new PersonAddOrganizationData(personId, 4711, null)));
+            var withoutPerson = service.UpdatePersonAddOrganization(server.Request<IPersonAddOrganizationData>(session, new PersonAddOrganizationData(0, organizationId, null)));
+            var unknownOrganization = service.UpdatePersonAddOrganization(server.Request<IPersonAddOrganizationData>(session, new PersonAddOrganizationData(personId, organizationId + 1, null)));
 
-            Assert.Equal(FunctionResult.Failed, response.Result.Result);
-            Assert.Equal("EntityIDDoesNotExist", response.Result.UserMessage.FormatKey);
+            Assert.Equal(FunctionResult.Failed, withoutPerson.Result.Result);
+            Assert.Equal("InvalidEntityID", withoutPerson.Result.UserMessage.FormatKey);
+            Assert.Equal("Property_PersonID", withoutPerson.Result.UserMessage.Parameters[0].UserMessageParameter.FormatKey);
+            Assert.Equal(FunctionResult.Failed, unknownOrganization.Result.Result);
+            Assert.Equal("EntityIDDoesNotExist", unknownOrganization.Result.UserMessage.FormatKey);
             Assert.Empty(ReadPerson(personId).Organizations);
         }
     }

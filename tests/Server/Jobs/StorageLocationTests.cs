@@ -195,7 +195,11 @@ namespace Syretec.Tests.Server.Jobs
             Assert.Equal(new[] { ("PDF", 2), ("TXT", 1) }, location.FileTypes.Select(f => (f.FileType.Extension, f.NumFiles)).OrderBy(f => f.Extension).ToArray());
 
             var model = server.Get<IEntityModelDocMgmt>();
-            var directories = Query(model.StorageLocationDirectory.QueryTypes.ByStorageLocationID.CreateQuery(id)).Cast<StorageLocationDirectory>().ToDictionary(d => d.FilePath);
+            // Read as the client's folder tree reads it: the root, then the children of each folder.
+            var directories = Query(model.StorageLocationDirectory.QueryTypes.ByStorageLocationIDRoot.CreateQuery(id)).Cast<StorageLocationDirectory>().ToDictionary(d => d.FilePath);
+            var children = Query(model.StorageLocationDirectory.QueryTypes.ByParentIDWithUnassignedFiles.CreateQuery(directories[folder].ID)).Cast<StorageLocationDirectory>().ToList();
+            children.AddRange(Query(model.StorageLocationDirectory.QueryTypes.ByParentIDWithUnassignedFiles.CreateQuery(children.Single().ID)).Cast<StorageLocationDirectory>());
+            children.ForEach(d => directories.Add(d.FilePath, d));
             Assert.Equal(new[] { folder, PathOf("A"), PathOf("A", "B") }, directories.Keys.OrderBy(p => p.Length).ToArray());
             Assert.Equal(location.RootDirectoryID, directories[folder].ID);
             Assert.Equal(directories[folder].ID, directories[PathOf("A")].ParentID);

@@ -11,5 +11,10 @@ namespace Syretec.General.Communication
 		/// A change log may be null; readers skip it.
 		/// </summary>
 		IReadOnlyList<IEntityChangeLogData> ChangeLogs { get; }
+
+		/// <summary>
+		/// Adds the log of one tenant to the list.
+		/// </summary>
+		void AddChangeLog(IEntityChangeLogData changeLog);
 	}
 }

@@ -74,7 +74,7 @@ using Syretec.Client.EntityViewModels;
 namespace Syretec.Client.ViewFactories.FileTypeVF
 {
 	using CreateArgs = ControlWithControlViewModelArgs<ISimpleEntityControlViewFactory<FileTypeViewModel, FileTypeViewModelFactory, IFileTypeViewModel, IFileTypeDisplayInfo>>;
-	using FactoryInfo = ComponentFactoryInfo<ISimpleControlViewFactory<CreateArgs>, Controls.IEntityControlNavBinder>;
+	using FactoryInfo = ComponentFactoryInfo<ISimpleControlViewFactory<ControlWithControlViewModelArgs<ISimpleEntityControlViewFactory<FileTypeViewModel, FileTypeViewModelFactory, IFileTypeViewModel, IFileTypeDisplayInfo>>>, Controls.IEntityControlNavBinder>;
 	
 	/// <summary>
 	/// Common hook for extra file type commands, used by all three view-edit providers. Commands

@@ -2,7 +2,7 @@ namespace Syretec.Client.ViewTypeInfo.DocumentPerRelationVTI
 {
     using Syretec.Composition;
     using Controls;
-    using Database.Entities;
+    using Syretec.Database.Entities;
     using General.Messages;
     using General.UAC;
     using View;

@@ -2,7 +2,7 @@ namespace Syretec.Client.ViewTypeInfo.DocumentVTI
 {
     using Syretec.Composition;
     using Controls;
-    using Database.Entities;
+    using Syretec.Database.Entities;
     using General.Messages;
 
     using General.UAC;

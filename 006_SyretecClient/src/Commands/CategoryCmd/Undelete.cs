@@ -24,9 +24,9 @@ namespace Syretec.Client.Commands.CategoryCmd
 
 		protected override async Task<IServerResponse<IEntityCreatedData>> UndeleteAsync(General.Trace.ApplicationEvent evt)
 		{
-			// The undelete request reuses the delete-final data shape, with recursive set to false
+			// The undelete request reuses the delete-final data shape, with isDeleteItem set to false
 			// and the category entity name passed as text.
-			var clientRequest = new EntityDeleteFinalData(recursive: false, SCEntity.ID, Syretec.Database.Entities.Category.ENTITY_NAME_ID.ToString());
+			var clientRequest = new EntityDeleteFinalData(isDeleteItem: false, SCEntity.ID, Syretec.Database.Entities.Category.ENTITY_NAME_ID.ToString());
 			return await UIData.ServerSession.CallServiceAsync<Syretec.General.Communication.IDocumentManagementService, IEntityDeleteFinalData, IEntityCreatedData>(evt,
 				(service, request) => service.UndeleteCategory(request), clientRequest);
 		}

@@ -114,12 +114,12 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /////////////////////////////////////////////////////////////////////////////////////////
 
         internal new static readonly AppCmdData commandData = new (
-            id: "DocPropDetDateTimePatternAdd",
-            actionNameMessage: new CmdVerbCreate(),
-            namePlaceholderMessage: new CmdDocPropDetDateTimePatternAddName(),
-            descriptionPlaceholderMessage: new CmdDocPropDetDateTimePatternAddDescription(),
-            commandExecutionInProgressMessage: new CmdSaveInProgress(),
-            commandSuccessfulMessage: new CmdSaveDone());
+            actionId: "DocPropDetDateTimePatternAdd",
+            cmdVerb: new CmdVerbCreate(),
+            cmdName: new CmdDocPropDetDateTimePatternAddName(),
+            cmdExplanation: new CmdDocPropDetDateTimePatternAddDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Pattern hinzufügen")]
         [UserMessageInfoEn("Add pattern")]

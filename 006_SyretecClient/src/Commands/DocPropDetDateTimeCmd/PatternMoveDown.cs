@@ -122,12 +122,12 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /////////////////////////////////////////////////////////////////////////////////////////
 
         internal new static readonly AppCmdData commandData = new (
-            id: "DocPropDetDateTimePatternMoveDown",
-            actionNameMessage: new CmdVerbEdit(),
-            namePlaceholderMessage: new CmdDocPropDetDateTimePatternMoveDownName(),
-            descriptionPlaceholderMessage: new CmdDocPropDetDateTimePatternMoveDownDescription(),
-            commandExecutionInProgressMessage: new CmdSaveInProgress(),
-            commandSuccessfulMessage: new CmdSaveDone());
+            actionId: "DocPropDetDateTimePatternMoveDown",
+            cmdVerb: new CmdVerbEdit(),
+            cmdName: new CmdDocPropDetDateTimePatternMoveDownName(),
+            cmdExplanation: new CmdDocPropDetDateTimePatternMoveDownDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Pattern nach unten")]
         [UserMessageInfoEn("Pattern down")]

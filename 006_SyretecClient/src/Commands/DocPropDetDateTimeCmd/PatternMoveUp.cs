@@ -120,12 +120,12 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /////////////////////////////////////////////////////////////////////////////////////////
 
         internal new static readonly AppCmdData commandData = new (
-            id: "DocPropDetDateTimePatternMoveUp",
-            actionNameMessage: new CmdVerbEdit(),
-            namePlaceholderMessage: new CmdDocPropDetDateTimePatternMoveUpName(),
-            descriptionPlaceholderMessage: new CmdDocPropDetDateTimePatternMoveUpDescription(),
-            commandExecutionInProgressMessage: new CmdSaveInProgress(),
-            commandSuccessfulMessage: new CmdSaveDone());
+            actionId: "DocPropDetDateTimePatternMoveUp",
+            cmdVerb: new CmdVerbEdit(),
+            cmdName: new CmdDocPropDetDateTimePatternMoveUpName(),
+            cmdExplanation: new CmdDocPropDetDateTimePatternMoveUpDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Pattern nach oben")]
         [UserMessageInfoEn("Pattern up")]

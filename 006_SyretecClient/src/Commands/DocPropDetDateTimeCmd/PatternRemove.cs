@@ -94,12 +94,12 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /////////////////////////////////////////////////////////////////////////////////////////
 
         internal new static readonly AppCmdData commandData = new (
-            id: "DocPropDetDateTimePatternRemove",
-            actionNameMessage: new CmdVerbDelete(),
-            namePlaceholderMessage: new CmdDocPropDetDateTimePatternRemoveName(),
-            descriptionPlaceholderMessage: new CmdDocPropDetDateTimePatternRemoveDescription(),
-            commandExecutionInProgressMessage: new CmdSaveInProgress(),
-            commandSuccessfulMessage: new CmdSaveDone());
+            actionId: "DocPropDetDateTimePatternRemove",
+            cmdVerb: new CmdVerbDelete(),
+            cmdName: new CmdDocPropDetDateTimePatternRemoveName(),
+            cmdExplanation: new CmdDocPropDetDateTimePatternRemoveDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Pattern entfernen")]
         [UserMessageInfoEn("REmove pattern")]

@@ -53,12 +53,12 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /////////////////////////////////////////////////////////////////////////////////////////
 
         private static readonly AppCmdData commandData = new AppCmdData(
-            id: "DocPropDetDateTimeUndelete",
-            actionNameMessage: new CmdVerbCreate(),
-            namePlaceholderMessage: new CmdDocPropDetDateTimeUndeleteName(),
-            descriptionPlaceholderMessage: new CmdDocPropDetDateTimeUndeleteDescription(),
-            commandExecutionInProgressMessage: new CmdUndeleteInProgress(),
-            commandSuccessfulMessage: new CmdUndeleteDone());
+            actionId: "DocPropDetDateTimeUndelete",
+            cmdVerb: new CmdVerbCreate(),
+            cmdName: new CmdDocPropDetDateTimeUndeleteName(),
+            cmdExplanation: new CmdDocPropDetDateTimeUndeleteDescription(),
+            cmdDoingIt: new CmdUndeleteInProgress(),
+            cmdDone: new CmdUndeleteDone());
 
         [UserMessageInfoDe("Methode zur Bestimmung des Zeitstempels wiederherstellen")]
         [UserMessageInfoEn("Recreates the method to determine the time stamp")]

@@ -64,12 +64,12 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /////////////////////////////////////////////////////////////////////////////////////////
 
         private static readonly AppCmdData commandData = new AppCmdData(
-            id: "DocPropDetDateTimeUpdate",
-            actionNameMessage: new CmdVerbSave(),
-            namePlaceholderMessage: new CmdDocPropDetDateTimeSaveName(),
-            descriptionPlaceholderMessage: new CmdDocPropDetDateTimeSaveDescription(),
-            commandExecutionInProgressMessage: new CmdSaveInProgress(),
-            commandSuccessfulMessage: new CmdSaveDone());
+            actionId: "DocPropDetDateTimeUpdate",
+            cmdVerb: new CmdVerbSave(),
+            cmdName: new CmdDocPropDetDateTimeSaveName(),
+            cmdExplanation: new CmdDocPropDetDateTimeSaveDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Methode zur Bestimmung des Zeitstempels speichern")]
         [UserMessageInfoEn("Saves the method to determine the time stamp")]

@@ -21,10 +21,10 @@ public class ApplyCategory : AppCmdClient
     private static readonly Type ThisClass = typeof(ApplyCategory);
 
     private static readonly AppCmdData commandData = new(
-        ID: ClientFramework.FormDocumentCategoryApply,
-        Verb: new CmdVerbApply(),
-        Name: new CmdDocumentCategoryApplyName(),
-        Description: new CmdDocumentCategoryApplyDescription()
+        actionId: ClientFramework.FormDocumentCategoryApply,
+        cmdVerb: new CmdVerbApply(),
+        cmdName: new CmdDocumentCategoryApplyName(),
+        cmdExplanation: new CmdDocumentCategoryApplyDescription()
         );
 
     public static readonly DependencyProperty SCDocumentsFilteredProperty = DependencyProperty.Register(

@@ -23,10 +23,10 @@ public class ApplyDatePublished : AppCmdClient
     private static readonly Type ThisClass = typeof(ApplyDatePublished);
 
     private static readonly AppCmdData commandData = new(
-        ID: ClientFramework.FormDocumentDatePublishedApply,
-        Verb: new CmdVerbApply(),
-        Name: new CmdDocumentDatePublishedApplyName(),
-        Description: new CmdDocumentDatePublishedApplyDescription()
+        actionId: ClientFramework.FormDocumentDatePublishedApply,
+        cmdVerb: new CmdVerbApply(),
+        cmdName: new CmdDocumentDatePublishedApplyName(),
+        cmdExplanation: new CmdDocumentDatePublishedApplyDescription()
         );
 
     public static readonly DependencyProperty SCDocumentsFilteredProperty = DependencyProperty.Register(

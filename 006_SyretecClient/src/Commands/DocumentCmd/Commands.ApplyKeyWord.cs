@@ -37,9 +37,9 @@ namespace Syretec.Client.Commands.DocumentCmd
 
 
 		private static readonly AppCmdData commandData = new AppCmdData("DocumentKeyWordApply",
-			 verb: new CmdVerbApply(),
-			 name: new CmdDocumentKeyWordApplyName(),
-			 description: new CmdDocumentKeyWordApplyDescription());
+			 cmdVerb: new CmdVerbApply(),
+			 cmdName: new CmdDocumentKeyWordApplyName(),
+			 cmdExplanation: new CmdDocumentKeyWordApplyDescription());
 
 		[Serializable]
 		[UserMessageInfoDe("Schlagwort anwenden")]

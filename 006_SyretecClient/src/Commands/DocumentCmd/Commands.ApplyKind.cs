@@ -33,9 +33,9 @@ namespace Syretec.Client.Commands.DocumentCmd
 
 
 		private static readonly AppCmdData commandData = new AppCmdData("DocumentKindApply",
-			 verb: new CmdVerbApply(),
-			 name: new CmdDocumentKindApplyName(),
-			 description: new CmdDocumentKindApplyDescription());
+			 cmdVerb: new CmdVerbApply(),
+			 cmdName: new CmdDocumentKindApplyName(),
+			 cmdExplanation: new CmdDocumentKindApplyDescription());
 
 		[Serializable]
 		[UserMessageInfoDe("Dokumentenart anwenden")]

@@ -33,9 +33,9 @@ namespace Syretec.Client.Commands.DocumentCmd
 
 
 		private static readonly AppCmdData commandData = new AppCmdData("DocumentOrganizationApply",
-			 verb: new CmdVerbApply(),
-			 name: new CmdDocumentOrganizationApplyName(),
-			 description: new CmdDocumentOrganizationApplyDescription());
+			 cmdVerb: new CmdVerbApply(),
+			 cmdName: new CmdDocumentOrganizationApplyName(),
+			 cmdExplanation: new CmdDocumentOrganizationApplyDescription());
 
 		[Serializable]
 		[UserMessageInfoDe("Organisation anwenden")]

@@ -33,9 +33,9 @@ namespace Syretec.Client.Commands.DocumentCmd
 
 
 		private static readonly AppCmdData commandData = new AppCmdData("DocumentPersonApply",
-			 verb: new CmdVerbApply(),
-			 name: new CmdDocumentPersonApplyName(),
-			 description: new CmdDocumentPersonApplyDescription());
+			 cmdVerb: new CmdVerbApply(),
+			 cmdName: new CmdDocumentPersonApplyName(),
+			 cmdExplanation: new CmdDocumentPersonApplyDescription());
 
 		[Serializable]
 		[UserMessageInfoDe("Person anwenden")]

@@ -27,11 +27,11 @@ namespace Syretec.Client.Commands.DocumentCmd
 		/// operations with save progress and result messages.
 		/// </summary>
 		private static readonly AppCmdData commandData = new AppCmdData("DocumentUpdate",
-			 verb: new CmdVerbSave(),
-			 name: new CmdDocumentAddCategoryName(),
-			 description: new CmdDocumentAddCategoryDescription(),
-			 inProgress: new CmdSaveInProgress(),
-			 result: new CmdSaveDone());
+			 cmdVerb: new CmdVerbSave(),
+			 cmdName: new CmdDocumentAddCategoryName(),
+			 cmdExplanation: new CmdDocumentAddCategoryDescription(),
+			 cmdDoingIt: new CmdSaveInProgress(),
+			 cmdDone: new CmdSaveDone());
 
 		[Serializable]
 		[UserMessageInfoDe("Kategorie zu Dokument hinzufügen")]

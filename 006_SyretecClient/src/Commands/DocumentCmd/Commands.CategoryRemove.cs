@@ -22,11 +22,11 @@ namespace Syretec.Client.Commands.DocumentCmd
 	public class CategoryRemove : AppCmdServerEntityExisting<IDocument_CategoryViewModel>
 	{
 		private static readonly AppCmdData commandData = new AppCmdData("DocumentUpdate",
-			 verb: new CmdVerbSave(),
-			 name: new CmdDocumentRemoveCategoryName(),
-			 description: new CmdDocumentRemoveCategoryDescription(),
-			 inProgress: new CmdSaveInProgress(),
-			 result: new CmdSaveDone());
+			 cmdVerb: new CmdVerbSave(),
+			 cmdName: new CmdDocumentRemoveCategoryName(),
+			 cmdExplanation: new CmdDocumentRemoveCategoryDescription(),
+			 cmdDoingIt: new CmdSaveInProgress(),
+			 cmdDone: new CmdSaveDone());
 
 		[Serializable]
 		[UserMessageInfoDe("Kategorie von Dokument entfernen")]

@@ -52,11 +52,11 @@ public class Create : AppCmdServerEntityCreate<IDocumentViewModel>
 
     /// <summary>
     /// The base class receives int.MaxValue at this position; the relation Create passes 0 there
-    /// instead. The view always closes after a successful create.
+    /// instead. Only valid values are created.
     /// </summary>
     public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
         : base(viewModel, commandData, EntityCommandId.DocumentCreate, viewActionAfter, int.MaxValue, source, entitySourcePath,
-            closeViewOnSuccess: true, addPartnerToSaveVeto: false)
+            checkValid: true, updatePropertiesAfterSuccess: false)
         {
         }
 

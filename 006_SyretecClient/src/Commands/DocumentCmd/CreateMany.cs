@@ -150,7 +150,8 @@ namespace Syretec.Client.Commands.DocumentCmd
                                                                         && docCreate.DateDocumentPublished.HasValue
                                                                   select new DocumentData( name                   : docCreate.Name
                                                                                          , dateDocumentPublished  : docCreate.DateDocumentPublished!.Value
-                                                                                         , documentFileID         : docCreate.File.ID
+                                                                                         , description            : null
+                                                                                         , fileID                 : docCreate.File.ID
                                                                                          , kindID                 : docCreate.Kind.ID 
                                                                                          , persons                : (from person in docCreate.Persons.Items select new DocumentPersonData(    person.ID, null)).ToList()
                                                                                          , organizations          : (from orga   in docCreate.Organizations.Items select new DocumentOrganizationData(orga.ID, null)).ToList()

@@ -40,7 +40,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             // Call the server.
             // -----
             var response = await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteData>(
-                evt, um => um.UpdateDocumentRemoveKeyWord, requestData);
+                evt, (um, p) => um.UpdateDocumentRemoveKeyWord(p), requestData);
 
             // Throw exception if the operation has failed.
             response.Result.ThrowExceptionOnFailed();
@@ -56,12 +56,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// 11401
         /// </remarks>
         private static readonly AppCmdData commandData = new AppCmdData(
-            commandName: "DocumentUpdate",
-            shortUserMessage: new UserMessages.CmdVerbSave(),
-            mediumUserMessage: new CmdDocumentRemoveKeyWordName(),
-            longUserMessage: new CmdDocumentRemoveKeyWordDescription(),
-            executionInProgressUserMessage: new UserMessages.CmdSaveInProgress(),
-            executionDoneUserMessage: new UserMessages.CmdSaveDone());
+            actionId: "DocumentUpdate",
+            cmdVerb: new UserMessages.CmdVerbSave(),
+            cmdName: new CmdDocumentRemoveKeyWordName(),
+            cmdExplanation: new CmdDocumentRemoveKeyWordDescription(),
+            cmdDoingIt: new UserMessages.CmdSaveInProgress(),
+            cmdDone: new UserMessages.CmdSaveDone());
 
 
         /// <summary>

@@ -41,10 +41,10 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// app command data.
         /// </summary>
         private static readonly AppCmdData commandData = new AppCmdData(
-            commandName: "DocumentsLoad",
-            shortUserMessage: new UserMessages.CmdVerbLoad(),
-            mediumUserMessage: new CmdDocumentLoadName(),
-            longUserMessage: new CmdDocumentLoadDescritpion());
+            actionId: "DocumentsLoad",
+            cmdVerb: new UserMessages.CmdVerbLoad(),
+            cmdName: new CmdDocumentLoadName(),
+            cmdExplanation: new CmdDocumentLoadDescritpion());
 
         /// <summary>
         /// User message.

@@ -89,7 +89,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             // The server evaluates the storage location against the file IDs currently offered by
             // the provider; an empty file list is still sent as is.
             var response = await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IStorageLocationEvalRequestData, IStorageLocationEvalResultData>(
-                evt, um => um.EvaluateStorageLocation, requestData);
+                evt, (um, p) => um.EvaluateStorageLocation(p), requestData);
             // Stops before opening the window, so the create window is never shown with results
             // from a failed evaluation.
             response.Result.ThrowExceptionOnFailed();

@@ -65,7 +65,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             // Call the server.
             // -----
             var response = await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IDocumentAddOrganizationData>(
-                evt, um => um.UpdateDocumentAddOrganization, requestData);
+                evt, (um, p) => um.UpdateDocumentAddOrganization(p), requestData);
 
             // Throw exception if the operation has failed.
             response.Result.ThrowExceptionOnFailed();
@@ -94,12 +94,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// 11401
         /// </remarks>
         private static readonly AppCmdData commandData = new AppCmdData(
-            commandName: "DocumentUpdate",
-            shortUserMessage: new UserMessages.CmdVerbSave(),
-            mediumUserMessage: new CmdDocumentAddOrganizationName(),
-            longUserMessage: new CmdDocumentAddOrganizationDescription(),
-            executionInProgressUserMessage: new UserMessages.CmdSaveInProgress(),
-            executionDoneUserMessage: new UserMessages.CmdSaveDone());
+            actionId: "DocumentUpdate",
+            cmdVerb: new UserMessages.CmdVerbSave(),
+            cmdName: new CmdDocumentAddOrganizationName(),
+            cmdExplanation: new CmdDocumentAddOrganizationDescription(),
+            cmdDoingIt: new UserMessages.CmdSaveInProgress(),
+            cmdDone: new UserMessages.CmdSaveDone());
 
         /// <summary>
         /// User message.

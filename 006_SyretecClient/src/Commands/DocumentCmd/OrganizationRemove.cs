@@ -39,7 +39,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             // Call the server.
             // -----
             var response = await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteData>(
-                evt, um => um.UpdateDocumentRemoveOrganization, requestData);
+                evt, (um, p) => um.UpdateDocumentRemoveOrganization(p), requestData);
 
             // Throw exception if the operation has failed.
             response.Result.ThrowExceptionOnFailed();
@@ -54,12 +54,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// 11401
         /// </remarks>
         private static readonly AppCmdData commandData = new AppCmdData(
-            commandName: "DocumentUpdate",
-            shortUserMessage: new UserMessages.CmdVerbSave(),
-            mediumUserMessage: new CmdDocumentRemoveOrganizationName(),
-            longUserMessage: new CmdDocumentRemoveOrganizationDescription(),
-            executionInProgressUserMessage: new UserMessages.CmdSaveInProgress(),
-            executionDoneUserMessage: new UserMessages.CmdSaveDone());
+            actionId: "DocumentUpdate",
+            cmdVerb: new UserMessages.CmdVerbSave(),
+            cmdName: new CmdDocumentRemoveOrganizationName(),
+            cmdExplanation: new CmdDocumentRemoveOrganizationDescription(),
+            cmdDoingIt: new UserMessages.CmdSaveInProgress(),
+            cmdDone: new UserMessages.CmdSaveDone());
 
         /// <summary>
         /// User message.

@@ -61,7 +61,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             // Call the server.
             // -----
             var response = await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IDocumentAddPersonData>(
-                evt, um => um.UpdateDocumentAddPerson, requestData);
+                evt, (um, p) => um.UpdateDocumentAddPerson(p), requestData);
 
             // Throw exception if the operation has failed.
             response.Result.ThrowExceptionOnFailed();
@@ -90,12 +90,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// 11401
         /// </remarks>
         private static readonly AppCmdData commandData = new AppCmdData(
-            commandName: "DocumentUpdate",
-            shortUserMessage: new UserMessages.CmdVerbSave(),
-            mediumUserMessage: new CmdDocumentAddPersonName(),
-            longUserMessage: new CmdDocumentAddPersonDescription(),
-            executionInProgressUserMessage: new UserMessages.CmdSaveInProgress(),
-            executionDoneUserMessage: new UserMessages.CmdSaveDone());
+            actionId: "DocumentUpdate",
+            cmdVerb: new UserMessages.CmdVerbSave(),
+            cmdName: new CmdDocumentAddPersonName(),
+            cmdExplanation: new CmdDocumentAddPersonDescription(),
+            cmdDoingIt: new UserMessages.CmdSaveInProgress(),
+            cmdDone: new UserMessages.CmdSaveDone());
 
         /// <summary>
         /// User message.

@@ -24,12 +24,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// command, so removing a person is presented to the user as a save of the document.
         /// </summary>
         private static readonly AppCmdData commandData = new AppCmdData(
-            agentID: "DocumentUpdate",
-            commandVerb: new CmdVerbSave(),
-            commandName: new CmdDocumentRemovePersonName(),
-            commandDescription: new CmdDocumentRemovePersonDescription(),
-            messageWhileExecution: new CmdSaveInProgress(),
-            messageAfterExecution: new CmdSaveDone());
+            actionId: "DocumentUpdate",
+            cmdVerb: new CmdVerbSave(),
+            cmdName: new CmdDocumentRemovePersonName(),
+            cmdExplanation: new CmdDocumentRemovePersonDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Person von Dokument entfernen")]
         [UserMessageInfoEn("Remove person from document")]
@@ -77,7 +77,7 @@ namespace Syretec.Client.Commands.DocumentCmd
         {
             // The ID is that of the document-person link entity bound to this command, not the
             // document's ID. It is wrapped as delete data for the remove call.
-            var d = new EntityDeleteData(entityID: SCEntity.ID);
+            var d = new EntityDeleteData(id: SCEntity.ID);
             (await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteData>(
                 ev: evt,
                 serverCall: (um, p) => um.UpdateDocumentRemovePerson(p),

@@ -23,12 +23,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// service answers with created-entity data rather than a plain result.
         /// </summary>
         private static readonly AppCmdData commandData = new AppCmdData(
-            agentID: "DocumentUndelete",
-            commandVerb: new CmdVerbCreate(),
-            commandName: new CmdDocumentUndeleteName(),
-            commandDescription: new CmdDocumentUndeleteDescription(),
-            messageWhileExecution: new CmdUndeleteInProgress(),
-            messageAfterExecution: new CmdUndeleteDone());
+            actionId: "DocumentUndelete",
+            cmdVerb: new CmdVerbCreate(),
+            cmdName: new CmdDocumentUndeleteName(),
+            cmdExplanation: new CmdDocumentUndeleteDescription(),
+            cmdDoingIt: new CmdUndeleteInProgress(),
+            cmdDone: new CmdUndeleteDone());
 
         [UserMessageInfoDe("Dokument wiederherstellen")]
         [UserMessageInfoEn("Recreate document")]
@@ -61,7 +61,7 @@ namespace Syretec.Client.Commands.DocumentCmd
               actionID: "11421",
               source: source,
               entitySourcePath: entitySourcePath,
-              updatePropertiesAfterSuccess: false
+              closeViewOnSuccess: false
               )
         {
         }
@@ -74,7 +74,7 @@ namespace Syretec.Client.Commands.DocumentCmd
         {
             // With isIDBased false, the entity is identified by name as well as ID. The name is
             // the document entity name constant turned into a string.
-            var d = new EntityDeleteFinalData(isIDBased: false, entityID: SCEntity.ID, entityName: Document.ENTITY_NAME_ID.ToString());
+            var d = new EntityDeleteFinalData(isDeleteItem: false, id: SCEntity.ID, entityTypeID: Document.ENTITY_NAME_ID.ToString());
             return await
                 UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteFinalData, IEntityCreatedData>(
                 ev: evt,

@@ -23,12 +23,12 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// both commands appear as the same kind of save.
         /// </summary>
         private static readonly AppCmdData commandData = new AppCmdData(
-            agentID: "DocumentUpdate",
-            commandVerb: new CmdVerbSave(),
-            commandName: new CmdDocumentSaveName(),
-            commandDescription: new CmdDocumentSaveDescription(),
-            messageWhileExecution: new CmdSaveInProgress(),
-            messageAfterExecution: new CmdSaveDone());
+            actionId: "DocumentUpdate",
+            cmdVerb: new CmdVerbSave(),
+            cmdName: new CmdDocumentSaveName(),
+            cmdExplanation: new CmdDocumentSaveDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone());
 
         [UserMessageInfoDe("Dokument speichern")]
         [UserMessageInfoEn("Save document")]

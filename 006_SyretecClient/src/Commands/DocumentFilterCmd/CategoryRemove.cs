@@ -31,7 +31,7 @@ public class CategoryRemove : AppCmdServerEntityExisting<IDocumentFilter_Categor
 	/// from the selected entity. "11801" is the same access code FileTypeAdd uses.
 	/// </summary>
 	public CategoryRemove(IViewModel viewModel, object source, string entitySourcePath)
-		: base(viewModel, commandData, "11801", source, entitySourcePath, isAvailableByDefault: false, isAvailableWithoutSelection: false, isAccessCheckAtRuntime: false)
+		: base(viewModel, commandData, "11801", source, entitySourcePath, closeViewOnSuccess: false, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

@@ -39,7 +39,7 @@ public class Create : AppCmdServerEntityCreate<IDocumentFilterViewModel>
 	/// creation is decided by viewActionAfter.
 	/// </summary>
 	public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-		: base(viewModel, commandData, "11802", viewActionAfter, 0, source, entitySourcePath, isAvailableByDefault: true, isAccessCheckAtRuntime: false)
+		: base(viewModel, commandData, "11802", viewActionAfter, 0, source, entitySourcePath, checkValid: true, updatePropertiesAfterSuccess: false)
 	{
 	}
 

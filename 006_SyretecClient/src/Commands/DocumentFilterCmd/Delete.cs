@@ -26,7 +26,7 @@ public class Delete : AppCmdServerEntityExisting<IDocumentFilterViewModel>
 	/// after a successful delete.
 	/// </summary>
 	public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-		: base(viewModel, commandData, "11803", entitySource, entitySourcePath, closeWindowOnSuccess, isAvailableWithoutSelection: false, isAccessCheckAtRuntime: false)
+		: base(viewModel, commandData, "11803", entitySource, entitySourcePath, closeWindowOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

@@ -27,7 +27,7 @@ public class DeleteFinal : AppCmdServerEntityExisting<IDEL_DocumentFilterViewMod
 	/// Uses access code "11820", the same one DeleteFinalAll uses when it filters items.
 	/// </summary>
 	public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "11820", entitySource, entitySourcePath, closeViewOnSuccess, isAvailableWithoutSelection: false, isAccessCheckAtRuntime: false)
+		: base(viewModel, commandData, "11820", entitySource, entitySourcePath, closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

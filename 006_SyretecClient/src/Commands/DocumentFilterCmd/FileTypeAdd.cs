@@ -54,7 +54,7 @@ public class FileTypeAdd : AppCmdServerEntityExisting<IDocumentFilterViewModel>,
 	}
 
 	public FileTypeAdd(IViewModel viewModel, object source, string entitySourcePath)
-		: base(viewModel, commandData, "11801", source, entitySourcePath, isAvailableByDefault: false, isAvailableWithoutSelection: false, isAccessCheckAtRuntime: false)
+		: base(viewModel, commandData, "11801", source, entitySourcePath, closeViewOnSuccess: false, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

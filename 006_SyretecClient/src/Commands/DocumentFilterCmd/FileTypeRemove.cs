@@ -25,10 +25,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
         /// </summary>
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterRemoveFileTypeName(),
-                                                                        description: new CmdDocumentFilterRemoveFileTypeDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterRemoveFileTypeName(),
+                                                                        cmdExplanation: new CmdDocumentFilterRemoveFileTypeDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

@@ -26,10 +26,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
 
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterAddKeyWordName(),
-                                                                        description: new CmdDocumentFilterAddKeyWordDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterAddKeyWordName(),
+                                                                        cmdExplanation: new CmdDocumentFilterAddKeyWordDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

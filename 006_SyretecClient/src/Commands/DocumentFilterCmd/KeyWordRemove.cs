@@ -21,10 +21,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
     {
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterRemoveKeyWordName(),
-                                                                        description: new CmdDocumentFilterRemoveKeyWordDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterRemoveKeyWordName(),
+                                                                        cmdExplanation: new CmdDocumentFilterRemoveKeyWordDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

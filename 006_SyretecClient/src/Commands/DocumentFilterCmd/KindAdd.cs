@@ -26,10 +26,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
 
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterAddKindName(),
-                                                                        description: new CmdDocumentFilterAddKindDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterAddKindName(),
+                                                                        cmdExplanation: new CmdDocumentFilterAddKindDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

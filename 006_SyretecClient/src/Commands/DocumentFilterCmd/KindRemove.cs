@@ -21,10 +21,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
     {
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterRemoveKindName(),
-                                                                        description: new CmdDocumentFilterRemoveKindDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterRemoveKindName(),
+                                                                        cmdExplanation: new CmdDocumentFilterRemoveKindDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

@@ -26,10 +26,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
 
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterAddOrganizationName(),
-                                                                        description: new CmdDocumentFilterAddOrganizationDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterAddOrganizationName(),
+                                                                        cmdExplanation: new CmdDocumentFilterAddOrganizationDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

@@ -21,10 +21,10 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
     {
         private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterUpdate",
                                                                         new CmdVerbSave(),
-                                                                        name: new CmdDocumentFilterRemoveOrganizationName(),
-                                                                        description: new CmdDocumentFilterRemoveOrganizationDescription(),
-                                                                        commandExecutingMessage: new CmdSaveInProgress(),
-                                                                        commandExecuteddMessage: new CmdSaveDone()
+                                                                        cmdName: new CmdDocumentFilterRemoveOrganizationName(),
+                                                                        cmdExplanation: new CmdDocumentFilterRemoveOrganizationDescription(),
+                                                                        cmdDoingIt: new CmdSaveInProgress(),
+                                                                        cmdDone: new CmdSaveDone()
                                                                        );
 
         #region User Messages

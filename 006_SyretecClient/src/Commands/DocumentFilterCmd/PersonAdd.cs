@@ -22,12 +22,12 @@ public class PersonAdd : AppCmdServerEntityExisting<EntityViewModels.IDocumentFi
     private static readonly Type ThisClass = typeof(PersonAdd);
 
     private static readonly AppCmdData commandData = new(
-        ID: ClientFramework.FormDocumentFilterUpdate,
-        Verb: new CmdVerbSave(),
-        Name: new CmdDocumentFilterAddPersonName(),
-        Description: new CmdDocumentFilterAddPersonDescription(),
-        ProgressName: new CmdSaveInProgress(),
-        Succeeded: new CmdSaveDone()
+        actionId: ClientFramework.FormDocumentFilterUpdate,
+        cmdVerb: new CmdVerbSave(),
+        cmdName: new CmdDocumentFilterAddPersonName(),
+        cmdExplanation: new CmdDocumentFilterAddPersonDescription(),
+        cmdDoingIt: new CmdSaveInProgress(),
+        cmdDone: new CmdSaveDone()
         );
 
     public static readonly DependencyProperty SCPersonIDProperty = DependencyProperty.Register(

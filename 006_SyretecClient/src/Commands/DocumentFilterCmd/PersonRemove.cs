@@ -19,12 +19,12 @@ public class PersonRemove : AppCmdServerEntityExisting<IDocumentFilter_PersonVie
     #region Fields
 
     private static readonly AppCmdData commandData = new(
-        ID: ClientFramework.FormDocumentFilterUpdate,
-        Verb: new CmdVerbSave(),
-        Name: new CmdDocumentFilterRemovePersonName(),
-        Description: new CmdDocumentFilterRemovePersonDescription(),
-        ProgressName: new CmdSaveInProgress(),
-        Succeeded: new CmdSaveDone()
+        actionId: ClientFramework.FormDocumentFilterUpdate,
+        cmdVerb: new CmdVerbSave(),
+        cmdName: new CmdDocumentFilterRemovePersonName(),
+        cmdExplanation: new CmdDocumentFilterRemovePersonDescription(),
+        cmdDoingIt: new CmdSaveInProgress(),
+        cmdDone: new CmdSaveDone()
         );
 
     #endregion Fields

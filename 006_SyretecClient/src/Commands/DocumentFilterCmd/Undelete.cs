@@ -24,12 +24,12 @@ public class Undelete
     #region Fields
 
     private static readonly AppCmdData commandData = new(
-        ID: ClientFramework.FormDocumentFilterUndelete,
-        Verb: new CmdVerbCreate(),
-        Name: new CmdDocumentFilterUndeleteName(),
-        Description: new CmdDocumentFilterUndeleteDescription(),
-        ProgressName: new CmdUndeleteInProgress(),
-        Succeeded: new CmdUndeleteDone());
+        actionId: ClientFramework.FormDocumentFilterUndelete,
+        cmdVerb: new CmdVerbCreate(),
+        cmdName: new CmdDocumentFilterUndeleteName(),
+        cmdExplanation: new CmdDocumentFilterUndeleteDescription(),
+        cmdDoingIt: new CmdUndeleteInProgress(),
+        cmdDone: new CmdUndeleteDone());
 
     #endregion Fields
 
@@ -43,10 +43,10 @@ public class Undelete
         viewModel,
         commandData,
         "11821",
-        delBackupid: 0,
+        messageDisplayLevel: 0,
         source,
         entitySourcePath,
-        commandOkWhenCanBeExecuted: false)
+        closeViewOnSuccess: false)
     {
     }
 
@@ -77,10 +77,10 @@ public class Undelete
     protected override async Task<IServerResponse<IEntityCreatedData>> UndeleteAsync(
         ApplicationEvent evt)
     {
-        // performPhysicalDelete is false because this path restores the entity, and the entity
+        // isDeleteItem is false because this path restores the entity, and the entity
         // name tells the server which table the ID refers to.
         EntityDeleteFinalData deleteData = new(
-            performPhysicalDelete: false,
+            isDeleteItem: false,
             SCEntity.ID,
             DocumentFilter.ENTITY_NAME_ID.ToString());
 

@@ -19,12 +19,12 @@ public class Update : AppCmdServerEntityExisting<IDocumentFilterViewModel>
     #region Fields
 
     private static readonly AppCmdData commandData = new(
-        ID: ClientFramework.FormDocumentFilterUpdate,
-        Verb: new CmdVerbSave(),
-        Name: new CmdDocumentFilterSaveName(),
-        Description: new CmdDocumentFilterSaveDescription(),
-        ProgressName: new CmdSaveInProgress(),
-        Succeeded: new CmdSaveDone()
+        actionId: ClientFramework.FormDocumentFilterUpdate,
+        cmdVerb: new CmdVerbSave(),
+        cmdName: new CmdDocumentFilterSaveName(),
+        cmdExplanation: new CmdDocumentFilterSaveDescription(),
+        cmdDoingIt: new CmdSaveInProgress(),
+        cmdDone: new CmdSaveDone()
         );
 
     #endregion Fields

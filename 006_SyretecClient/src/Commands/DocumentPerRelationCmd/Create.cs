@@ -48,11 +48,11 @@ public class Create : AppCmdServerEntityCreate<IDocumentPersonRelationViewModel>
 
     /// <summary>
     /// This command passes 0 to the base class where the document and file type Create commands
-    /// pass int.MaxValue. The view closes on success.
+    /// pass int.MaxValue. Only valid values are created.
     /// </summary>
     public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
         : base(viewModel, commandData, EntityCommandId.DocumentPersonRelationCreate, viewActionAfter, 0, source, entitySourcePath,
-            closeViewOnSuccess: true, addPartnerToSaveVeto: false)
+            checkValid: true, updatePropertiesAfterSuccess: false)
         {
         }
 
@@ -63,6 +63,6 @@ public class Create : AppCmdServerEntityCreate<IDocumentPersonRelationViewModel>
         {
         // Tenant, name and description are the only fields sent to the server.
         var data = new DocumentPersonRelationNewData(SCEntity.TenantID, SCEntity.Name, SCEntity.Description);
-        return await UIData.ServerSession.CallServiceAsync(evt, um => um.NewDocumentPersonRelation, data);
+        return await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IDocumentPersonRelationNewData> p) => um.NewDocumentPersonRelation(p), data);
         }
     }

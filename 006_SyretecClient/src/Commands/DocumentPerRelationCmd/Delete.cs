@@ -46,12 +46,12 @@ public class Delete : AppCmdServerEntityExisting<IDocumentPersonRelationViewMode
 
 
     /// <summary>
-    /// Not registered with the save veto; the view closes on success if closeWindowOnSuccess is
+    /// Does not wait for valid values; the view closes on success if closeWindowOnSuccess is
     /// set.
     /// </summary>
     public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
         : base(viewModel, commandData, EntityCommandId.DocumentPersonRelationDelete, entitySource, entitySourcePath,
-            closeWindowOnSuccess: closeWindowOnSuccess, addPartnerToSaveVeto: false)
+            closeViewOnSuccess: closeWindowOnSuccess, checkValid: false)
         {
         }
 
@@ -72,6 +72,6 @@ public class Delete : AppCmdServerEntityExisting<IDocumentPersonRelationViewMode
         {
         // Only the ID is sent; a failed response throws through ThrowExceptionOnFailed.
         var data = new EntityDeleteData(SCEntity.ID);
-        (await UIData.ServerSession.CallServiceAsync(evt, um => um.DeleteDocumentPersonRelation, data)).ThrowExceptionOnFailed();
+        (await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteData> p) => um.DeleteDocumentPersonRelation(p), data)).ThrowExceptionOnFailed();
         }
     }

@@ -48,11 +48,11 @@ public class DeleteFinal : AppCmdServerEntityExisting<IDEL_DocumentPersonRelatio
 
 
     /// <summary>
-    /// closeViewOnSuccess is passed to the base class as closeWindowOnSuccess.
+    /// closeViewOnSuccess is passed on to the base class.
     /// </summary>
     public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
         : base(viewModel, commandData, EntityCommandId.DocumentPersonRelationDeleteFinal, entitySource, entitySourcePath,
-            closeWindowOnSuccess: closeViewOnSuccess, addPartnerToSaveVeto: false)
+            closeViewOnSuccess: closeViewOnSuccess, checkValid: false)
         {
         }
 
@@ -62,8 +62,8 @@ public class DeleteFinal : AppCmdServerEntityExisting<IDEL_DocumentPersonRelatio
     protected override async Task ExecuteCommandAsync(ApplicationEvent evt)
         {
         // The entity kind is identified by DocumentPersonRelation.ENTITY_NAME_ID as a string.
-        // recursive: false limits the call to this one row.
-        var data = new EntityDeleteFinalData(recursive: false, SCEntity.ID, DocumentPersonRelation.ENTITY_NAME_ID.ToString());
-        (await UIData.ServerSession.CallServiceAsync(evt, um => um.DeleteFinalDocumentPersonRelation, data)).ThrowExceptionOnFailed();
+        // isDeleteItem: false limits the call to this one row.
+        var data = new EntityDeleteFinalData(isDeleteItem: false, SCEntity.ID, DocumentPersonRelation.ENTITY_NAME_ID.ToString());
+        (await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteFinalData> p) => um.DeleteFinalDocumentPersonRelation(p), data)).ThrowExceptionOnFailed();
         }
     }

@@ -71,6 +71,6 @@ public class DeleteFinalAll : AppCmdServerEntityListBase
         // remain, an empty ID list is sent. For example, with 3 items and access to 2, the list
         // holds 2 IDs.
         var data = new EntityDeleteManyData(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, EntityCommandId.FileTypeDeleteFinal)).Select(c => c.ID).ToList());
-        (await UIData.ServerSession.CallServiceAsync(evt, um => um.DeleteFinalManyFileTypes, data)).ThrowExceptionOnFailed();
+        (await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteManyData> p) => um.DeleteFinalManyFileTypes(p), data)).ThrowExceptionOnFailed();
         }
     }

@@ -59,9 +59,9 @@ public class Undelete : AppCmdServerEntityUndelete<IDEL_FileTypeViewModel, IFile
 
     protected override async Task<IServerResponse<IEntityCreatedData>> UndeleteAsync(ApplicationEvent evt)
         {
-        // Restoring sends the same payload as the permanent delete: the ID, recursive: false, and
+        // Restoring sends the same payload as the permanent delete: the ID, isDeleteItem: false, and
         // the entity name ID.
-        var data = new EntityDeleteFinalData(recursive: false, SCEntity.ID, FileType.ENTITY_NAME_ID.ToString());
-        return await UIData.ServerSession.CallServiceAsync(evt, um => um.UndeleteFileType, data);
+        var data = new EntityDeleteFinalData(isDeleteItem: false, SCEntity.ID, FileType.ENTITY_NAME_ID.ToString());
+        return await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteFinalData> p) => um.UndeleteFileType(p), data);
         }
     }

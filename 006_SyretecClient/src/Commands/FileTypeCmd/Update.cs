@@ -45,11 +45,11 @@ public class Update : AppCmdServerEntityExisting<IFileTypeViewModel>
 
 
     /// <summary>
-    /// Registered with the save veto (addPartnerToSaveVeto: true), the same as the document Update.
+    /// Only available while the values are valid (checkValid: true), the same as the document Update.
     /// </summary>
     public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
         : base(viewModel, commandData, EntityCommandId.FileTypeUpdate, source, entitySourcePath,
-            closeViewOnSuccess: closeViewOnSuccess, addPartnerToSaveVeto: true)
+            closeViewOnSuccess: closeViewOnSuccess, checkValid: true)
         {
         }
 
@@ -61,6 +61,6 @@ public class Update : AppCmdServerEntityExisting<IFileTypeViewModel>
         // Every editable field is sent along with RowVersion, so the server can check that the
         // stored row is the one this view loaded.
         var data = new FileTypeUpdateData(SCEntity.ID, SCEntity.RowVersion, SCEntity.Name, SCEntity.Extension, SCEntity.Description, SCEntity.UseStandardApp, SCEntity.LocalAppFilePath);
-        (await UIData.ServerSession.CallServiceAsync(evt, um => um.UpdateFileType, data)).ThrowExceptionOnFailed();
+        (await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IFileTypeUpdateData> p) => um.UpdateFileType(p), data)).ThrowExceptionOnFailed();
         }
     }

@@ -84,12 +84,12 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// </summary>
         internal static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationNew",
+                actionId: "OrganizationNew",
                 cmdVerb: new CmdVerbCreate(),
-                cmdMenuLabel: new CmdOrganizationChannelAddName(),
-                cmdDescription: new CmdOrganizationChannelAddDescription(),
-                cmdMessageInProgress: new CmdSaveInProgress(),
-                cmdMessageDone: new CmdSaveDone());
+                cmdName: new CmdOrganizationChannelAddName(),
+                cmdExplanation: new CmdOrganizationChannelAddDescription(),
+                cmdDoingIt: new CmdSaveInProgress(),
+                cmdDone: new CmdSaveDone());
 
         [Serializable]
         [UserMessageInfoDe("Kommunikationsweg anlegen")]

@@ -62,12 +62,12 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// </summary>
         internal static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationNew",
+                actionId: "OrganizationNew",
                 cmdVerb: new CmdVerbCreate(),
-                cmdMenuLabel: new CmdOrganizationChannelRemoveName(),
-                cmdDescription: new CmdOrganizationChannelRemoveDescription(),
-                cmdMessageInProgress: new CmdSaveInProgress(),
-                cmdMessageDone: new CmdSaveDone());
+                cmdName: new CmdOrganizationChannelRemoveName(),
+                cmdExplanation: new CmdOrganizationChannelRemoveDescription(),
+                cmdDoingIt: new CmdSaveInProgress(),
+                cmdDone: new CmdSaveDone());
 
         [Serializable]
         [UserMessageInfoDe("Kommunikationsweg löschen")]

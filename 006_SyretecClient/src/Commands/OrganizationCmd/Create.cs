@@ -23,7 +23,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// loaded back from the server afterwards.
         /// </summary>
         public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-            : base(viewModel, commandData, "11202", viewActionAfter, 0, source, entitySourcePath, closeCreateViewAfterOneEntityCreated: true, loadEntityAfterCreate: false)
+            : base(viewModel, commandData, "11202", viewActionAfter, 0, source, entitySourcePath, checkValid: true, updatePropertiesAfterSuccess: false)
         {
         }
 
@@ -38,18 +38,18 @@ namespace Syretec.Client.Commands.OrganizationCmd
                                 SCEntity.Description,
                                 SCEntity.CommunicationChannels.ObservedEntities.Select(c => new CommunicationChannelData(c.CommunicationChannel.ID, c.CommunicationChannelRelationID, c.CommunicationChannel.Type, c.CommunicationChannel.Name, c.CommunicationChannel.Description, c.CommunicationChannel.Definition)),
                                 SCEntity.Locations.ObservedEntities.Select(c => new LocationData(c.Location.ID, c.LocationRelationID, c.Location.Country, c.Location.City, c.Location.PostalCode, c.Location.Street, c.Location.HouseNumber)));
-            return await UIData.ServerSession.CallServiceAsync(evt, (um, p) => um.NewOrganization(p), p);
+            return await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IOrganizationNewData> p) => um.NewOrganization(p), p);
         }
 
 
         internal static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationNew",
+                actionId: "OrganizationNew",
                 cmdVerb: new CmdVerbCreate(),
-                cmdMenuLabel: new CmdOrganizationCreateName(),
-                cmdDescription: new CmdOrganizationCreateDescription(),
-                cmdMessageInProgress: new CmdSaveInProgress(),
-                cmdMessageDone: new CmdSaveDone());
+                cmdName: new CmdOrganizationCreateName(),
+                cmdExplanation: new CmdOrganizationCreateDescription(),
+                cmdDoingIt: new CmdSaveInProgress(),
+                cmdDone: new CmdSaveDone());
 
         [Serializable]
         [UserMessageInfoDe("Organisation anlegen")]

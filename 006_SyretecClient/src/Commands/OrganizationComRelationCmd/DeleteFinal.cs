@@ -33,7 +33,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
             // The first argument is passed as false, and the entity name ID tells the server which
             // entity type the ID belongs to.
             var p = new EntityDeleteFinalData(false, SCEntity.ID, Database.Entities.OrganizationCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
-            var result = await UIData.ServerSession.CallServiceAsync(evt, (um, p) => um.DeleteFinalOrganizationCommunicationChannelRelation(p), p);
+            var result = await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteFinalData> p) => um.DeleteFinalOrganizationCommunicationChannelRelation(p), p);
             result.ThrowExceptionOnFailed();
         }
 
@@ -43,12 +43,12 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
         /// </summary>
         private static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationCommunicationChannelRelationDeleteFinal",
+                actionId: "OrganizationCommunicationChannelRelationDeleteFinal",
                 cmdVerb: new CmdVerbDelete(),
-                cmdMenuLabel: new CmdOrganizationCommunicationChannelRelationDeleteFinalName(),
-                cmdDescription: new CmdOrganizationCommunicationChannelRelationDeleteFinalDescription(),
-                cmdMessageInProgress: new CmdDeleteInProgress(),
-                cmdMessageDone: new CmdDeleteDone());
+                cmdName: new CmdOrganizationCommunicationChannelRelationDeleteFinalName(),
+                cmdExplanation: new CmdOrganizationCommunicationChannelRelationDeleteFinalDescription(),
+                cmdDoingIt: new CmdDeleteInProgress(),
+                cmdDone: new CmdDeleteDone());
 
         [Serializable]
         [UserMessageInfoDe("Organisation-Kommunikationsweg-Beziehung endgültig löschen")]

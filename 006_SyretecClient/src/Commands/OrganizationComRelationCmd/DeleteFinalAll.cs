@@ -43,7 +43,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
         {
             // If no entry passes the filter, an empty ID list is still sent to the server.
             var p = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "10720")).Select(c => c.ID)));
-            var result = await UIData.ServerSession.CallServiceAsync(evt, (um, p) => um.DeleteFinalManyOrganizationCommunicationChannelRelations(p), p);
+            var result = await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteManyData> p) => um.DeleteFinalManyOrganizationCommunicationChannelRelations(p), p);
             result.ThrowExceptionOnFailed();
         }
 
@@ -52,12 +52,12 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
         /// </summary>
         private static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationCommunicationChannelRelationDeleteFinalAll",
+                actionId: "OrganizationCommunicationChannelRelationDeleteFinalAll",
                 cmdVerb: new CmdVerbDelete(),
-                cmdMenuLabel: new CmdOrganizationCommunicationChannelRelationDeleteFinalAllName(),
-                cmdDescription: new CmdOrganizationCommunicationChannelRelationDeleteFinalAllDescription(),
-                cmdMessageInProgress: new CmdDeleteInProgress(),
-                cmdMessageDone: new CmdDeleteDone());
+                cmdName: new CmdOrganizationCommunicationChannelRelationDeleteFinalAllName(),
+                cmdExplanation: new CmdOrganizationCommunicationChannelRelationDeleteFinalAllDescription(),
+                cmdDoingIt: new CmdDeleteInProgress(),
+                cmdDone: new CmdDeleteDone());
 
         [Serializable]
         [UserMessageInfoDe("Organisation-Kommunikationsweg-Beziehungen endgültig löschen")]

@@ -33,17 +33,17 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
             // Uses the same request shape as the final delete, but sends it to the undelete
             // service.
             var p = new EntityDeleteFinalData(false, SCEntity.ID, Database.Entities.OrganizationCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
-            return await UIData.ServerSession.CallServiceAsync(evt, (um, p) => um.UndeleteOrganizationCommunicationChannelRelation(p), p);
+            return await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteFinalData> p) => um.UndeleteOrganizationCommunicationChannelRelation(p), p);
         }
 
         private static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationCommunicationChannelRelationUndelete",
+                actionId: "OrganizationCommunicationChannelRelationUndelete",
                 cmdVerb: new CmdVerbCreate(),
-                cmdMenuLabel: new CmdOrganizationCommunicationChannelRelationUndeleteName(),
-                cmdDescription: new CmdOrganizationCommunicationChannelRelationUndeleteDescription(),
-                cmdMessageInProgress: new CmdUndeleteInProgress(),
-                cmdMessageDone: new CmdUndeleteDone());
+                cmdName: new CmdOrganizationCommunicationChannelRelationUndeleteName(),
+                cmdExplanation: new CmdOrganizationCommunicationChannelRelationUndeleteDescription(),
+                cmdDoingIt: new CmdUndeleteInProgress(),
+                cmdDone: new CmdUndeleteDone());
 
         [Serializable]
         [UserMessageInfoDe("Organisation-Kommunikationsweg-Beziehung wiederherstellen")]

@@ -29,19 +29,19 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
             var p = new OrganizationCommunicationChannelRelationUpdateData(SCEntity.ID, SCEntity.RowVersion, SCEntity.Name, SCEntity.Description);
             // The result is checked right after the call, so a rejected save raises an exception
             // here.
-            var result = await UIData.ServerSession.CallServiceAsync(evt, (um, p) => um.UpdateOrganizationCommunicationChannelRelation(p), p);
+            var result = await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IOrganizationCommunicationChannelRelationUpdateData> p) => um.UpdateOrganizationCommunicationChannelRelation(p), p);
             result.ThrowExceptionOnFailed();
         }
 
 
         private static readonly AppCmdData commandData
             = new AppCmdData(
-                cmdName: "OrganizationCommunicationChannelRelationUpdate",
+                actionId: "OrganizationCommunicationChannelRelationUpdate",
                 cmdVerb: new CmdVerbSave(),
-                cmdMenuLabel: new CmdOrganizationCommunicationChannelRelationSaveName(),
-                cmdDescription: new CmdOrganizationCommunicationChannelRelationSaveDescription(),
-                cmdMessageInProgress: new CmdSaveInProgress(),
-                cmdMessageDone: new CmdSaveDone());
+                cmdName: new CmdOrganizationCommunicationChannelRelationSaveName(),
+                cmdExplanation: new CmdOrganizationCommunicationChannelRelationSaveDescription(),
+                cmdDoingIt: new CmdSaveInProgress(),
+                cmdDone: new CmdSaveDone());
 
         [Serializable]
         [UserMessageInfoDe("Organisation-Kommunikationsweg-Beziehung speichern")]

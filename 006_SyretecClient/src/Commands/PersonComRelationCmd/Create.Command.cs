@@ -24,12 +24,12 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// This field is internal so that ClientStartNewRef can share the same labels and messages.
         /// </summary>
         internal static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonCommunicationChannelRelationNew",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbCreate(),
-            cmdDisplayName: new CmdPersonCommunicationChannelRelationCreateName(),
-            cmdDisplayDescription: new CmdPersonCommunicationChannelRelationCreateDescription(),
-            actionInProgressMessage: new CmdSaveInProgress(),
-            actionDoneMessage: new CmdSaveDone()
+            actionId: "PersonCommunicationChannelRelationNew",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbCreate(),
+            cmdName: new CmdPersonCommunicationChannelRelationCreateName(),
+            cmdExplanation: new CmdPersonCommunicationChannelRelationCreateDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone()
             );
         /// <summary>
         /// The string "10902" is the create permission code. The 0, true and false arguments are

@@ -18,12 +18,12 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
     public class Delete : AppCmdServerEntityExisting<IPersonCommunicationChannelRelationViewModel>
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonCommunicationChannelRelationDelete",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
-            cmdDisplayName: new CmdPersonCommunicationChannelRelationDeleteName(),
-            cmdDisplayDescription: new CmdPersonCommunicationChannelRelationDeleteDescription(),
-            actionInProgressMessage: new CmdDeleteInProgress(),
-            actionDoneMessage: new CmdDeleteDone()
+            actionId: "PersonCommunicationChannelRelationDelete",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
+            cmdName: new CmdPersonCommunicationChannelRelationDeleteName(),
+            cmdExplanation: new CmdPersonCommunicationChannelRelationDeleteDescription(),
+            cmdDoingIt: new CmdDeleteInProgress(),
+            cmdDone: new CmdDeleteDone()
             );
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// </summary>
         public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
            : base(viewModel, commandData, "10903", entitySource, entitySourcePath,
-                           closeViewOnSuccess: closeWindowOnSuccess, reloadAfterExecution: false, refreshAfterExecution: false)
+                           closeViewOnSuccess: closeWindowOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
         {
         }
 

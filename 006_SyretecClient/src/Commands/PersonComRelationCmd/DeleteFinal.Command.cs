@@ -18,12 +18,12 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
     public class DeleteFinal : AppCmdServerEntityExisting<IDEL_PersonCommunicationChannelRelationViewModel>
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonCommunicationChannelRelationDeleteFinal",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
-            cmdDisplayName: new CmdPersonCommunicationChannelRelationDeleteFinalName(),
-            cmdDisplayDescription: new CmdPersonCommunicationChannelRelationDeleteFinalDescription(),
-            actionInProgressMessage: new CmdDeleteInProgress(),
-            actionDoneMessage: new CmdDeleteDone()
+            actionId: "PersonCommunicationChannelRelationDeleteFinal",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
+            cmdName: new CmdPersonCommunicationChannelRelationDeleteFinalName(),
+            cmdExplanation: new CmdPersonCommunicationChannelRelationDeleteFinalDescription(),
+            cmdDoingIt: new CmdDeleteInProgress(),
+            cmdDone: new CmdDeleteDone()
             );
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// </summary>
         public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
            : base(viewModel, commandData, "10920", entitySource, entitySourcePath,
-                           closeViewOnSuccess: closeViewOnSuccess, reloadAfterExecution: false, refreshAfterExecution: false)
+                           closeViewOnSuccess: closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
         {
         }
 

@@ -21,12 +21,12 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
     public class DeleteFinalAll : AppCmdServerEntityListBase
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonCommunicationChannelRelationDeleteFinalAll",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
-            cmdDisplayName: new CmdPersonCommunicationChannelRelationDeleteFinalAllName(),
-            cmdDisplayDescription: new CmdPersonCommunicationChannelRelationDeleteFinalAllDescription(),
-            actionInProgressMessage: new CmdDeleteInProgress(),
-            actionDoneMessage: new CmdDeleteDone()
+            actionId: "PersonCommunicationChannelRelationDeleteFinalAll",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
+            cmdName: new CmdPersonCommunicationChannelRelationDeleteFinalAllName(),
+            cmdExplanation: new CmdPersonCommunicationChannelRelationDeleteFinalAllDescription(),
+            cmdDoingIt: new CmdDeleteInProgress(),
+            cmdDone: new CmdDeleteDone()
             );
 
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
@@ -39,7 +39,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// </summary>
         protected override bool ConfirmCommandExecution()
         {
-            var result = UIData.Navigation.AskQuestion(new AskReallyDeleteAllEntries(), quitApp: false);
+            var result = UIData.Navigation.AskQuestion(new AskReallyDeleteAllEntries(), defaultAnswer: false);
             return (result == true);
         }
 

@@ -19,12 +19,12 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
     public class DeleteFinal : AppCmdServerEntityExisting<IDEL_PersonLocationRelationViewModel>
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonLocationRelationDeleteFinal",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
-            cmdDisplayName: new CmdPersonLocationRelationDeleteFinalName(),
-            cmdDisplayDescription: new CmdPersonLocationRelationDeleteFinalDescription(),
-            actionInProgressMessage: new CmdDeleteInProgress(),
-            actionDoneMessage: new CmdDeleteDone()
+            actionId: "PersonLocationRelationDeleteFinal",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
+            cmdName: new CmdPersonLocationRelationDeleteFinalName(),
+            cmdExplanation: new CmdPersonLocationRelationDeleteFinalDescription(),
+            cmdDoingIt: new CmdDeleteInProgress(),
+            cmdDone: new CmdDeleteDone()
             );
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
         /// </summary>
         public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
            : base(viewModel, commandData, "11020", entitySource, entitySourcePath,
-                           closeViewOnSuccess: closeViewOnSuccess, reloadAfterExecution: false, refreshAfterExecution: false)
+                           closeViewOnSuccess: closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
         {
         }
 

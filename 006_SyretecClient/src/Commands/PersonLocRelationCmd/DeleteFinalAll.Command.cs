@@ -22,12 +22,12 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
     public class DeleteFinalAll : AppCmdServerEntityListBase
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonLocationRelationDeleteFinalAll",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
-            cmdDisplayName: new CmdPersonLocationRelationDeleteFinalAllName(),
-            cmdDisplayDescription: new CmdPersonLocationRelationDeleteFinalAllDescription(),
-            actionInProgressMessage: new CmdDeleteInProgress(),
-            actionDoneMessage: new CmdDeleteDone()
+            actionId: "PersonLocationRelationDeleteFinalAll",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbDelete(),
+            cmdName: new CmdPersonLocationRelationDeleteFinalAllName(),
+            cmdExplanation: new CmdPersonLocationRelationDeleteFinalAllDescription(),
+            cmdDoingIt: new CmdDeleteInProgress(),
+            cmdDone: new CmdDeleteDone()
             );
 
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
@@ -41,7 +41,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
         /// </summary>
         protected override bool ConfirmCommandExecution()
         {
-            var result = UIData.Navigation.AskQuestion(new AskReallyDeleteAllEntries(), quitApp: false);
+            var result = UIData.Navigation.AskQuestion(new AskReallyDeleteAllEntries(), defaultAnswer: false);
             return (result == true);
         }
 

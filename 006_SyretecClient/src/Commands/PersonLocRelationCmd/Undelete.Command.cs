@@ -20,12 +20,12 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
     public class Undelete : AppCmdServerEntityUndelete<IDEL_PersonLocationRelationViewModel, IPersonLocationRelationDisplayInfo>
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonLocationRelationUndelete",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbCreate(),
-            cmdDisplayName: new CmdPersonLocationRelationUndeleteName(),
-            cmdDisplayDescription: new CmdPersonLocationRelationUndeleteDescription(),
-            actionInProgressMessage: new CmdUndeleteInProgress(),
-            actionDoneMessage: new CmdUndeleteDone()
+            actionId: "PersonLocationRelationUndelete",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbCreate(),
+            cmdName: new CmdPersonLocationRelationUndeleteName(),
+            cmdExplanation: new CmdPersonLocationRelationUndeleteDescription(),
+            cmdDoingIt: new CmdUndeleteInProgress(),
+            cmdDone: new CmdUndeleteDone()
             );
 
         /// <summary>

@@ -20,12 +20,12 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
     public class Update : AppCmdServerEntityExisting<IPersonLocationRelationViewModel>
     {
         private static readonly AppCmdData commandData = new AppCmdData(
-            cmdName: "PersonLocationRelationUpdate",
-            cmdActionVerb: new Syretec.Client.UserMessages.CmdVerbSave(),
-            cmdDisplayName: new CmdPersonLocationRelationSaveName(),
-            cmdDisplayDescription: new CmdPersonLocationRelationSaveDescription(),
-            actionInProgressMessage: new CmdSaveInProgress(),
-            actionDoneMessage: new CmdSaveDone()
+            actionId: "PersonLocationRelationUpdate",
+            cmdVerb: new Syretec.Client.UserMessages.CmdVerbSave(),
+            cmdName: new CmdPersonLocationRelationSaveName(),
+            cmdExplanation: new CmdPersonLocationRelationSaveDescription(),
+            cmdDoingIt: new CmdSaveInProgress(),
+            cmdDone: new CmdSaveDone()
             );
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
         /// </summary>
         public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
            : base(viewModel, commandData, "11001", source, entitySourcePath,
-                           closeViewOnSuccess: closeViewOnSuccess, reloadAfterExecution: true, refreshAfterExecution: true)
+                           closeViewOnSuccess: closeViewOnSuccess, checkValid: true, updatePropertiesAfterSuccess: true)
         {
         }
 

@@ -51,7 +51,7 @@ public class DeleteFinalAll : AppCmdServerEntityListBase
     /// </summary>
     protected override bool ConfirmCommandExecution()
     {
-        return Navigation.AskQuestion(new AskReallyDeleteAllEntries(), false) ?? false;
+        return Composition.UIData.Navigation.AskQuestion(new AskReallyDeleteAllEntries(), false) ?? false;
     }
     /// <summary>
     /// An empty list still reaches the server, just with no IDs to purge.

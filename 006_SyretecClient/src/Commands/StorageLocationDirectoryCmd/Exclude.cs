@@ -64,7 +64,7 @@ public class Exclude : AppCmdServerEntityBase<IStorageLocationDirectoryViewModel
 			return false;
 		}
 
-		if (SCEntity.Exclusion == ExclusionType.Exluded)
+		if (SCEntity.Exclusion == ExclusionType.Excluded)
 		{
 			return false;
 		}
@@ -85,7 +85,7 @@ public class Exclude : AppCmdServerEntityBase<IStorageLocationDirectoryViewModel
 
 		(await UIData.ServerSession.CallServiceAsync(
 				evt,
-				(um, p) => um.ExcludeStorageLocationDirectory(p)
+				(IDocumentManagementService um, IClientRequest<IEntityUpdateData> p) => um.ExcludeStorageLocationDirectory(p)
 				, githubData))
 			.Result.ThrowExceptionOnFailed();
 	}

@@ -58,7 +58,7 @@ public class Include : AppCmdServerEntityBase<IStorageLocationDirectoryViewModel
 		}
 
 		// Available only for an excluded directory with a parent, the mirror image of Exclude.
-		if (SCEntity.Exclusion != ExclusionType.Exluded)
+		if (SCEntity.Exclusion != ExclusionType.Excluded)
 		{
 			return false;
 		}
@@ -73,7 +73,7 @@ public class Include : AppCmdServerEntityBase<IStorageLocationDirectoryViewModel
 
 		(await UIData.ServerSession.CallServiceAsync(
 				evt,
-				(um, p) => um.IncludeStorageLocationDirectory(p)
+				(IDocumentManagementService um, IClientRequest<IEntityUpdateData> p) => um.IncludeStorageLocationDirectory(p)
 				, githubData))
 			.Result.ThrowExceptionOnFailed();
 	}

@@ -68,7 +68,7 @@ public class Update : AppCmdServerEntityUpdate<IStorageLocationDirectoryViewMode
 
 		(await UIData.ServerSession.CallServiceAsync(
 				evt,
-				(um, p) => um.UpdateStorageLocationDirectory(p)
+				(IDocumentManagementService um, IClientRequest<IStorageLocationDirectoryUpdateData> p) => um.UpdateStorageLocationDirectory(p)
 				, githubData))
 			.Result.ThrowExceptionOnFailed();
 	}

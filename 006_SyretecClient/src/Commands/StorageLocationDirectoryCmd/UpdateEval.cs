@@ -88,7 +88,7 @@ public class UpdateEval : UpdateGenEvalBase,
 
 		(await UIData.ServerSession.CallServiceAsync(
 				evt,
-				(um, p) => um.UpdateStorageLocationDirectoryEval(p)
+				(IDocumentManagementService um, IClientRequest<IStorageLocationDirectoryEvaluationUpdateData> p) => um.UpdateStorageLocationDirectoryEval(p)
 				, githubData))
 			.Result.ThrowExceptionOnFailed();
 	}	

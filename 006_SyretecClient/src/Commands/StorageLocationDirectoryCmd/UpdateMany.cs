@@ -28,11 +28,11 @@ public class UpdateMany : AppCmdServerSave
     // Unchanged rows are skipped. If no row changed, the request still goes out with an empty
     // list.
     StorageLocationDirectoryUpdateManyData newValues =
-      new(SCDirectoryRows.Where(c => c.Organization.ChangeType != ChangeType.None
-                                     || c.Person.ChangeType != ChangeType.None
-                                     || c.KeyWord.ChangeType != ChangeType.None
-                                     || c.Category.ChangeType != ChangeType.None
-                                     || c.DocumentKind.ChangeType != ChangeType.None).Select(c =>
+      new(SCDirectoryRows.Where(c => c.Organization.ChangeType != ReferencePropertyChangeType.Unchanged
+                                     || c.Person.ChangeType != ReferencePropertyChangeType.Unchanged
+                                     || c.KeyWord.ChangeType != ReferencePropertyChangeType.Unchanged
+                                     || c.Category.ChangeType != ReferencePropertyChangeType.Unchanged
+                                     || c.DocumentKind.ChangeType != ReferencePropertyChangeType.Unchanged).Select(c =>
         new StorageLocationDirectoryUpdateEntryData(c.Directory.ID, c.Directory.RowVersion, c.Category.ID,
           c.Category.Name, c.KeyWord.ID, c.KeyWord.Name, c.DocumentKind.ID, c.DocumentKind.Name, c.Organization.ID,
           c.Organization.Name, c.Person.ID, c.Person.Name)).ToList());

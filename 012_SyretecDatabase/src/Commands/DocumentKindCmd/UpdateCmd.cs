@@ -28,7 +28,7 @@ namespace Syretec.Database.Commands.DocumentKindCmd
         /// </summary>
         public UpdateCmd(IUACConfig usacConfig, IDocumentKindUpdateData data, IDatabaseAction<TDbContainer> db)
             : base(usacConfig,"10401",
-            new ParameterValidatorBase<IDocumentKindUpdateData>(p => EntityManagement.CheckNotEmpty<General.UserMessagesEntity.Property_TenantID>(p.Name)),
+            new ParameterValidatorBase<IDocumentKindUpdateData>(p => EntityManagement.CheckNotEmpty<General.UserMessagesEntity.Property_Name>(p.Name)),
             data, db)
         { }
 

@@ -18,7 +18,7 @@ namespace Syretec.Database.Commands.PersonCmd;
 internal class OrgaAddCmd<TDbContainer>(IUACConfig usacConfig, IPersonAddOrganizationData data, IDatabaseAction<TDbContainer> db) :
     DatabaseCommandBase<TDbContainer, IPersonAddOrganizationData, long>(usacConfig, "11310", new ParameterValidatorBase<IPersonAddOrganizationData>([
         p => EntityManagement.CheckValidID<Property_OrganizationID>(p.OrganizationID),
-        p => EntityManagement.CheckValidID<Property_Name>(p.PersonID)]),
+        p => EntityManagement.CheckValidID<Property_PersonID>(p.PersonID)]),
         data, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault
 {

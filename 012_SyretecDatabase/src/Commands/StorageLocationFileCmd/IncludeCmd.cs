@@ -43,6 +43,7 @@ namespace Syretec.Database.Commands.StorageLocationFileCmd
                 //--- Are all super directories included ?
 
                 FileSystemManagement.GetSuperDirectories(Database.StorageLocationDirectories, fileobj.Directory, out var alldirs);
+                alldirs.Add(fileobj.Directory);     //--- the file's own directory is one of them
 
                 // Only when every super directory is included can the file count as included;
                 // counters change only in this branch.

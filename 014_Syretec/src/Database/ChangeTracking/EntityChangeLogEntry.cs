@@ -1,18 +1,20 @@
 using Microsoft.EntityFrameworkCore;
+using Syretec.General.Communication;
 
 namespace Syretec.Database.ChangeTracking
 {
     /// <summary>
-    /// One saved change of an entity.
+    /// One saved change of an entity; it is also the event the clients are told of.
     /// </summary>
-    public class EntityChangeLogEntry
+    public class EntityChangeLogEntry : IEntityEventData
     {
-        public EntityChangeLogEntry(string entityName, long entityID, long tenantID, EntityState state)
+        public EntityChangeLogEntry(string entityName, long entityID, long tenantID, EntityState state, int listPosition)
         {
             EntityName = entityName;
             EntityID = entityID;
             TenantID = tenantID;
             State = state;
+            ListPosition = listPosition;
         }
 
         public string EntityName { get; }
@@ -25,5 +27,10 @@ namespace Syretec.Database.ChangeTracking
         /// Added, Modified or Deleted.
         /// </summary>
         public EntityState State { get; }
+
+        /// <summary>
+        /// Position of the change among all changes the container saved.
+        /// </summary>
+        public int ListPosition { get; }
     }
 }

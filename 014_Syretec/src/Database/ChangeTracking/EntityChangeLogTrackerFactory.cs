@@ -1,4 +1,6 @@
+using System;
 using Syretec.Composition;
+using Syretec.Server.Communication;
 
 namespace Syretec.Database.ChangeTracking
 {
@@ -14,9 +16,18 @@ namespace Syretec.Database.ChangeTracking
             c.RegisterSingletonWithInterface<IEntityChangeLogTrackerFactory, EntityChangeLogTrackerFactory>();
         }
 
+        private readonly Lazy<IEntityChangeLogFactory> changeLogFactory;
+
+        /// <param name="changeLogFactory">Makes the change logs the trackers hand on; taken lazily,
+        /// as the application registers it.</param>
+        public EntityChangeLogTrackerFactory(Lazy<IEntityChangeLogFactory> changeLogFactory)
+        {
+            this.changeLogFactory = changeLogFactory;
+        }
+
         public IEntityChangeLogTracker CreateTracker()
         {
-            return new EntityChangeLogTracker();
+            return new EntityChangeLogTracker(changeLogFactory);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
+using Syretec.General.Communication;
 
 namespace Syretec.Database.ChangeTracking
 {
@@ -26,5 +27,11 @@ namespace Syretec.Database.ChangeTracking
         /// Every change saved through the container, in the order it was saved.
         /// </summary>
         IReadOnlyList<EntityChangeLogEntry> SavedChanges { get; }
+
+        /// <summary>
+        /// The saved changes as the list of change logs, one log per tenant, that tells the
+        /// clients what changed; <paramref name="eventId"/> numbers the list.
+        /// </summary>
+        IEntityChangeLogListData CreateChangeLogList(long eventId);
     }
 }

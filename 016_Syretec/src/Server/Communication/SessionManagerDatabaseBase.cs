@@ -16,6 +16,7 @@ namespace Syretec.Server.Communication
     /// </summary>
     public class SessionManagerDatabaseBase<TSession, TCallback> : ISessionManagerDatabaseBase<TCallback>
         where TSession : InProcServSessionBase<TCallback>
+        where TCallback : IDatabaseSessionCallbackContract
     {
         private readonly object syncRoot = new object();
         private readonly List<TSession> sessions = new List<TSession>();
@@ -65,6 +66,36 @@ namespace Syretec.Server.Communication
             }
         }
 
+        /// <summary>
+        /// Sends the change lists to the client of every open session through its callback. A
+        /// client that fails is traced and the others are still told.
+        /// </summary>
+        public void EntitiesChanged(ApplicationEvent evt, IEntityChangeLogListData changes)
+        {
+            if (changes == null)
+            {
+                throw new ArgumentNullException(nameof(changes));
+            }
+
+            List<TSession> open;
+            lock (this.syncRoot)
+            {
+                open = this.sessions.Where(s => s.IsOpen).ToList();
+            }
+
+            foreach (var session in open)
+            {
+                try
+                {
+                    session.Callback.EntitiesChanged(new ServerRequest<IEntityChangeLogListData>(evt, changes));
+                }
+                catch (Exception ex)
+                {
+                    Tracer.Instance.TraceException(evt, new TraceMethodRef(this, ThisClass, nameof(EntitiesChanged)), ex);
+                }
+            }
+        }
+
         public void CloseAllSessions(ApplicationEvent evt)
         {
             List<TSession> open;
@@ -79,5 +110,7 @@ namespace Syretec.Server.Communication
                 session.Close(evt);
             }
         }
+
+        private static readonly Type ThisClass = typeof(SessionManagerDatabaseBase<TSession, TCallback>);
     }
 }

@@ -21,6 +21,7 @@ using Syretec.Database;
 using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Query;
 using Syretec.General.Data;
+using Syretec.Client.Command;
 
 namespace Syretec.Client.ViewFactories.CategoryVF.SimpleControl
 {

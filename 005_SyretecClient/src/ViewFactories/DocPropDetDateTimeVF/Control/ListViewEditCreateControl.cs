@@ -16,6 +16,11 @@ using Syretec.Client.Commands.MiscCmd;
 using Syretec.Client.Resources;
 using Syretec.Client;
 using Syretec.Database.Model.Query;
+using Syretec.Database.Model.Path;
+using Syretec.Client.Command;
+using Syretec.Client.Controls;
+using Syretec.Client.Validation;
+using Syretec.Client.EntityViewModels.Validation;
 
 namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.Control
 {

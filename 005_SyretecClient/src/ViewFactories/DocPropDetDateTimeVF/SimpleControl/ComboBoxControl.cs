@@ -17,7 +17,6 @@ using Syretec.General.AccessModifier;
 using Syretec.General.Reflection;
 using Syretec.Client.EntityViewModels;
 
-using static Syretec.Client.Validation.IValidatorEntity;
 using static Syretec.Database.Model.Reflection.IEntityInfo;
 using static System.Net.Mime.MediaTypeNames;
 using System.Linq.Expressions;
@@ -120,7 +119,7 @@ namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.SimpleControl
         /// <summary>
         /// Passes ViewFlavor on so the table's commands match the way it is displayed.
         /// </summary>
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocPropDetDateTimeViewModel, DocPropDetDateTimeViewModelFactory, IDocPropDetDateTimeViewModel, Data.NoData> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocPropDetDateTimeViewModel, DocPropDetDateTimeViewModelFactory, IDocPropDetDateTimeViewModel, Syretec.General.Data.NoData> viewModel)
         {
             return new CommandProvider(viewModel, ViewFlavor);
         }

@@ -17,6 +17,7 @@ using Syretec.Client.Resources;
 using Syretec.Client;
 using Syretec.Database;
 using Syretec.Database.Model.Path;
+using Syretec.Client.Command;
 
 namespace Syretec.Client.ViewFactories.DocPropDetDateTimeVF.SimpleControl
 {

@@ -8,7 +8,6 @@ using Syretec.Database.Model.Reflection;
 using Syretec.Database.Model.Type;
 using Syretec.General.Messages;
 
-using static Syretec.Client.Validation.IValidatorEntity;
 
 namespace Syretec.Client.ViewFactories.DocumentFilterVF.Control
 {

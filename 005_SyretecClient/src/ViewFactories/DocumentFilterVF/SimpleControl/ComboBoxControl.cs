@@ -7,7 +7,6 @@ using Syretec.Database.Model.Reflection;
 
 using Syretec.Client.EntityViewModels;
 
-using static Syretec.Client.Validation.IValidatorEntity;
 
 namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
 {
@@ -108,7 +107,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.SimpleControl
         /// Hands the view flavour to the provider so its commands match the way this table is
         /// displayed.
         /// </summary>
-        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel, Data.NoData> viewModel)
+        protected override CommandContainer.IAppCmdProvider NewCommandProvider(Syretec.General.Trace.ApplicationEvent evt, ViewModel.DatabaseControlViewModelEntityList<DocumentFilterViewModel, DocumentFilterViewModelFactory, IDocumentFilterViewModel, Syretec.General.Data.NoData> viewModel)
         {
             return new CommandProvider(viewModel, ViewFlavor);
         }

@@ -22,7 +22,6 @@ using Syretec.DocMgmt.Client;
 using Syretec.General.Controls.Utils;
 using Syretec.General.Trace;
 using SCCT = Syretec.Client.Controls;
-using SCPC = Syretec.Client.Parameters.ParameterConditions;
 using SCV = Syretec.Client.View;
 using SCVM = Syretec.Client.ViewModel;
 

@@ -19,7 +19,6 @@ using Syretec.Client.Utils;
 using Syretec.DocMgmt.Client;
 using Syretec.General.Trace;
 using SCCT = Syretec.Client.Controls;
-using SCPC = Syretec.Client.Parameters.ParameterConditions;
 using SCV = Syretec.Client.View;
 using SCVM = Syretec.Client.ViewModel;
 

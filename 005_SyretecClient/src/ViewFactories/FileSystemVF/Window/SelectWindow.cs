@@ -12,7 +12,7 @@ using Syretec.General.Trace;
 
 namespace Syretec.Client.ViewFactories.FileSystemVF.Window
 {
- [Composition.ContainerRegistrationInfoClass]
+ [Syretec.Composition.ContainerRegistrationInfoClass]
  internal class SelectWindow : WindowViewFactorySimple<FileSystemDirectoryTreeWindowViewModel, IAppCmdProvider, DirectoryViewParam>
  {
   /// <summary>
@@ -21,10 +21,10 @@ namespace Syretec.Client.ViewFactories.FileSystemVF.Window
   /// </summary>
   public const string FORM_ID = "10300";
 
-  [Composition.ContainerRegisterMethod]
-  public static void Register( Composition.IGenericRegistrationContainer c )
+  [Syretec.Composition.ContainerRegisterMethod]
+  public static void Register( Syretec.Composition.IGenericRegistrationContainer c )
   {
-   Composition.ContainerRegistrationClientHelper.RegisterWindowViewFactory<SelectWindow>( c, FORM_ID );
+   Syretec.Composition.ContainerRegistrationClientHelper.RegisterWindowViewFactory<SelectWindow>( c, FORM_ID );
   }
 
   protected override FileSystemDirectoryTreeWindowViewModel NewViewModel( ApplicationEvent evt, DirectoryViewParam parameterValue )

@@ -25,6 +25,7 @@ using Syretec.Client.ValidationV1;
 
 using Syretec.Client.TutorialHelp.SectionContents;
 using Syretec.Database.Model;
+using Syretec.Client.View;
 using DMC = Syretec.Client.Composition;
 
 namespace Syretec.Client.ViewFactories.KeyWordVF.Control

@@ -11,6 +11,7 @@ using Syretec.Client.Commands.ClientCmd;
 using Syretec.Client.ViewModels;
 using EV = Syretec.Client.EntityViewModels;
 using Syretec.DocMgmt.Client.Composition;
+using Syretec.Client.View;
 
 using Commands = Syretec.Client.Commands;
 

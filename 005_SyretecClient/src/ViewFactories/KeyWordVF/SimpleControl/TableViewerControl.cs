@@ -8,6 +8,7 @@ using Syretec.Client.EntityViewModels;
 using Syretec.Client.Navigation;
 using Syretec.Client.ViewModel;
 using Syretec.Client.Resources;
+using Syretec.Client.View;
 
 using Commands = Syretec.Client.Commands;
 using DMC = Syretec.Client.Composition;

@@ -12,6 +12,7 @@ using Syretec.Client.Resources;
 using Commands = Syretec.Client.Commands;
 using DMC = Syretec.Client.Composition;
 using Syretec.Client.Command;
+using Syretec.Client.View;
 
 namespace Syretec.Client.ViewFactories.KeyWordVF.SimpleControl
 {

@@ -17,6 +17,7 @@ using Syretec.Client.Controls;
 using Syretec.DocMgmt.Entity;
 using Syretec.Client.Resources;
 using Syretec.Database.Model.Path;
+using Syretec.Client.View;
 using DMC = Syretec.Client.Composition;
 
 namespace Syretec.Client.ViewFactories.KeyWordVF.SimpleControl

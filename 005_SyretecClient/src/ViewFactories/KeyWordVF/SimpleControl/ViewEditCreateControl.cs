@@ -16,6 +16,7 @@ using EV = Syretec.Client.EntityViewModels;
 using Syretec.Client.Controls;
 using Syretec.Client.Resources;
 using Syretec.Database.Model.Path;
+using Syretec.Client.View;
 using DMC = Syretec.Client.Composition;
 
 namespace Syretec.Client.ViewFactories.KeyWordVF.SimpleControl

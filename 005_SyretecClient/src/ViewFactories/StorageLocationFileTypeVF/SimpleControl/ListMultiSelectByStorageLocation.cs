@@ -18,7 +18,6 @@ using Syretec.General.General;
 
 namespace Syretec.Client.ViewFactories.StorageLocationFileTypeVF.SimpleControl
 {
-	using QT = Syretec.Client.Composition.UIDataDocMgmt.DocMgmtEntityModel.StorageLocation_FileType.QueryTypes;
 
 	using VM_Type = EntityViewModels.StorageLocation_FileTypeViewModel;
 	using VMF_Type = EntityViewModels.StorageLocation_FileTypeViewModelFactory;
@@ -56,7 +55,7 @@ namespace Syretec.Client.ViewFactories.StorageLocationFileTypeVF.SimpleControl
 		// Constructor.
 		//----------------------------------------------
 		public ListMultiSelectByStorageLocation()
-			: base(QT.ByStorageLocationID, 0,
+			: base(UIDataDocMgmt.DocMgmtEntityModel.StorageLocation_FileType.QueryTypes.ByStorageLocationID, 0,
 				   parentPK => parentPK > 0)
 		{
 		}

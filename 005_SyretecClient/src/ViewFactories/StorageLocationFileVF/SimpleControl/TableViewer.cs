@@ -15,7 +15,6 @@ using Syretec.Client.Utilities;
 
 namespace Syretec.Client.ViewFactories.StorageLocationFileVF.SimpleControl
 {
-	using QT = Syretec.Client.Composition.UIDataDocMgmt.DocMgmtEntityModel.StorageLocationFile.QueryTypes;
 
 	using VM_Type = EntityViewModels.StorageLocationFileViewModel;
 	using VMF_Type = EntityViewModels.StorageLocationFileViewModelFactory;
@@ -51,7 +50,7 @@ namespace Syretec.Client.ViewFactories.StorageLocationFileVF.SimpleControl
 		// Constructor.
 		//----------------------------------------------
 		public TableViewer()
-			: base(QT.ByStorageLocationID, 0,
+			: base(UIDataDocMgmt.DocMgmtEntityModel.StorageLocationFile.QueryTypes.ByStorageLocationID, 0,
 				   parentID => parentID > 0)
 		{
 		}

@@ -1,4 +1,6 @@
-namespace Syretec.Client.View
+using Syretec.Client.View;
+
+namespace Syretec.Client.Controls
 {
     /// <summary>
     /// Window sizes of the database views: single entities and lists of entities. A list that also

@@ -1,0 +1,17 @@
+using Syretec.Client.CommandContainer;
+
+namespace Syretec.Client.Controls
+{
+    /// <summary>
+    /// View/edit control of a relation type between persons and communication channels that also enters a new one: while a new one is entered,
+    /// SCPersonCommunicationChannelRelationEdit saves with the create command instead of the save command.
+    /// </summary>
+    public class SCPersonCommunicationChannelRelationViewEditCreate :
+        SCEntityViewEditCreateStandard<SCPersonCommunicationChannelRelationView, SCPersonCommunicationChannelRelationEdit>
+    {
+        public SCPersonCommunicationChannelRelationViewEditCreate()
+            : base(null, null, v => v.SCAppCmdNameSave, StandardCmdNames.CMD_CREATE_NEW_ITEM)
+        {
+        }
+    }
+}

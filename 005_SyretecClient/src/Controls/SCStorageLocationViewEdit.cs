@@ -1,0 +1,11 @@
+namespace Syretec.Client.Controls
+{
+    /// <summary>
+    /// View/edit control of a storage location: SCStorageLocationView while it is viewed, SCStorageLocationSimpleEdit while it is
+    /// edited; the form saves with the save command.
+    /// </summary>
+    public class SCStorageLocationViewEdit :
+        SCEntityViewEditStandard<SCStorageLocationView, SCStorageLocationSimpleEdit>
+    {
+    }
+}

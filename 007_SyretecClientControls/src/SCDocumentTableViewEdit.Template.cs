@@ -1,0 +1,50 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Syretec.Client.ViewModels;
+using Syretec.General.Trace;
+
+namespace Syretec.Client.Controls
+{
+    /// <summary>
+    /// Template half of the document list: the date range filter, the kind of date it filters on,
+    /// the load button, the info text (the date range as text) and the table of the documents, whose
+    /// row count and rows are handed back to SCDocumentList.
+    /// </summary>
+    public partial class SCDocumentTableViewEdit
+    {
+        protected virtual void SCOnApplyTemplate(ApplicationEvent evt)
+        {
+            base.OnApplyTemplate();
+
+            documentList = this.GetTemplateChild<SCEntityTableViewEditStandard>(PART_TableViewEdit);
+            if (documentList != null)
+            {
+                SCControl.SetBinding(documentList, SCTableViewer.SCListViewModelProperty, this, c => c.SCDocumentList.Documents);
+                // The row count changes on the table (a dependency property), the list view model
+                // takes it over.
+                System.ComponentModel.DependencyPropertyDescriptor.FromProperty(SCTableViewer.SCItemCountProperty, typeof(SCTableViewer))
+                    .AddValueChanged(documentList, DocumentListChangeNotifier_ValueChanged);
+            }
+
+            if (this.GetTemplateChild<SCTextBlock>(PART_TxtInfo) is SCTextBlock txtInfo)
+            {
+                binderDateFilter.SetBinding(txtInfo, SCTextBlock.SCTextProperty, this);
+            }
+
+            // The date filter of the list and the kind of date it filters on.
+            if (this.GetTemplateChild<SCDateFilter2>(PART_DateFilter2) is SCDateFilter2 dateFilter)
+            {
+                SCControl.SetBinding(dateFilter, SCDateFilterBase.SCFilterProperty, this, c => c.SCDocumentList.DateFilter);
+            }
+
+            SCUpdateFromDocumentList();
+            documentListChangeNotifier.SubscribePropertyChanges(SCDocumentList, SCUpdateFromDocumentList, c => c.Documents);
+        }
+
+        private void DocumentListChangeNotifier_ValueChanged(object sender, System.EventArgs e)
+        {
+            SCUpdateFromDocumentList();
+        }
+    }
+}
