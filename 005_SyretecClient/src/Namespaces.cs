@@ -53,7 +53,6 @@ namespace Syretec.Client.Dialogs.DocMgmt { }
 namespace Syretec.Client.Docking { }
 namespace Syretec.Client.DomainMessaging.Entity { }
 namespace Syretec.Client.Extensions { }
-namespace Syretec.Client.FrameworkDataEdit { }
 namespace Syretec.Client.Global { }
 namespace Syretec.Client.Handler { }
 namespace Syretec.Client.Helpers { }

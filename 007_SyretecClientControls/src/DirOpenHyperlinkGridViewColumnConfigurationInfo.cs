@@ -2,7 +2,7 @@ namespace Syretec.Client.Controls;
 
 public class DirOpenHyperlinkGridViewColumnConfigurationInfo : ItemTemplateGridViewColumnConfigurationInfo<DirOpenHyperlinkGridViewColumnDefinition>
 {
-	public DirOpenHyperlinkGridViewColumnConfigurationInfo(DirOpenHyperlinkGridViewColumnDefinition definition, bool defaultIsVisible, double? defaultWidth) : base(definition, defaultIsVisible, defaultWidth)
+	public DirOpenHyperlinkGridViewColumnConfigurationInfo(DirOpenHyperlinkGridViewColumnDefinition definition, bool defaultIsVisible = true, double? defaultWidth = null) : base(definition, defaultIsVisible, defaultWidth)
 	{
 	}
 

@@ -6,7 +6,7 @@ namespace Syretec.Client.Controls {
     /// </summary>
     public class SCEntityPropertyEditModeComboBox : SCValueDescriptorComboBox<Syretec.Client.ViewModels.EntityPropertyEditMode, SCEntityPropertyEditModeView> {
         public SCEntityPropertyEditModeComboBox()
-            : base(Syretec.Client.ViewModels.EntityPropertyEditModeMap.Instance) {
+            : base(Syretec.Client.Controls.EntityPropertyEditModeMap.Instance) {
         }
     }
     #endregion class SCEntityPropertyEditModeComboBox

@@ -19,10 +19,10 @@ namespace Syretec.Client.Controls
     /// Configuration info for a file-link column; its only addition to the base is producing the
     /// matching configuration type.
     /// </summary>
-    public class FileOpenHyperlinkGrdViewColumnConfigurationInfo : ItemTemplateGridViewColumnConfigurationInfo<FileOpenHyperlinkGridViewColumnDefinition>
+    public class FileOpenHyperlinkGrdViewColumnConfigurationInfo : GridViewColumnConfigurationInfoBase<FileOpenHyperlinkGridViewColumnDefinition>
     {
-        public FileOpenHyperlinkGrdViewColumnConfigurationInfo(FileOpenHyperlinkGridViewColumnDefinition definition, bool defaultIsVisible, double? defaultWidth)
-            : base(definition, defaultIsVisible, defaultWidth)
+        public FileOpenHyperlinkGrdViewColumnConfigurationInfo(FileOpenHyperlinkGridViewColumnDefinition definition, bool defaultIsVisible = true, double? defaultWidth = null, bool fixMinWidth = false)
+            : base(definition, defaultIsVisible, defaultWidth, fixMinWidth)
         {
         }
 
@@ -33,7 +33,7 @@ namespace Syretec.Client.Controls
     }
 
     public class FileOpenHyperlinkGridViewColumnConfiguration 
-        : ItemTemplateGridViewColumnConfiguration<FileOpenHyperlinkGridViewColumnDefinition, FileOpenHyperlinkGrdViewColumnConfigurationInfo>
+        : GridViewColumnConfigurationStandard<FileOpenHyperlinkGridViewColumnDefinition>
     {
         public FileOpenHyperlinkGridViewColumnConfiguration(FileOpenHyperlinkGrdViewColumnConfigurationInfo configurationInfo)
             : base(configurationInfo)

@@ -22,10 +22,10 @@ namespace Syretec.Client.Controls
           case StorageLocationFileSystemMatchResult.Match:
             return descMatch;
 
-          case StorageLocationFileSystemMatchResult.NotFoundInStorageLocation:
+          case StorageLocationFileSystemMatchResult.NotInStorageLocation:
             return descNoStorageLocation;
 
-          case StorageLocationFileSystemMatchResult.NotFoundInFileSystem:
+          case StorageLocationFileSystemMatchResult.NotInFileSystem:
             return descNoFileSystem;
         }
       }

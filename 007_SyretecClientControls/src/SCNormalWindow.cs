@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 using Syretec.Client.CommandContainer;
 using Syretec.Client.DefaultStyleControls;
@@ -24,6 +25,13 @@ namespace Syretec.Client.Controls
 
         private static readonly Type ThisClass = typeof(SCNormalWindow);
 
+        /// <summary>
+        /// The control that has the focus when the window opens, e.g. the tree of a select window.
+        /// </summary>
+        public static readonly DependencyProperty SCFocusedControlProperty = DependencyProperty.Register(
+            nameof(SCFocusedControl), typeof(IInputElement), ThisClass,
+            new PropertyMetadata(null, (sender, args) => ((SCNormalWindow)sender).SCOnFocusedControlChanged((IInputElement)args.NewValue)));
+
         private System.Windows.Controls.Menu menu;
 
         static SCNormalWindow()
@@ -35,6 +43,29 @@ namespace Syretec.Client.Controls
         {
             DependencyPropertyDescriptor.FromProperty(SCControl.SCAppCmdProviderProperty, ThisClass)
                 .AddValueChanged(this, (sender, args) => SCRebuildMenu());
+            Loaded += (sender, args) => SCControl_Focus(SCFocusedControl);
+        }
+
+        public IInputElement SCFocusedControl
+        {
+            get { return (IInputElement)GetValue(SCFocusedControlProperty); }
+            set { SetValue(SCFocusedControlProperty, value); }
+        }
+
+        private void SCOnFocusedControlChanged(IInputElement control)
+        {
+            // The window is its own focus scope: the control becomes its focused element, which
+            // gets the keyboard focus when the window is active; once loaded it gets it at once.
+            FocusManager.SetFocusedElement(this, control);
+            if (IsLoaded)
+            {
+                SCControl_Focus(control);
+            }
+        }
+
+        private static void SCControl_Focus(IInputElement control)
+        {
+            control?.Focus();
         }
 
         public override void OnApplyTemplate()

@@ -9,6 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 
+using Syretec.Client.CommandContainer;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 
@@ -42,7 +43,8 @@ namespace Syretec.Client.Controls
             new FrameworkPropertyMetadata(null, (sender, args) => ((SCTableViewer)sender).SCOnListViewModelChanged(args.OldValue, args.NewValue)));
 
         public static readonly DependencyProperty SCGridViewConfigProperty = DependencyProperty.Register(
-            nameof(SCGridViewConfig), typeof(object), ThisClass);
+            nameof(SCGridViewConfig), typeof(object), ThisClass,
+            new FrameworkPropertyMetadata(null, (sender, args) => ((SCTableViewer)sender).SCOnGridViewConfigChanged(args.OldValue, args.NewValue)));
 
         public static readonly DependencyProperty SCListTypeProperty = DependencyProperty.Register(
             nameof(SCListType), typeof(int), ThisClass,
@@ -93,8 +95,9 @@ namespace Syretec.Client.Controls
         }
 
         /// <summary>
-        /// The view model that keeps the column settings of the table (kept for the commands that
-        /// change them).
+        /// The view model that keeps the column settings of the table (a GridViewConfigViewModel):
+        /// the columns take the widths it keeps and leave there the widths the user gives them; the
+        /// commands on it show in the context menu of the column headers.
         /// </summary>
         public object SCGridViewConfig
         {
@@ -216,6 +219,24 @@ namespace Syretec.Client.Controls
             SCRefresh();
         }
 
+        private void SCOnGridViewConfigChanged(object oldValue, object newValue)
+        {
+            if (oldValue is GridViewConfigViewModel oldConfig)
+            {
+                oldConfig.SettingsReset -= GridViewConfig_SettingsReset;
+            }
+            if (newValue is GridViewConfigViewModel newConfig)
+            {
+                newConfig.SettingsReset += GridViewConfig_SettingsReset;
+            }
+            SCRefresh();
+        }
+
+        private void GridViewConfig_SettingsReset(object sender, EventArgs e)
+        {
+            SCRefresh();
+        }
+
         private void ObservedList_ListChanged(object sender, EventArgs e)
         {
             Dispatcher.BeginInvoke(new Action(SCRefresh));
@@ -326,6 +347,7 @@ namespace Syretec.Client.Controls
             if (mode is GridListViewModeInfo grid)
             {
                 var gridView = new GridView();
+                var config = SCGridViewConfig as GridViewConfigViewModel;
                 foreach (IGridViewColumnConfigurationInfo columnInfo in grid.AllColumnInfos)
                 {
                     IGridViewColumnConfiguration configuration = columnInfo.CreateConfiguration();
@@ -335,7 +357,16 @@ namespace Syretec.Client.Controls
                     }
                     GridViewColumn column = configuration.CreateGridViewColumn();
                     SetColumnSorter(column, configuration.Sorter);
+                    if (config != null)
+                    {
+                        SCKeepColumnWidth(column, config);
+                    }
                     gridView.Columns.Add(column);
+                }
+                if (config != null)
+                {
+                    // The commands on the configuration, placed in the menu of its name.
+                    gridView.ColumnHeaderContextMenu = new SCContextMenu { SCContextMenuName = AppCmdCollectorGridConfig.GetMenuName(config.ConfigName) };
                 }
                 listView.View = gridView;
             }
@@ -343,6 +374,27 @@ namespace Syretec.Client.Controls
             {
                 listView.ItemTemplate = simple.ListItemTemplateInfo.DataTemplate;
             }
+        }
+
+        /// <summary>
+        /// Gives the column the width the configuration keeps for it, and keeps every width the
+        /// user gives it from then on.
+        /// </summary>
+        private static void SCKeepColumnWidth(GridViewColumn column, GridViewConfigViewModel config)
+        {
+            string header = column.Header as string;
+            double? width = config.GetColumnWidth(header);
+            if (width.HasValue)
+            {
+                column.Width = width.Value;
+            }
+            ((INotifyPropertyChanged)column).PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(GridViewColumn.Width))
+                {
+                    config.SetColumnWidth(header, column.Width);
+                }
+            };
         }
 
         private static readonly DependencyProperty ColumnSorterProperty = DependencyProperty.RegisterAttached(

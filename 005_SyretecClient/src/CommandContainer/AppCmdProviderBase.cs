@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Syretec.Client.Command;
 using Syretec.Client.Resources;
+using Syretec.Client.UserMessages;
 using Syretec.Client.Validation;
 using Syretec.Client.ViewModel;
 using Syretec.General.Trace;
@@ -108,6 +110,20 @@ namespace Syretec.Client.CommandContainer
         }
 
         /// <summary>
+        /// Places a command added before in a section of a menu or tool bar, found by the command
+        /// itself.
+        /// </summary>
+        public AppCmdDescriptor AddMenuReference(IAppCmd command, string menuName, string sectionName, int y)
+        {
+            if (command == null)
+                throw new ArgumentNullException(nameof(command));
+
+            AppCmdDescriptor descriptor = Commands.LastOrDefault(d => ReferenceEquals(d.Command, command))
+                ?? throw new ArgumentException("The command has not been added to the command provider.", nameof(command));
+            return AddMenuReference(descriptor, menuName, sectionName, y);
+        }
+
+        /// <summary>
         /// Places the two commands of a toggle, for example detail on and detail off, at the same
         /// position of a menu; the menu shows the one that can be executed.
         /// </summary>
@@ -124,6 +140,40 @@ namespace Syretec.Client.CommandContainer
         {
             DialogResult = confirmed;
             CloseViewRequested?.Invoke(this, new AppCmdEventArgs(evt));
+        }
+
+        /// <summary>
+        /// True when the validator finds no error in the view model; the result of a failed check
+        /// is shown by the validator.
+        /// </summary>
+        protected virtual bool CanConfirm(ApplicationEvent evt)
+            => Validator == null || Validator.Validate(evt, SCViewModel) != ValidationState.Error;
+
+        /// <summary>
+        /// Closes the dialog of the view: confirming it once <see cref="CanConfirm"/> agrees, or
+        /// cancelling it without saving anything.
+        /// </summary>
+        protected sealed class DialogCommand : AppCmdBase
+        {
+            private static readonly AppCmdData okData = new AppCmdData("DialogOk", new CmdVerbOk(), new CmdDialogOk_Name(), new CmdDialogOk_Description());
+            private static readonly AppCmdData cancelData = new AppCmdData("DialogCancel", new CmdVerbCancel(), new CmdDialogCancel_Name(), new CmdDialogCancel_Description());
+
+            private readonly AppCmdProviderBase<TViewModel> provider;
+            private readonly bool confirm;
+
+            public DialogCommand(TViewModel viewModel, AppCmdProviderBase<TViewModel> provider, bool confirm)
+                : base(viewModel, confirm ? okData : cancelData)
+            {
+                this.provider = provider ?? throw new ArgumentNullException(nameof(provider));
+                this.confirm = confirm;
+            }
+
+            protected override Task ExecuteCommandAsync(ApplicationEvent evt)
+            {
+                if (!confirm || provider.CanConfirm(evt))
+                    provider.CloseDialog(evt, confirm);
+                return Task.CompletedTask;
+            }
         }
 
         private void Command_CloseViewRequested(object sender, AppCmdEventArgs e)

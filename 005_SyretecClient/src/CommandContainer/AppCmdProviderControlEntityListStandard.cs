@@ -12,7 +12,7 @@ namespace Syretec.Client.CommandContainer
         where TViewModel : class, IViewModel
         where TDisplayInfo : class, IEntityDisplayInfoSimple
     {
-        protected AppCmdProviderControlEntityListStandard(TViewModel viewModel, int viewFlavor, IValidator validator = null)
+        protected AppCmdProviderControlEntityListStandard(TViewModel viewModel, int viewFlavor = 0, IValidator validator = null)
             : base(viewModel, viewFlavor, validator)
         {
         }

@@ -1,8 +1,5 @@
-using System;
-using System.Threading.Tasks;
 using Syretec.Client.Command;
 using Syretec.Client.Resources;
-using Syretec.Client.UserMessages;
 using Syretec.Client.Validation;
 using Syretec.Client.ViewModel;
 using Syretec.General.Trace;
@@ -27,36 +24,6 @@ namespace Syretec.Client.CommandContainer
 
             AddCommand(StandardCmdNames.CMD_DIALOG_OK, new DialogCommand(SCViewModel, this, true), StandardCmdIconDefs.CmdOk);
             AddCommand(StandardCmdNames.CMD_DIALOG_CANCEL, new DialogCommand(SCViewModel, this, false), StandardCmdIconDefs.CmdClose);
-        }
-
-        /// <summary>
-        /// True when the validator finds no error in the view model; the result of a failed check
-        /// is shown by the validator.
-        /// </summary>
-        protected virtual bool CanConfirm(ApplicationEvent evt)
-            => Validator == null || Validator.Validate(evt, SCViewModel) != ValidationState.Error;
-
-        private sealed class DialogCommand : AppCmdBase
-        {
-            private static readonly AppCmdData okData = new AppCmdData("DialogOk", new CmdVerbOk(), new CmdDialogOk_Name(), new CmdDialogOk_Description());
-            private static readonly AppCmdData cancelData = new AppCmdData("DialogCancel", new CmdVerbCancel(), new CmdDialogCancel_Name(), new CmdDialogCancel_Description());
-
-            private readonly AppCmdProviderDialogOkCancel<TViewModel> provider;
-            private readonly bool confirm;
-
-            public DialogCommand(TViewModel viewModel, AppCmdProviderDialogOkCancel<TViewModel> provider, bool confirm)
-                : base(viewModel, confirm ? okData : cancelData)
-            {
-                this.provider = provider ?? throw new ArgumentNullException(nameof(provider));
-                this.confirm = confirm;
-            }
-
-            protected override Task ExecuteCommandAsync(ApplicationEvent evt)
-            {
-                if (!confirm || provider.CanConfirm(evt))
-                    provider.CloseDialog(evt, confirm);
-                return Task.CompletedTask;
-            }
         }
     }
 }

@@ -38,13 +38,17 @@ namespace Syretec.Client.CommandContainer
         /// </summary>
         protected abstract IAppCmdEntity CreateCommandSave();
 
+        /// <summary>
+        /// The save command (<see cref="CreateCommandSave"/>) as a view command.
+        /// </summary>
+        protected ViewCommand Save
+            => new ViewCommand(StandardCmdNames.CMD_SAVE, StandardCmdIconDefs.CmdSave, p => CreateCommandSave());
+
         protected override void AddAllCommands(ApplicationEvent evt)
         {
             base.AddAllCommands(evt);
 
-            IAppCmdEntity save = CreateCommandSave();
-            if (save != null)
-                AddCommand(StandardCmdNames.CMD_SAVE, save, StandardCmdIconDefs.CmdSave);
+            AddCommand(Save);
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, false);
             if (delete != null)

@@ -48,6 +48,15 @@ namespace Syretec.Client.CommandContainer
                 await parameterized.UpdateQueryParameterAsync(evt, UIDataDatabase.CreateNewEntityID()).ConfigureAwait(true);
         }
 
+        /// <summary>
+        /// The command that starts a new entry in the client, as a view command: the new entry is
+        /// then tied to an entity it is not related to yet. A part whose hosting view brings the
+        /// new entry itself removes it.
+        /// </summary>
+        protected ViewCommand ExtentsNotRelated
+            => new ViewCommand(StandardCmdNames.CMD_CREATE_START, StandardCmdIconDefs.CmdCreateNewItem,
+                               p => new AppCmdClientStartNew(SCViewModel, PrepareClientCreateAsync));
+
         protected override void AddAllCommands(ApplicationEvent evt)
         {
             base.AddAllCommands(evt);
@@ -56,7 +65,7 @@ namespace Syretec.Client.CommandContainer
             if (create != null)
                 AddCommand(StandardCmdNames.CMD_CREATE_NEW_ITEM, create, StandardCmdIconDefs.CmdCreateNewItem);
 
-            AddCommand(StandardCmdNames.CMD_CREATE_START, new AppCmdClientStartNew(SCViewModel, PrepareClientCreateAsync), StandardCmdIconDefs.CmdCreateNewItem);
+            AddCommand(ExtentsNotRelated);
 
             if (CreateIfIDDefault && SCViewModel is DatabaseControlViewModelEntityBase<long> control && !control.HasValidParameter)
                 _ = StartCreateAsync(evt);

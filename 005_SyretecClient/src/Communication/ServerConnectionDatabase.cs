@@ -153,8 +153,9 @@ namespace Syretec.Client.Communication
             if (request == null)
                 throw new ArgumentNullException(nameof(request));
 
-            ApplicationEvent evt = request.ApplicationEvent.CreateApplicationEvent();
-            return dispatcher.InvokeAsync(() => entityEventProcessor.Value.ProcessEntitiesChangedAsync(evt, request.Data));
+            ApplicationEvent evt = CreateApplicationEvent(request);
+            IEntityChangeLogListData changes = (request as ServerRequest<IEntityChangeLogListData>)?.Data;
+            return dispatcher.InvokeAsync(() => entityEventProcessor.Value.ProcessEntitiesChangedAsync(evt, changes));
         }
 
         public Task OnRequestCloseAsync(IServerRequest<IRequestCloseClientData> request)
@@ -162,10 +163,17 @@ namespace Syretec.Client.Communication
             if (request == null)
                 throw new ArgumentNullException(nameof(request));
 
-            ApplicationEvent evt = request.ApplicationEvent.CreateApplicationEvent();
-            int remainingSeconds = request.Data?.RemainingSeconds ?? 0;
+            ApplicationEvent evt = CreateApplicationEvent(request);
+            int remainingSeconds = ((request as ServerRequest<IRequestCloseClientData>)?.Data as RequestCloseClientData)?.RemainingSeconds ?? 0;
             return dispatcher.InvokeAsync(() => CloseRequested?.Invoke(this, new ServerRequestCloseEventArgs(evt, remainingSeconds)));
         }
+
+        /// <summary>
+        /// The event of the request continues the event of the server; the interfaces of a request
+        /// carry nothing, so the event is read from the request class the server sends.
+        /// </summary>
+        private static ApplicationEvent CreateApplicationEvent(IServerRequestBase request)
+            => (request as ServerRequestBase)?.ApplicationEvent?.CreateApplicationEvent() ?? Tracer.Instance.GenericEvent;
 
         #endregion
 

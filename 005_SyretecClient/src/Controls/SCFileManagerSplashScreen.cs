@@ -39,7 +39,7 @@ namespace Syretec.Client.Controls
                 text.Children.Add(new TextBlock { Text = version, FontSize = 12 });
 
             Title = product;
-            Content = new Grid
+            Content = new System.Windows.Controls.Grid
             {
                 Width = SplashWidth,
                 Height = SplashHeight,

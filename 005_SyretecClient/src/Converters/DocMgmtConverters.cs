@@ -13,12 +13,12 @@ namespace Syretec.Client.Converters
             return name;
         }
 
-        public static string GetDocumentKindConverter(string name)
+        public static string GetDocumentKindConverter(this string name)
         {
             return name;
         }
 
-        public static string GetDocumentOrganizationRelationConverter(string name)
+        public static string GetDocumentOrganizationRelationConverter(this string name)
         {
             return name;
         }
@@ -157,7 +157,7 @@ namespace Syretec.Client.Converters
             return name;
         }
 
-        public static string GetStorageLocationDirectoryConverter(string name)
+        public static string GetStorageLocationDirectoryConverter(this string name)
         {
             return name;
         }

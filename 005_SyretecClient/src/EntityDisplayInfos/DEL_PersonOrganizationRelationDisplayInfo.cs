@@ -127,8 +127,8 @@ namespace Syretec.Client.EntityDisplayInfos
             new ListViewDefinitionSet(
                 new ListViewDefinitionInfo(
                     typeof(IDEL_PersonOrganizationRelationViewModel), 
-                    defaultListViewMode: 0, 
-                    defaultListViewModeInfo: gridInfo, 
+                    defaultViewModeIndex: 0, 
+                    defaultViewModeInfo: gridInfo, 
                     gridInfo))
             )
         {

@@ -124,8 +124,8 @@ namespace Syretec.Client.EntityDisplayInfos
             new ListViewDefinitionSet(
                 new ListViewDefinitionInfo(
                     typeof(IDEL_StorageLocationViewModel), 
-                    defaultListViewMode: 0, 
-                    defaultListViewModeInfo: gridInfo,
+                    defaultViewModeIndex: 0, 
+                    defaultViewModeInfo: gridInfo,
                     gridInfo))
             )
         {

@@ -55,14 +55,14 @@ namespace Syretec.Client.EntityDisplayInfos
         public DocPropDetDataTimeDispalyInfo() :
             base(
                 entityName: ENTITY_NAME,
-                pathEntityViewIconInfo: DocMgmtEntityIconDefs.DocPropDetDateTime,
-                pathEntityListIconInfo: DocMgmtEntityIconDefs.DocPropDetDateTimeList,
-                userMessageDescriptionSingleText: new Entity_DocPropDetDateTime(),
-                userMessageDescriptionPluralText: new Entity_DocPropDetDateTime(),
+                icon: DocMgmtEntityIconDefs.DocPropDetDateTime,
+                dialogIcon: DocMgmtEntityIconDefs.DocPropDetDateTimeList,
+                nameUserMesg: new Entity_DocPropDetDateTime(),
+                userMesgDescriptor: new Entity_DocPropDetDateTime(),
                 defaultOpenPathes,
                 defaultListPathes,
                 binderName,
-                listViewDefinitionSet: new ListViewDefinitionSet(
+                viewDefinitionSet: new ListViewDefinitionSet(
                     new ListViewDefinitionInfo(typeof(IDocPropDetDateTimeViewModel), 0, gridInfo, gridInfo)
                 )
             )
@@ -88,9 +88,9 @@ namespace Syretec.Client.EntityDisplayInfos
 
             var columnEntityDragIcon = new EntityDragIconGridViewColumnDefinition<IDocPropDetDateTimeViewModel>();
             var columnName = new StringGridViewColumnDefinition<IDocPropDetDateTimeViewModel>(new Property_Name(), c => c.Name);
-            var columnDefaultValueType = ValueDescStringGridViewColumnDefinition.Create(new Property_DefaultValueType(), vm => vm.DefaultValueType, DateTimeDefaultValueTypeTypeMap.Instance);
+            var columnDefaultValueType = ValueDescStringGridViewColumnDefinition.Create(new Property_DefaultValueType(), (IDocPropDetDateTimeViewModel vm) => vm.DefaultValueType, DateTimeDefaultValueTypeTypeMap.Instance);
             // Default values are shown as date and time.
-            var columnDefaultValue = DateTimeGridViewColumnDefinition.Create(new Property_DefaultValue(), vm => vm.DefaultValue, false, DateTimeFormatType.DateTime);
+            var columnDefaultValue = DateTimeGridViewColumnDefinition.Create(new Property_DefaultValue(), (IDocPropDetDateTimeViewModel vm) => vm.DefaultValue, false, DateTimeFormatType.DateTime);
 
             var columnDescription = new StringGridViewColumnDefinition<IDocPropDetDateTimeViewModel>(new Property_Description(), c => c.DescriptionPlain);
             // Quick search matches Name and the plain-text description.

@@ -46,14 +46,14 @@ namespace Syretec.Client.EntityDisplayInfos
         public DocPropDetDateTimePatternDisplayInfo() :
             base(
                 entityName: ENTITY_NAME,
-                pathEntityViewIconInfo: DocMgmtEntityIconDefs.DocPropDetDateTimePattern,
-                pathEntityListIconInfo: DocMgmtEntityIconDefs.DocPropDetDateTimePattern,
-                userMessageDescriptionSingleText: new Entity_DocPropDetDateTimePattern(),
-                userMessageDescriptionPluralText: new Entity_DocPropDetDateTimePattern(),
+                icon: DocMgmtEntityIconDefs.DocPropDetDateTimePattern,
+                dialogIcon: DocMgmtEntityIconDefs.DocPropDetDateTimePattern,
+                nameUserMesg: new Entity_DocPropDetDateTimePattern(),
+                userMesgDescriptor: new Entity_DocPropDetDateTimePattern(),
                 defaultOpenPathes,
                 defaultListPathes,
                 binderName,
-                listViewDefinitionSet: new ListViewDefinitionSet(
+                viewDefinitionSet: new ListViewDefinitionSet(
                     new ListViewDefinitionInfo(typeof(IDocPropDetDateTimePatternViewModel), 0, gridInfo, gridInfo)
                 )
             )

@@ -202,15 +202,15 @@ namespace Syretec.Client.EntityDisplayInfos
             binderName,
             new ListViewDefinitionSet(
                 new ListViewDefinitionInfo(
-                    elementType: typeof(IDocumentViewModel),
-                    flavor: 0,
-                    defaultMode: defaultGridInfo,
-                    modes: defaultGridInfo),
+                    viewModelType: typeof(IDocumentViewModel),
+                    defaultViewModeIndex: 0,
+                    defaultViewModeInfo: defaultGridInfo,
+                    supportedViewModeInfo: defaultGridInfo),
                 new ListViewDefinitionInfo(
-                    elementType: typeof(IDocumentViewModel),
-                    flavor: 1,
-                    defaultMode: orphanGridInfo,
-                    modes: orphanGridInfo)))
+                    viewModelType: typeof(IDocumentViewModel),
+                    defaultViewModeIndex: 1,
+                    defaultViewModeInfo: orphanGridInfo,
+                    supportedViewModeInfo: orphanGridInfo)))
         {
         }
 

@@ -80,15 +80,15 @@ namespace Syretec.Client.EntityDisplayInfos
             // so the two cannot differ.
             var colDirectoryDef = FileOpenHyperlinkGridViewColumnDefinition.Create(
                 new LblDirectory(),
-                vm => vm.Definition,
-                vm => vm.Definition);
+                (IStorageLocationViewModel vm) => vm.Definition,
+                (IStorageLocationViewModel vm) => vm.Definition);
 
             // Every numeric flavor maps to the same view contract, so the flavor argument has no
             // effect on which list view is resolved. The same holds for the three overrides below.
             var colDateLastEvalDef = DateTimeGridViewColumnDefinition.Create(
                 new Property_DateLastEval(),
-                vm => vm.DateLastEval,
-                isCanSortEval: true,
+                (IStorageLocationViewModel vm) => vm.DateLastEval,
+                isIncludingTime: true,
                 DateTimeFormatType.ShortDateTime);
 
             var colDescriptionDef = new StringGridViewColumnDefinition<IStorageLocationViewModel>(new Property_Description(), c => c.DescriptionPlain);

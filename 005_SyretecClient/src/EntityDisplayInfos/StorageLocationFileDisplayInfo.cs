@@ -85,12 +85,12 @@ namespace Syretec.Client.EntityDisplayInfos
                 = new ValueIconGridViewColumnDefinition<IStorageLocationFileViewModel, SCExclusionIcon, ExclusionType> (new LblHeaderExclusion(),  c => c.Exclusion);
             // Width 0 gives the drag handle no fixed width of its own.
             EntityDragIconGridViewColumnDefinition<IStorageLocationFileViewModel>  colDef_EntityDragIcon 
-                = new EntityDragIconGridViewColumnDefinition<IStorageLocationFileViewModel>(width: 0);
+                = new EntityDragIconGridViewColumnDefinition<IStorageLocationFileViewModel>(flavor: 0);
 
             StringGridViewColumnDefinition<IStorageLocationFileViewModel> colDef_Name = new StringGridViewColumnDefinition<IStorageLocationFileViewModel>(new UserMessagesEntity.Property_Name     (),   c => c.FileName);
             DateTimeGridViewColumnDefinition colDef_DateModify = DateTimeGridViewColumnDefinition.Create<IStorageLocationFileViewModel>(new UserMessagesEntity.Property_FileDateModify(),
                                                                                                                                                             c => c.FileDateModify, 
-                                                                                                                                                            displayTime:true);
+                                                                                                                                                            isIncludingTime:true);
                     
             // The grid's text filter matches only the file name, not the date or exclusion state.
             ViewModelPropertyValueSelector<IStorageLocationFileViewModel> gridFilterPropertySel = new ViewModelPropertyValueSelector<IStorageLocationFileViewModel>(c => c.FileName);

@@ -1,6 +1,7 @@
 using System.Windows;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
+using Syretec.Database.Model.Path;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.Navigation
@@ -16,9 +17,14 @@ namespace Syretec.Client.Navigation
         where TFactory : EntityViewModelFactoryBase<TEntityViewModel>, new()
         where TDisplayInfo : class, IEntityDisplayInfoStandard
     {
+        /// <summary>
+        /// The related entities loaded with the entity: the default paths of its display info.
+        /// </summary>
+        protected EntityPathes Pathes => DisplayInfo.DefaultPathes;
+
         protected override DatabaseViewModelEntity<TEntityViewModel, TFactory> NewViewModel(ApplicationEvent evt, UniqueID viewID, long parameterValue)
         {
-            return new DatabaseViewModelEntity<TEntityViewModel, TFactory>(parameterValue, DisplayInfo.DefaultPathes);
+            return new DatabaseViewModelEntity<TEntityViewModel, TFactory>(parameterValue, Pathes);
         }
 
         protected override void SetupAndBindControl(ApplicationEvent evt, TControl control, DatabaseViewModelEntity<TEntityViewModel, TFactory> viewModel)

@@ -191,3 +191,30 @@ namespace Syretec.Client.UserMessages
         public CmdDetailViewOff_Description() : base() { }
     }
 }
+
+namespace Syretec.Client.UserMessages
+{
+    [Serializable]
+    [UserMessageInfoDeAttribute("Zurücksetzen")]
+    [UserMessageInfoEnAttribute("Reset")]
+    public sealed class CmdVerbReset : UserMessage
+    {
+        public CmdVerbReset() : base() { }
+    }
+
+    [Serializable]
+    [UserMessageInfoDeAttribute("Spaltenbreiten zurücksetzen")]
+    [UserMessageInfoEnAttribute("Reset column widths")]
+    public sealed class CmdGridConfigReset_Name : UserMessage
+    {
+        public CmdGridConfigReset_Name() : base() { }
+    }
+
+    [Serializable]
+    [UserMessageInfoDeAttribute("Gibt den Spalten der Tabelle wieder ihre ursprüngliche Breite")]
+    [UserMessageInfoEnAttribute("Gives the columns of the table their original widths again")]
+    public sealed class CmdGridConfigReset_Description : UserMessage
+    {
+        public CmdGridConfigReset_Description() : base() { }
+    }
+}

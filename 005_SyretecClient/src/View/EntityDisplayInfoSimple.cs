@@ -12,6 +12,17 @@ namespace Syretec.Client.View
     /// </summary>
     public abstract class EntityDisplayInfoSimple : IEntityDisplayInfoSimple
     {
+        /// <summary>
+        /// Flavor of the list definition of the entity in its own lists.
+        /// </summary>
+        protected const int VIEWDEF_INDEX_Standard = 0;
+
+        /// <summary>
+        /// Flavor of the list definition of the entity where it is listed as associated with
+        /// another entity (e.g. the file types of a storage location).
+        /// </summary>
+        protected const int VIEWDEF_INDEX_ExtAssociation = 1;
+
         protected EntityDisplayInfoSimple(
             string entityName,
             IIconDefinition icon,

@@ -105,8 +105,15 @@ namespace Syretec.Client.View
         public IAppCmd CreateCmd_NavView(IViewModel viewModel, int flavor, object entitySource, string memberPath)
         {
             string viewType = RequireViewType(GetView_ViewContractName(flavor), "view", flavor);
-            return new AppCmdNavEntity(viewModel, viewType, entitySource, memberPath);
+            return CreateNavEntityCommand(viewModel, viewType, entitySource, memberPath);
         }
+
+        /// <summary>
+        /// Opens the view of the view type with the entity found at the member path of the entity
+        /// source; null without a view type.
+        /// </summary>
+        protected IAppCmd CreateNavEntityCommand(IViewModel viewModel, string viewTypeID, object entitySource, string memberPath)
+            => string.IsNullOrEmpty(viewTypeID) ? null : new AppCmdNavEntity(viewModel, viewTypeID, entitySource, memberPath);
 
         /// <summary>
         /// Opens the view of the entity the selector picks from the entity source.

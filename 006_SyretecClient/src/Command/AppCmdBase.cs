@@ -91,6 +91,20 @@ namespace Syretec.Client.Command
 
         public bool SCHasFailed => (bool)GetValue(SCHasFailedProperty);
 
+        public static readonly DependencyProperty SCIsEnabledProperty =
+            DependencyProperty.Register(nameof(SCIsEnabled), typeof(bool), ThisClass,
+                new PropertyMetadata(true, (d, e) => ((AppCmdBase)d).OnIsEnabledChanged()));
+
+        /// <summary>
+        /// While false the command cannot be executed, whatever else it finds; a view binds it to
+        /// a condition of the view model, e.g. the state of the entity.
+        /// </summary>
+        public bool SCIsEnabled
+        {
+            get { return (bool)GetValue(SCIsEnabledProperty); }
+            set { SetValue(SCIsEnabledProperty, value); }
+        }
+
         protected bool IsDisposed => isDisposed;
 
         #endregion
@@ -286,7 +300,7 @@ namespace Syretec.Client.Command
         protected void UpdateCanBeExecuted()
         {
             bool canBeExecuted = false;
-            if (!isDisposed && !SCIsExecuting)
+            if (!isDisposed && !SCIsExecuting && SCIsEnabled)
             {
                 try
                 {
@@ -305,6 +319,13 @@ namespace Syretec.Client.Command
                 SetValue(SCCanBeExecutedPropertyKey, canBeExecuted);
                 CanExecuteChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        private void OnIsEnabledChanged()
+        {
+            // Before the first question whether it can be executed the command works nothing out.
+            if (isInitialized)
+                UpdateCanBeExecuted();
         }
 
         private void EnsureInitialized()

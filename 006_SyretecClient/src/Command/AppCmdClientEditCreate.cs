@@ -25,17 +25,19 @@ namespace Syretec.Client.Command
         /// <param name="changeMode">Mode the view is switched to.</param>
         /// <param name="actionID">ID, in the user access control, of the action the mode leads to.</param>
         /// <param name="viewModelChangeModePath">Path of the view model that holds the mode of the
-        /// view; without a path the view binds the mode of the command itself.</param>
+        /// view; without a path it is the UserChangeMode of the view model, which the view/edit
+        /// controls bind.</param>
         protected AppCmdClientEditCreate(IViewModel viewModel, IAppCmdData commandData, ViewModelChangeMode changeMode, string actionID, string viewModelChangeModePath)
             : base(viewModel, commandData)
         {
             ChangeMode = changeMode;
             ActionID = actionID;
 
-            if (viewModel != null && !string.IsNullOrEmpty(viewModelChangeModePath))
+            if (viewModel != null)
             {
+                string path = string.IsNullOrEmpty(viewModelChangeModePath) ? nameof(Syretec.Client.ViewModel.ViewModel.UserChangeMode) : viewModelChangeModePath;
                 BindingOperations.SetBinding(this, SCUserChangeModeProperty,
-                    new Binding(viewModelChangeModePath) { Source = viewModel, Mode = BindingMode.TwoWay });
+                    new Binding(path) { Source = viewModel, Mode = BindingMode.TwoWay });
             }
         }
 

@@ -29,17 +29,17 @@ namespace Syretec.Client.CommandContainer
         }
 
         /// <summary>
-        /// Adds a command with optional key gesture and icon.
+        /// Adds a command with a key gesture and optional icon.
         /// </summary>
-        public AppCmdDescriptor AddCommand(string name, IAppCmd command, KeyGesture keyGesture = null, IIconDefinition icon = null, CommandVisualizations visualization = CommandVisualizations.Default)
+        public AppCmdDescriptor AddCommand(string name, IAppCmd command, KeyGesture keyGesture, IIconDefinition icon = null, CommandVisualizations visualization = CommandVisualizations.Default)
         {
             return AddCommand(new AppCmdDescriptor(name, command, keyGesture, icon, visualization));
         }
 
         /// <summary>
-        /// Adds a command with its icon.
+        /// Adds a command with optional icon and no key gesture.
         /// </summary>
-        public AppCmdDescriptor AddCommand(string name, IAppCmd command, IIconDefinition icon, CommandVisualizations visualization = CommandVisualizations.Default)
+        public AppCmdDescriptor AddCommand(string name, IAppCmd command, IIconDefinition icon = null, CommandVisualizations visualization = CommandVisualizations.Default)
         {
             return AddCommand(new AppCmdDescriptor(name, command, null, icon, visualization));
         }
@@ -57,6 +57,20 @@ namespace Syretec.Client.CommandContainer
                 commands[index] = descriptor;
             else
                 commands.Add(descriptor);
+            return descriptor;
+        }
+
+        /// <summary>
+        /// Takes the command of the name out; returns it, or null when there is no such command.
+        /// </summary>
+        public AppCmdDescriptor RemoveCommand(string name)
+        {
+            int index = commands.FindIndex(c => c.Name == name);
+            if (index < 0)
+                return null;
+
+            AppCmdDescriptor descriptor = commands[index];
+            commands.RemoveAt(index);
             return descriptor;
         }
 

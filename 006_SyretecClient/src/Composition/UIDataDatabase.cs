@@ -1,4 +1,5 @@
 using System.Threading;
+using Syretec.Database;
 
 namespace Syretec.Client.Composition
 {
@@ -16,6 +17,15 @@ namespace Syretec.Client.Composition
         public static T GetEntityDisplayInfo<T>()
         {
             return UIData.Container.GetObject<T>(Tracer.Instance.GenericEvent);
+        }
+
+        /// <summary>
+        /// The descriptors of the entity types, e.g. to copy the values of an entity into a new
+        /// entity object.
+        /// </summary>
+        public static IEntityDescriptorProvider EntityDescriptorProvider
+        {
+            get { return UIData.Container.GetObject<IEntityDescriptorProvider>(Tracer.Instance.GenericEvent); }
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Syretec.Client.ViewModel
 
             EntityName = entityName;
             Pathes = pathes ?? EntityPathes.Empty;
-            ObservedEntities = new ReadOnlyObservableCollection<TEntityViewModel>(entities);
+            ObservedEntities = new ObservedEntityCollection<TEntityViewModel>(entities);
         }
 
         public event EventHandler<ListChangedEventArgs> ListChanged;
@@ -43,7 +43,7 @@ namespace Syretec.Client.ViewModel
 
         public EntityPathes Pathes { get; }
 
-        public ReadOnlyObservableCollection<TEntityViewModel> ObservedEntities { get; }
+        public ObservedEntityCollection<TEntityViewModel> ObservedEntities { get; }
 
         /// <summary>
         /// The entity view models of the list in its order.
@@ -144,6 +144,21 @@ namespace Syretec.Client.ViewModel
             OnPropertyChanged(nameof(ItemCount));
             OnEntityRemoved(evt, entityViewModel);
             RaiseListChanged(evt, ListChangeType.ItemRemoved, entityViewModel);
+        }
+
+        public void RemoveNonDbEntity(ApplicationEvent evt, IEntity entity)
+        {
+            if (entity == null)
+                return;
+
+            TEntityViewModel viewModel = entity as TEntityViewModel;
+            if (viewModel == null || !entities.Contains(viewModel))
+            {
+                // An entity that is not one of the view models: its ID names the item, unless it
+                // has none yet.
+                viewModel = entity.ID != 0 ? GetEntityByID(entity.ID) : null;
+            }
+            RemoveNonDbEntity(evt, viewModel);
         }
 
         public void RemoveAllEntities(ApplicationEvent evt)

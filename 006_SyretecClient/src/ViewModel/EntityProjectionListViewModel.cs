@@ -31,14 +31,14 @@ namespace Syretec.Client.ViewModel
         {
             EntityName = entityName;
             this.projection = projection ?? throw new ArgumentNullException(nameof(projection));
-            ObservedEntities = new ReadOnlyObservableCollection<TTarget>(entities);
+            ObservedEntities = new ObservedEntityCollection<TTarget>(entities);
         }
 
         public event EventHandler<ListChangedEventArgs> ListChanged;
 
         public string EntityName { get; }
 
-        public ReadOnlyObservableCollection<TTarget> ObservedEntities { get; }
+        public ObservedEntityCollection<TTarget> ObservedEntities { get; }
 
         public IEnumerable<IEntityViewModel> EntityItems => entities;
 
@@ -79,6 +79,14 @@ namespace Syretec.Client.ViewModel
         /// The projection shows what its source list holds; entities are removed there.
         /// </summary>
         public void RemoveNonDbEntity(ApplicationEvent evt, TTarget entityViewModel)
+        {
+            throw new NotSupportedException("A projection shows the entities of its source list; remove the entry from the source list.");
+        }
+
+        /// <summary>
+        /// The projection shows what its source list holds; entities are removed there.
+        /// </summary>
+        public void RemoveNonDbEntity(ApplicationEvent evt, IEntity entity)
         {
             throw new NotSupportedException("A projection shows the entities of its source list; remove the entry from the source list.");
         }

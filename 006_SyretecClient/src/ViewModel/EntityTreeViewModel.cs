@@ -79,6 +79,12 @@ namespace Syretec.Client.ViewModel
 
         IEntityTreeItemViewModel IEntityTreeViewModel.SelectedTreeItem => SelectedTreeItem;
 
+        IEntityTreeItemViewModel IEntityTreeViewModel.SelectedTreeItemContext
+        {
+            get { return SelectedTreeItem; }
+            set { SelectedTreeItemContext = value; }
+        }
+
         /// <summary>
         /// The entity view model of the selected node.
         /// </summary>

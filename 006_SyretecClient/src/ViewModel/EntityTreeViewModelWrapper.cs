@@ -77,6 +77,12 @@ namespace Syretec.Client.ViewModel
 
         IEntityTreeItemViewModel IEntityTreeViewModel.SelectedTreeItem => SelectedTreeItem;
 
+        IEntityTreeItemViewModel IEntityTreeViewModel.SelectedTreeItemContext
+        {
+            get { return SelectedTreeItem; }
+            set { SelectedTreeItemContext = value; }
+        }
+
         public object SelectedTreeItemContext
         {
             get { return selectedTreeItemContext; }

@@ -25,8 +25,9 @@ namespace Syretec.Client.ViewModel
         IEntityTreeItemViewModel SelectedTreeItem { get; }
 
         /// <summary>
-        /// What the tree view reports as selected: a node, or the item of a node.
+        /// What the tree view reports as selected, as a node: the selected node, or the node of
+        /// the selected item; setting it selects that node.
         /// </summary>
-        object SelectedTreeItemContext { get; set; }
+        IEntityTreeItemViewModel SelectedTreeItemContext { get; set; }
     }
 }

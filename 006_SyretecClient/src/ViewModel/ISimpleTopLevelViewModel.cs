@@ -6,5 +6,10 @@ namespace Syretec.Client.ViewModel
     /// </summary>
     public interface ISimpleTopLevelViewModel : IViewModel
     {
+        /// <summary>
+        /// How the view presents its entities, e.g. whether the detail of the selected one is
+        /// shown.
+        /// </summary>
+        ListPresentationViewModel Presentation { get; }
     }
 }

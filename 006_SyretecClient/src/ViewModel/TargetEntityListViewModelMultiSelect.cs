@@ -12,9 +12,11 @@ namespace Syretec.Client.ViewModel
     /// <summary>
     /// Entities that several entries of a monitored list refer to, for changing those references
     /// of all entries at once, e.g. the persons of the documents edited together. An entity that
-    /// every entry refers to starts checked, the others unchecked. Checking an entity the user
-    /// has touched adds it to all entries, unchecking removes it from all; entities added by the
-    /// user start checked. The changes are kept as IDs until they are saved or discarded.
+    /// every entry refers to starts checked, the others unchecked; the check mark of an entity only
+    /// some entries refer to is undecided (null) until the user checks or unchecks it. Checking an
+    /// entity the user has touched adds it to all entries, unchecking removes it from all; entities
+    /// added by the user start checked. The changes are kept as IDs until they are saved or
+    /// discarded.
     /// </summary>
     /// <typeparam name="TSource">Type of the entries of the monitored list.</typeparam>
     /// <typeparam name="TRelation">Type of the links from an entry to the entities.</typeparam>
@@ -44,6 +46,7 @@ namespace Syretec.Client.ViewModel
         {
             Entities = new BasicEntityListViewModelMultiSelect<TTargetViewModel, TFactory>(entityName, pathes);
             Entities.SelectedItemIDs.SetChanged += SelectedItemIDs_SetChanged;
+            Entities.EntityCheckedByUser += SelectedItemIDs_SetChanged;
             referencedIDs = new ReferencedEntityIDs<TSource, TRelation>(relationsSelector, sourceIdSelector, targetIdSelector);
             referencedIDs.Changed += ReferencedIDs_Changed;
             TargetEntityIdsAdded = new ReadOnlyObservableCollection<long>(targetEntityIdsAdded);
@@ -167,8 +170,11 @@ namespace Syretec.Client.ViewModel
                     if (touchedIDs.Contains(entity.ID))
                         continue;
 
-                    bool referencedByAll = sourceCount > 0 && referencedIDs.CountSourcesOf(entity.ID) == sourceCount;
+                    int count = referencedIDs.CountSourcesOf(entity.ID);
+                    bool referencedByAll = sourceCount > 0 && count == sourceCount;
                     Entities.SetSelected(entity.ID, referencedByAll);
+                    if (!referencedByAll && count > 0)
+                        Entities.SetEntityIsChecked(entity, null);
                 }
             }
             finally

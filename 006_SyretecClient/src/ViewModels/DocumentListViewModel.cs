@@ -148,7 +148,7 @@ namespace Syretec.Client.ViewModels
         {
             if (this.Documents is not null)
             {
-                Database.Model.Query.IEntityQuery? query = null;
+                Syretec.Database.Model.Query.IEntityQuery? query = null;
                 var queryTypes = DocMgmtEntityModel.Document.QueryTypes;
 
                 if (this.StartDate is null && this.EndDate is null)

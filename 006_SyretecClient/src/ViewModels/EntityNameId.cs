@@ -14,7 +14,9 @@ public enum ReferencePropertyChangeType
 {
    Unchanged,
    ChangedExisting,
-   ChangedNew
+   ChangedNew,
+   Add = ChangedNew,          // the name the table edit control (007) reads for ChangedNew
+   Modify = ChangedExisting   // the name the table edit control (007) reads for ChangedExisting
 }
 
 #endregion

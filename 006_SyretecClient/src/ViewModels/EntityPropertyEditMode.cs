@@ -7,5 +7,7 @@ public enum EntityPropertyEditMode
 {
    Select,
    Delete,
-   Edit
+   Edit,
+   LastReference = Select,   // the name the table edit control (007) reads for Select
+   PropagateNull = Delete    // the name the table edit control (007) reads for Delete
 }

@@ -13,7 +13,7 @@ namespace Syretec.Client.EntityViewModels
 	/// <summary>
 	/// Link record joining a person to one organization, with an optional kind for the relation.
 	/// </summary>
-	public interface IPerson_OrganizationViewModel : IEntityViewModel
+	public partial interface IPerson_OrganizationViewModel : IEntityViewModel
 	{
 		IOrganizationViewModel Organization { get; }
 		Int64 OrganizationID { get; set; }

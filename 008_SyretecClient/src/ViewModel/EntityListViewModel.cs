@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Syretec.Database;
 using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Query;
+using Syretec.General.Data;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.ViewModel
@@ -31,10 +32,11 @@ namespace Syretec.Client.ViewModel
         private readonly Func<TQueryParameter, bool> queryParameterValidator;
         private readonly TFactory factory = new TFactory();
         private readonly ObservableCollection<TIEntityViewModel> entities = new ObservableCollection<TIEntityViewModel>();
-        private readonly ReadOnlyObservableCollection<TIEntityViewModel> observedEntities;
+        private readonly ObservedEntityCollection<TIEntityViewModel> observedEntities;
 
         private TIEntityViewModel selectedItem;
         private bool isLoading;
+        private TQueryParameter queryParameter;
 
         /// <summary>
         /// Counts the loads started; a load that finds a newer one started drops its result.
@@ -66,14 +68,14 @@ namespace Syretec.Client.ViewModel
         internal EntityListViewModel(EntityPathes pathes)
         {
             this.pathes = pathes ?? EntityPathes.Empty;
-            this.observedEntities = new ReadOnlyObservableCollection<TIEntityViewModel>(this.entities);
+            this.observedEntities = new ObservedEntityCollection<TIEntityViewModel>(this.entities);
         }
 
         public event EventHandler<ListChangedEventArgs> ListChanged;
 
         #region Properties
 
-        public ReadOnlyObservableCollection<TIEntityViewModel> ObservedEntities
+        public ObservedEntityCollection<TIEntityViewModel> ObservedEntities
         {
             get { return this.observedEntities; }
         }
@@ -97,6 +99,23 @@ namespace Syretec.Client.ViewModel
                 {
                     this.isLoading = value;
                     this.OnPropertyChanged(nameof(this.IsLoading));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The query parameter last given to UpdateQueryParameterAsync; the default of its type
+        /// before the first.
+        /// </summary>
+        public TQueryParameter QueryParameter
+        {
+            get { return this.queryParameter; }
+            private set
+            {
+                if (!EqualityComparer<TQueryParameter>.Default.Equals(this.queryParameter, value))
+                {
+                    this.queryParameter = value;
+                    this.OnPropertyChanged(nameof(this.QueryParameter));
                 }
             }
         }
@@ -141,6 +160,8 @@ namespace Syretec.Client.ViewModel
                 throw new InvalidOperationException("Die Liste wird von ihrer Entität gefüllt und hat keine eigene Abfrage.");
             }
 
+            this.QueryParameter = parameterValue;
+
             if (!this.IsValidQueryParameter(parameterValue))
             {
                 ++this.loadVersion;
@@ -171,8 +192,13 @@ namespace Syretec.Client.ViewModel
                 return this.queryParameterValidator(parameterValue);
             }
 
-            // Without a validator a parameter of a value type is valid unless it is its default
-            // (ID 0); NoData and other objects are valid unless null.
+            // Without a validator NoData (a query without parameter) is always valid, another
+            // parameter of a value type unless it is its default (ID 0), and an object unless null.
+            if (parameterValue is NoData)
+            {
+                return true;
+            }
+
             return typeof(TQueryParameter).IsValueType && Nullable.GetUnderlyingType(typeof(TQueryParameter)) == null
                 ? !EqualityComparer<TQueryParameter>.Default.Equals(parameterValue, default(TQueryParameter))
                 : parameterValue != null;
@@ -318,6 +344,23 @@ namespace Syretec.Client.ViewModel
             entityViewModel.Close(evt);
             this.OnPropertyChanged(nameof(this.ItemCount));
             this.RaiseListChanged(evt, ListChangeType.ItemRemoved, entityViewModel);
+        }
+
+        public void RemoveNonDbEntity(ApplicationEvent evt, IEntity entity)
+        {
+            if (entity == null)
+            {
+                return;
+            }
+
+            TIEntityViewModel viewModel = entity as TIEntityViewModel;
+            if (viewModel == null || !this.entities.Contains(viewModel))
+            {
+                // An entity that is not one of the view models: its ID names the item, unless it
+                // has none yet.
+                viewModel = entity.ID != 0 ? this.GetEntityByID(entity.ID) : null;
+            }
+            this.RemoveNonDbEntity(evt, viewModel);
         }
 
         /// <summary>

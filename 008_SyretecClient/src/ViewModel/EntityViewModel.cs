@@ -48,11 +48,19 @@ namespace Syretec.Client.ViewModel
         private long tenantID;
         private bool isNull = true;
         private bool isLoading;
+        private bool? isChecked;
 
         /// <summary>
         /// Counts the loads started; a load that finds a newer one started drops its result.
         /// </summary>
         private int loadVersion;
+
+        /// <summary>
+        /// The data of a load that came before the view model was initialized: the references and
+        /// lists exist only from InitializeData on, so they are filled from it once they exist.
+        /// </summary>
+        private EntityDataSet pendingDataSet;
+        private IEntity pendingEntityData;
 
         protected EntityViewModel(string entityName, EntityPathes pathes)
         {
@@ -127,8 +135,17 @@ namespace Syretec.Client.ViewModel
                 {
                     this.isNull = value;
                     this.OnPropertyChanged(nameof(this.IsNull));
+                    this.OnPropertyChanged(nameof(this.CurrentEntityState));
                 }
             }
+        }
+
+        /// <summary>
+        /// Inactive while the view model stands for no entity, else Active.
+        /// </summary>
+        public ViewModelEntityState CurrentEntityState
+        {
+            get { return this.isNull ? ViewModelEntityState.Inactive : ViewModelEntityState.Active; }
         }
 
         /// <summary>
@@ -143,6 +160,23 @@ namespace Syretec.Client.ViewModel
                 {
                     this.isLoading = value;
                     this.OnPropertyChanged(nameof(this.IsLoading));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Check mark of the entity in a list where the user checks several entities; null while
+        /// undecided. It is no field of the entity: loads, resets and discards leave it as it is.
+        /// </summary>
+        public bool? IsChecked
+        {
+            get { return this.isChecked; }
+            set
+            {
+                if (this.isChecked != value)
+                {
+                    this.isChecked = value;
+                    this.OnPropertyChanged(nameof(this.IsChecked));
                 }
             }
         }
@@ -229,6 +263,17 @@ namespace Syretec.Client.ViewModel
         /// </summary>
         internal void UpdateFromDataSet(ApplicationEvent evt, EntityDataSet dataSet, IEntity entityData, bool forceFieldChange)
         {
+            if (this.IsInitialized)
+            {
+                this.pendingDataSet = null;
+                this.pendingEntityData = null;
+            }
+            else
+            {
+                this.pendingDataSet = dataSet;
+                this.pendingEntityData = entityData;
+            }
+
             this.UpdateScalarDbProperties((reference, referenceID) => reference.UpdateFromDataSetByID(evt, dataSet, referenceID, forceFieldChange), entityData, forceFieldChange);
 
             foreach (var childList in this.childLists)
@@ -296,6 +341,8 @@ namespace Syretec.Client.ViewModel
         /// </summary>
         public void ResetToDefault(ApplicationEvent evt, bool isNull = false)
         {
+            this.pendingDataSet = null;
+            this.pendingEntityData = null;
             this.ResetAllPropertiesToDefault(evt, isNull);
             this.ClearChangedProperties();
         }
@@ -388,6 +435,24 @@ namespace Syretec.Client.ViewModel
         /// </summary>
         protected virtual void UnsubscribeAllTranslationObservers(ApplicationEvent evt)
         {
+        }
+
+        /// <summary>
+        /// Fills the references and lists, which InitializeData has just built, from a load that
+        /// came before.
+        /// </summary>
+        protected override void OnInitialized(ApplicationEvent evt)
+        {
+            base.OnInitialized(evt);
+
+            EntityDataSet dataSet = this.pendingDataSet;
+            IEntity entityData = this.pendingEntityData;
+            this.pendingDataSet = null;
+            this.pendingEntityData = null;
+            if (entityData != null)
+            {
+                this.UpdateFromDataSet(evt, dataSet, entityData, false);
+            }
         }
 
         protected override void CloseData(ApplicationEvent evt)

@@ -1,4 +1,3 @@
-using System.Collections.ObjectModel;
 using Syretec.Database;
 using Syretec.General.Trace;
 
@@ -14,7 +13,7 @@ namespace Syretec.Client.ViewModel
         /// <summary>
         /// The entity view models in the order of the query; a view binds to it.
         /// </summary>
-        ReadOnlyObservableCollection<TIEntityViewModel> ObservedEntities { get; }
+        ObservedEntityCollection<TIEntityViewModel> ObservedEntities { get; }
 
         /// <summary>
         /// Number of entity view models in the list.
@@ -47,5 +46,11 @@ namespace Syretec.Client.ViewModel
         /// Removes an entity view model from the list without deleting anything in the database.
         /// </summary>
         void RemoveNonDbEntity(ApplicationEvent evt, TIEntityViewModel entityViewModel);
+
+        /// <summary>
+        /// Removes the entity view model that is the given entity (entity view models are their
+        /// entities), or else the one with its ID, without deleting anything in the database.
+        /// </summary>
+        void RemoveNonDbEntity(ApplicationEvent evt, IEntity entity);
     }
 }

@@ -15,6 +15,11 @@ namespace Syretec.Client.ViewModel
         bool IsInitialized { get; }
 
         /// <summary>
+        /// The licence notice of the program, the same for every view model.
+        /// </summary>
+        LicenseData LicenseData { get; }
+
+        /// <summary>
         /// Builds the data of the view model and then of its child view models. A second call does
         /// nothing.
         /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
+using Syretec.Client.Controls;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.ViewModel
@@ -12,7 +13,7 @@ namespace Syretec.Client.ViewModel
     /// keeps the child view models added to it, so that initializing and closing a view model
     /// also initializes and closes its children.
     /// </summary>
-    public abstract class ViewModel : IViewModel
+    public abstract class ViewModel : IViewModel, IDisposable
     {
         private static readonly Type ThisClass = typeof(ViewModel);
 
@@ -24,6 +25,7 @@ namespace Syretec.Client.ViewModel
 
         private bool isInitialized;
         private bool isClosed;
+        private ViewModelChangeMode userChangeMode;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -33,6 +35,25 @@ namespace Syretec.Client.ViewModel
         public bool IsInitialized
         {
             get { return this.isInitialized; }
+        }
+
+        /// <summary>
+        /// What the user is doing with the data of the view: viewing it (None), editing it or
+        /// entering new data. The view/edit controls bind it both ways and show the view or the
+        /// entry form; the commands that start editing or creating set it.
+        /// </summary>
+        public ViewModelChangeMode UserChangeMode
+        {
+            get { return this.userChangeMode; }
+            set { this.SetPropertyValue(ref this.userChangeMode, value); }
+        }
+
+        /// <summary>
+        /// The licence notice of the program, the same for every view model.
+        /// </summary>
+        public LicenseData LicenseData
+        {
+            get { return LicenseData.Instance; }
         }
 
         /// <summary>
@@ -88,6 +109,15 @@ namespace Syretec.Client.ViewModel
         }
 
         /// <summary>
+        /// Closes the view model, as Close does, when its view is done with it.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Close(Tracer.Instance.GenericEvent);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
         /// Adds a child view model. If this view model is already initialized the child is
         /// initialized at once, otherwise when this view model is. A child added twice is kept
         /// once.
@@ -135,7 +165,7 @@ namespace Syretec.Client.ViewModel
         /// Tells the listeners that the property of the given name has changed; an empty name
         /// means all properties.
         /// </summary>
-        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

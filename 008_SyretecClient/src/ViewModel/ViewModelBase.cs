@@ -21,5 +21,11 @@ namespace Syretec.Client.ViewModel
         {
             get { return this.parameterValue; }
         }
+
+        /// <summary>
+        /// How the view presents its entities, e.g. whether the detail of the selected one is
+        /// shown beside a list or tree; the commands that show and hide the detail change it.
+        /// </summary>
+        public ListPresentationViewModel Presentation { get; } = new ListPresentationViewModel();
     }
 }

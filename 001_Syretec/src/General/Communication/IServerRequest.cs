@@ -5,5 +5,9 @@ namespace Syretec.General.Communication
 	/// </summary>
 	public interface IServerRequest<out TData> : IServerRequestBase
 	{
+		/// <summary>
+		/// The payload of the request.
+		/// </summary>
+		TData Data { get; }
 	}
 }

@@ -187,7 +187,7 @@ namespace Syretec.General.Info
     /// <param name="memberSelector">Die Funktion</param>
     /// <returns>Der Pfad</returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetMemberPath<T, TResult>(Expression<Func<T, TResult>> memberSelector)
+    public static string GetMemberPath<T, TResult>(this Expression<Func<T, TResult>> memberSelector)
     {
       if (memberSelector == null)
       {
@@ -205,7 +205,7 @@ namespace Syretec.General.Info
     /// <param name="memberSelector">Die Funktion</param>
     /// <returns>Der Pfad</returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetMemberPath<T, TResult>(T source, Expression<Func<T, TResult>> memberSelector)
+    public static string GetMemberPath<T, TResult>(this T source, Expression<Func<T, TResult>> memberSelector)
     {
       if (memberSelector == null)
       {

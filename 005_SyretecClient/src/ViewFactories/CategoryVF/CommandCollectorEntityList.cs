@@ -11,6 +11,7 @@ using Syretec.Client.View.DocMgmt;
 using Syretec.Client.Commands.CategoryCmd;
 using Syretec.Client.Resources;
 using Syretec.Client;
+using Syretec.Client.Composition;
 
 namespace Syretec.Client.ViewFactories.CategoryVF
 {

@@ -81,7 +81,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             // -----
             var requestData = new StorageLocationEvalRequestData(
                 SCStorageLocationID.Value,
-                SCAvailableFilesProvider.GetAvailableItems<Database.Entities.IStorageLocationFile>()
+                SCAvailableFilesProvider.GetAvailableItems<Syretec.Database.Entities.IStorageLocationFile>()
                                 .Select(c => new StorageLocationFileRefData(c.ID))
                                 .ToList()
                                 );

@@ -46,7 +46,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
                 return false;
 
             // This also covers a null selection or placeholder items that are not entities.
-            if (SCEntity.Locations.SelectedItem is not Database.IEntity)
+            if (SCEntity.Locations.SelectedItem is not Syretec.Database.IEntity)
                 return false;
 
 
@@ -57,7 +57,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         {
             // The type is checked again here in case the selection changed after the availability
             // check.
-            var dataRelation = SCEntity.Locations.SelectedItem as Database.IEntity;
+            var dataRelation = SCEntity.Locations.SelectedItem as Syretec.Database.IEntity;
 
             if (dataRelation != null)
                 SCEntity.Locations.RemoveNonDbEntity(evt, dataRelation);

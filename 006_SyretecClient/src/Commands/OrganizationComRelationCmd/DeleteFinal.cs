@@ -32,7 +32,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
         {
             // The first argument is passed as false, and the entity name ID tells the server which
             // entity type the ID belongs to.
-            var p = new EntityDeleteFinalData(false, SCEntity.ID, Database.Entities.OrganizationCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
+            var p = new EntityDeleteFinalData(false, SCEntity.ID, Syretec.Database.Entities.OrganizationCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
             var result = await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteFinalData> p) => um.DeleteFinalOrganizationCommunicationChannelRelation(p), p);
             result.ThrowExceptionOnFailed();
         }

@@ -32,7 +32,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
         {
             // Uses the same request shape as the final delete, but sends it to the undelete
             // service.
-            var p = new EntityDeleteFinalData(false, SCEntity.ID, Database.Entities.OrganizationCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
+            var p = new EntityDeleteFinalData(false, SCEntity.ID, Syretec.Database.Entities.OrganizationCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
             return await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteFinalData> p) => um.UndeleteOrganizationCommunicationChannelRelation(p), p);
         }
 

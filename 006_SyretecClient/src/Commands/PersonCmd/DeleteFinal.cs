@@ -50,7 +50,7 @@ namespace Syretec.Client.Commands.PersonCmd
     {
       // Uses the same delete-final data shape as restore, with the person entity name id telling
       // the server which table the ID refers to.
-      var p = new EntityDeleteFinalData(false, SCEntity.ID, Database.Entities.Person.ENTITY_NAME_ID.ToString());
+      var p = new EntityDeleteFinalData(false, SCEntity.ID, Syretec.Database.Entities.Person.ENTITY_NAME_ID.ToString());
       (await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteFinalData> (evt, 
                                                                                                          ((um, p) => um.DeleteFinalPerson(p)), 
                                                                                                          p))

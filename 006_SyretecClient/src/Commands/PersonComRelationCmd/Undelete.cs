@@ -57,7 +57,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
       // The first argument is false and the entity name id is passed as a string, so the server
       // can tell which table the ID belongs to; the same data type carries both restore and final
       // delete.
-      var p = new EntityDeleteFinalData(false, SCEntity.ID, Database.Entities.PersonCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
+      var p = new EntityDeleteFinalData(false, SCEntity.ID, Syretec.Database.Entities.PersonCommunicationChannelRelation.ENTITY_NAME_ID.ToString());
       // The server answers with created-entity data, which the base class uses to treat the
       // restored row like a newly created one.
       return await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteFinalData, IEntityCreatedData>(evt, 

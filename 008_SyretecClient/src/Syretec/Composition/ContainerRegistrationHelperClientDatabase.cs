@@ -1,4 +1,5 @@
 using System;
+using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 
 namespace Syretec.Composition {
@@ -28,27 +29,30 @@ namespace Syretec.Composition {
 
 		/// <summary>
 		/// Registers the display information as a singleton for its interface, and under the
-		/// entity name and the entity name ID, so it is found by either key.
+		/// entity name and the entity name ID, so it is found by either key. It is also registered
+		/// as IEntityDisplayInfoSimple under the entity name, where the controls that show any kind
+		/// of entity (tables, references, headers) look it up.
 		/// </summary>
 		public static void RegisterEntityDisplayInfo<TInterface, TImplementation>(
 			this IGenericRegistrationContainer c,
 			string entityName,
-			string entityNameID
-		) where TImplementation : TInterface {
+			string entityNameId
+		) where TImplementation : TInterface, IEntityDisplayInfoSimple {
 			if (c == null) {
 				throw new ArgumentNullException(nameof(c));
 			}
 			if (string.IsNullOrEmpty(entityName)) {
 				throw new ArgumentNullException(nameof(entityName));
 			}
-			if (string.IsNullOrEmpty(entityNameID)) {
-				throw new ArgumentNullException(nameof(entityNameID));
+			if (string.IsNullOrEmpty(entityNameId)) {
+				throw new ArgumentNullException(nameof(entityNameId));
 			}
 
 			c.RegisterSingletonServiceType<TImplementation>();
 			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>();
 			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>(entityName);
-			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>(entityNameID);
+			c.RegisterInterface4SingletonServiceType<TInterface, TImplementation>(entityNameId);
+			c.RegisterInterface4SingletonServiceType<IEntityDisplayInfoSimple, TImplementation>(entityName);
 		}
 	}
 }

@@ -22,6 +22,7 @@ using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Query;
 
 using Syretec.General.Data;
+using Syretec.Client.Composition;
 
 namespace Syretec.Client.ViewFactories.CategoryVF.SimpleControl
 {

@@ -131,7 +131,7 @@ namespace Syretec.Client.ViewFactories.DocumentFilterVF.Control
             {
                 // Updates the property named Entity on the view model; nameof keeps this in step
                 // if the property is renamed.
-                return DisplayInfo.CreateCmd_Update(SCViewModel, nameof(DocumentFilterViewModel.Entity), false);
+                return DisplayInfo.CreateCmd_Update(SCViewModel, nameof(SCViewModel.Entity), false);
             }
 
             protected override View.IIconDefinition IconDelete => Resources.DocMgmtEntityIconDefs.DocumentFilterDelete;

@@ -59,7 +59,7 @@ internal class ViewEditControl
       protected override Syretec.Client.Command.IAppCmdEntity CreateCommandSave()
       {
          // The update targets the member named Entity on the view model, not an entity path.
-         return this.DisplayInfo.CreateCmd_Update(this.SCViewModel, nameof (Entity));
+         return this.DisplayInfo.CreateCmd_Update(this.SCViewModel, nameof (SCViewModel.Entity));
       }
 
    }

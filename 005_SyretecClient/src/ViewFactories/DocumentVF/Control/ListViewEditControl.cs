@@ -66,45 +66,6 @@ namespace Syretec.Client.ViewFactories.DocumentVF.Control
 			return new DocumentListViewModel();
 		}
 
-		/// <summary>
-		/// Disposes the five filter value collections of the view model in parallel on pool threads
-		/// and returns only when all of them have finished. If one of them throws, the awaited task
-		/// faults after the others complete.
-		/// </summary>
-		protected async override System.Threading.Tasks.Task DisposeViewModelPost(ApplicationEvent evt, IViewModel viewModel)
-		{
-			var vm = (DocumentListViewModel)viewModel;
-
-			System.Threading.Tasks.Task taskAccessionNumbers = Task.Run(() =>
-			{
-				vm.AvailableAccessionNumbers.Dispose();
-			});
-
-			System.Threading.Tasks.Task taskArchiveAccessionNumbers = Task.Run(() =>
-			{
-				vm.AvailableArchiveAccessionNumbers.Dispose();
-			});
-
-			System.Threading.Tasks.Task taskArchiveRecordingNumbers = Task.Run(() =>
-			{
-				vm.AvailableArchiveRecordingNumbers.Dispose();
-			});
-
-			System.Threading.Tasks.Task taskAcquisitionDates = Task.Run(() =>
-			{
-				vm.AvailableAcquisitionDates.Dispose();
-			});
-
-			System.Threading.Tasks.Task taskCreationTimes = Task.Run(() =>
-			{
-				vm.AvailableCreationTimes.Dispose();
-			});
-			// All five tasks are awaited together, so disposal of the view is not reported
-			// finished while a collection is still being released.
-			await Task.WhenAll([taskAccessionNumbers, taskArchiveAccessionNumbers, taskArchiveRecordingNumbers,taskAcquisitionDates,taskCreationTimes]);
-		}
-
-
 		protected override IIconDefinition RetrieveTitleIcon()
 		{
 			return DocMgmtEntityIconDefs.DocumentList;

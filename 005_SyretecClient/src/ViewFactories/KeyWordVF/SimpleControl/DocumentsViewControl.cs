@@ -71,7 +71,7 @@ namespace Syretec.Client.ViewFactories.KeyWordVF.SimpleControl
             /// </summary>
             protected override void AddAllCommands(ApplicationEvent evt)
             {
-                Commands.FileSystemCmd.FileOpen cmdFileOpen = Commands.FileSystemCmd.FileOpen.Create(SCViewModel, vm => vm.Documents.SelectedItem.FilePath);
+                Syretec.Client.Commands.FileSystemCmd.FileOpen cmdFileOpen = Syretec.Client.Commands.FileSystemCmd.FileOpen.Create(SCViewModel, vm => vm.Documents.SelectedItem.FilePath);
                 AppCmdDescriptor cmdOpen = AddCommand(DocMgmtCmdNames.CMD_FILE_OPEN, cmdFileOpen, null, StandardCmdIconDefs.CmdOpenFile);
                 // Placed on the documents toolbar in the view section at order 10; lower orders
                 // appear before it.

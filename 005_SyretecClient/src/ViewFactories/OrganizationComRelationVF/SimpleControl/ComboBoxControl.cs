@@ -21,6 +21,7 @@ using Syretec.Database.Model.Path;
 using System.Linq.Expressions;
 using Syretec.Database.Model.Path.ArgumentToken;
 using Syretec.Client.View.Controls;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 
 
 

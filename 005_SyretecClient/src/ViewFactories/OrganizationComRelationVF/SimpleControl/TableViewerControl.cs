@@ -19,6 +19,7 @@ using Syretec.Client.CommandContainer;
 using Syretec.Database.Model.Path;
 using Syretec.General.Trace;
 using Syretec.Client.ViewFactories;
+using static Syretec.Client.Composition.UIDataDocMgmt;
 
 namespace Syretec.Client.ViewFactories.OrganizationComRelationVF.SimpleControl;
 

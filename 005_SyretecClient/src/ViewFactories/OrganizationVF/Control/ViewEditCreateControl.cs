@@ -80,7 +80,7 @@ namespace Syretec.Client.ViewFactories.OrganizationVF.Control
                 // back to the list.
                 base.AddAllCommands(evt);
 
-                var collectorEntity = new Syretec.Client.Module.UI.SyreTec.Syretec.DocMgmt.Client.Base.Entity.CommandCollectorEntity();
+                var collectorEntity = new CommandCollectorEntity();
                 collectorEntity.AddCommands(SCViewModel);
                 AddCommandsFromCollector(collectorEntity);
 

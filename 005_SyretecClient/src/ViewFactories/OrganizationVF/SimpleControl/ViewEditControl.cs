@@ -152,7 +152,7 @@ namespace Syretec.Client.ViewFactories.OrganizationVF.SimpleControl
                 // standard ones.
                 base.AddAllCommands(evt);
 
-                var collectorEntity = new Syretec.Client.Module.UI.SyreTec.Syretec.DocMgmt.Client.Base.Entity.CommandCollectorEntity();
+                var collectorEntity = new CommandCollectorEntity();
                 // Collects the entity-specific commands for the current view model and adds them
                 // to this provider.
                 collectorEntity.AddCommands(SCViewModel);

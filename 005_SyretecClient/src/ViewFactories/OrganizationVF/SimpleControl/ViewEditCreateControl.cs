@@ -154,7 +154,7 @@ namespace Syretec.Client.ViewFactories.OrganizationVF.SimpleControl
                 // The standard commands are added before the ones from the collector.
                 base.AddAllCommands(evt);
 
-                var collectorEntity = new Syretec.Client.Module.UI.SyreTec.Syretec.DocMgmt.Client.Base.Entity.CommandCollectorEntity();
+                var collectorEntity = new CommandCollectorEntity();
                 // Adds the entity-specific commands for the current view model.
                 collectorEntity.AddCommands(SCViewModel);
                 AddCommandsFromCollector(collectorEntity);

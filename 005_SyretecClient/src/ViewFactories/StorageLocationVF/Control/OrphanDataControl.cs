@@ -90,11 +90,11 @@ namespace Syretec.Client.ViewFactories.StorageLocationVF.Control
             {
                 // Repoints the orphaned location at a new directory. Besides the location and new
                 // path, the command reads the CountMatch and CountNoFileSystem values of the path
-                // update, and its icon stays enabled even after a command error.
+                // update, and the window closes once the change has succeeded.
                 AddCommand
                 (
                     DocMgmtCmdNames.CMD_STORLOC_CHANGE_DIR,
-                    DisplayInfo.CreateCmd_UpdateChangeDirectory(SCViewModel, c => c.OrphanData.StorageLocation, c => c.OrphanData.StorageLocationPathUpdate.NewDirectoryPath, c => c.OrphanData.StorageLocationPathUpdate.CountMatch, c => c.OrphanData.StorageLocationPathUpdate.CountNoFileSystem, isIconEnabledOnCommandError: true)
+                    DisplayInfo.CreateCmd_UpdateChangeDirectory(SCViewModel, c => c.OrphanData.StorageLocation, c => c.OrphanData.StorageLocationPathUpdate.NewDirectoryPath, c => c.OrphanData.StorageLocationPathUpdate.CountMatch, c => c.OrphanData.StorageLocationPathUpdate.CountNoFileSystem, closeViewOnSuccess: true)
                 );
             }
             #endregion

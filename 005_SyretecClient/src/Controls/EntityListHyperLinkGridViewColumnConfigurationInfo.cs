@@ -1,0 +1,14 @@
+namespace Syretec.Client.Controls
+{
+    /// <summary>
+    /// Defaults of a column of links to the entities of a list the rows hold in a table: shown or not, its width (null lets the content decide)
+    /// and whether the first width of the content is kept as its least width.
+    /// </summary>
+    public class EntityListHyperLinkGridViewColumnConfigurationInfo : GridViewColumnConfigurationInfoBase<EntityListHyperLinkGridViewColumnDefinition>
+    {
+        public EntityListHyperLinkGridViewColumnConfigurationInfo(EntityListHyperLinkGridViewColumnDefinition definition, bool isVisible = true, double? width = null, bool fixMinWidth = false)
+            : base(definition, isVisible, width, fixMinWidth)
+        {
+        }
+    }
+}

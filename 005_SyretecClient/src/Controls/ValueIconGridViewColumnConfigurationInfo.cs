@@ -1,0 +1,14 @@
+namespace Syretec.Client.Controls
+{
+    /// <summary>
+    /// Defaults of a column of values shown as icons in a table: shown or not, its width (null lets the content decide)
+    /// and whether the first width of the content is kept as its least width.
+    /// </summary>
+    public class ValueIconGridViewColumnConfigurationInfo : GridViewColumnConfigurationInfoBase<ValueIconGridViewColumnDefinition>
+    {
+        public ValueIconGridViewColumnConfigurationInfo(ValueIconGridViewColumnDefinition definition, bool isVisible = true, double? width = null, bool fixMinWidth = false)
+            : base(definition, isVisible, width, fixMinWidth)
+        {
+        }
+    }
+}

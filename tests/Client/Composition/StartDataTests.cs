@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.EntityFrameworkCore;
+using Syretec.Client.Composition;
+using Syretec.Client.EntityViewModels;
+using Syretec.Client.View;
+using Syretec.Client.ViewModel;
+using Syretec.Composition;
+using Syretec.General.Communication;
+using Syretec.General.Messages;
+using Syretec.General.Trace;
+using Syretec.Tests.Client.Commands;
+using Syretec.Tests.Database;
+using Xunit;
+
+namespace Syretec.Tests.Client.Composition
+{
+    /// <summary>
+    /// The data the client loads at start, as <see cref="DocMgmtClientInitializerBase"/> loads it
+    /// (categories, organizations with their channels and locations, persons with their
+    /// organizations, key words, document kinds), against the in-process server; the database
+    /// tells what it has to hold.
+    /// </summary>
+    [Collection(nameof(DatabaseFileCollection))]
+    public sealed class StartDataTests : IDisposable
+    {
+        private readonly TestClient client = new TestClient();
+        private readonly long tenantId;
+
+        public StartDataTests()
+        {
+            using var db = client.OpenDatabase();
+            tenantId = db.Tenants.Single().ID;
+        }
+
+        public void Dispose() => client.Dispose();
+
+        /// <summary>
+        /// The start data of a client that starts now: the lists InitializeData of
+        /// DocMgmtClientInitializerBase loads, through the session of the running test client.
+        /// </summary>
+        private sealed class StartData : DocMgmtClientInitializerBase, IDisposable
+        {
+            private readonly ApplicationEvent evt;
+
+            public StartData(ApplicationEvent evt)
+            {
+                this.evt = evt;
+                InitializeData(evt);
+                InitializeChildren(evt);
+            }
+
+            public IReadOnlyList<IViewModel> Lists => Children;
+
+            public void Dispose()
+            {
+                // Only the lists: the session belongs to the test client.
+                foreach (IViewModel list in Children.Reverse())
+                    list.Close(evt);
+            }
+
+            // The start data is loaded into the client that runs; it neither builds nor fills
+            // a container of its own.
+            protected override IGenericContainer CreateContainer()
+                => throw new NotSupportedException("The start data is loaded into the running test client.");
+
+            protected override void RegisterServices(IGenericContainer c)
+                => throw new NotSupportedException("The start data is loaded into the running test client.");
+        }
+
+        private long Create<TData>(Func<IDocumentManagementService, IClientRequest<TData>, IServerResponse<IEntityCreatedData>> call, TData data)
+        {
+            var response = UIData.ServerSession.CallServiceAsync(client.Evt, call, data).GetAwaiter().GetResult();
+            response.Result.ThrowExceptionOnFailed();
+            return response.Data.NewEntityID;
+        }
+
+        private static IEnumerable<TEntity> Entities<TEntity>(IViewModel list)
+            where TEntity : class, IEntityViewModel
+            => ((IEntityListViewModel<TEntity>)list).ObservedEntities;
+
+        [Fact]
+        public void StartData_HoldsEveryEntityOfTheDatabaseWithItsRelatedEntities()
+        {
+            long categoryId = Create((IDocumentManagementService s, IClientRequest<ICategoryNewData> r) => s.NewCategory(r),
+                (ICategoryNewData)new CategoryNewData(tenantId, null, "Verträge", "Alle Verträge"));
+            long organizationId = Create((IDocumentManagementService s, IClientRequest<IOrganizationNewData> r) => s.NewOrganization(r),
+                (IOrganizationNewData)new OrganizationNewData(tenantId, "Syretec", "Syretec AG", "Lieferant",
+                    new[] { new CommunicationChannelData(0, null, CommunicationChannelType.Phone, "Zentrale", null, "+41 31 000 00 00") },
+                    new[] { new LocationData(0, null, "CH", "Bern", "3000", "Marktgasse", "1") }));
+            long personId = Create((IDocumentManagementService s, IClientRequest<IPersonNewData> r) => s.NewPerson(r),
+                (IPersonNewData)new PersonNewData(tenantId, "Dr.", "Anna", "Muster", "Kundin",
+                    new[] { new CommunicationChannelData(0, null, CommunicationChannelType.EMail, "Privat", null, "anna@example.org") },
+                    new[] { new LocationData(0, null, "CH", "Thun", "3600", "Bälliz", "2") },
+                    new[] { new PersonOrganizationData(organizationId, null) }));
+            long keyWordId = Create((IDocumentManagementService s, IClientRequest<IKeyWordNewData> r) => s.NewKeyWord(r),
+                (IKeyWordNewData)new KeyWordNewData(tenantId, "Jahresabschluss", null));
+            long kindId = Create((IDocumentManagementService s, IClientRequest<IDocumentKindNewData> r) => s.NewDocumentKind(r),
+                (IDocumentKindNewData)new DocumentKindNewData(tenantId, "Rechnung", null));
+
+            using var startData = new StartData(client.Evt);
+            using var db = client.OpenDatabase();
+
+            Assert.Equal(5, startData.Lists.Count);
+
+            // Categories, key words and kinds: the lists hold exactly what the database holds.
+            Assert.Equal(db.Categories.AsNoTracking().OrderBy(c => c.ID).Select(c => new { c.ID, c.Name }).ToList().Select(c => (c.ID, c.Name)),
+                Entities<ICategoryViewModel>(startData.Lists[0]).OrderBy(c => c.ID).Select(c => (c.ID, c.Name)));
+            Assert.Equal(db.KeyWords.AsNoTracking().OrderBy(k => k.ID).Select(k => new { k.ID, k.Name }).ToList().Select(k => (k.ID, k.Name)),
+                Entities<IKeyWordViewModel>(startData.Lists[3]).OrderBy(k => k.ID).Select(k => (k.ID, k.Name)));
+            Assert.Equal(db.DocumentKinds.AsNoTracking().OrderBy(k => k.ID).Select(k => new { k.ID, k.Name }).ToList().Select(k => (k.ID, k.Name)),
+                Entities<IDocumentKindViewModel>(startData.Lists[4]).OrderBy(k => k.ID).Select(k => (k.ID, k.Name)));
+            Assert.Contains(Entities<ICategoryViewModel>(startData.Lists[0]), c => c.ID == categoryId && c.Name == "Verträge");
+            Assert.Contains(Entities<IKeyWordViewModel>(startData.Lists[3]), k => k.ID == keyWordId && k.Name == "Jahresabschluss");
+            Assert.Contains(Entities<IDocumentKindViewModel>(startData.Lists[4]), k => k.ID == kindId && k.Name == "Rechnung");
+
+            // Organizations come with their channels and locations.
+            Assert.Equal(db.Organizations.AsNoTracking().Select(o => o.ID).OrderBy(id => id).ToList(),
+                Entities<IOrganizationViewModel>(startData.Lists[1]).Select(o => o.ID).OrderBy(id => id));
+            IOrganizationViewModel organization = Entities<IOrganizationViewModel>(startData.Lists[1]).Single(o => o.ID == organizationId);
+            Assert.Equal(("Syretec", "Syretec AG"), (organization.Name, organization.FullName));
+            ICommunicationChannelViewModel channel = organization.CommunicationChannels.ObservedEntities.Single().CommunicationChannel;
+            Assert.Equal(("Zentrale", "+41 31 000 00 00"), (channel.Name, channel.Definition));
+            ILocationViewModel location = organization.Locations.ObservedEntities.Single().Location;
+            Assert.Equal(("CH", "Bern", "3000", "Marktgasse", "1"), (location.Country, location.City, location.PostalCode, location.Street, location.HouseNumber));
+
+            // Persons come with their channels, locations and organizations.
+            Assert.Equal(db.Persons.AsNoTracking().Select(p => p.ID).OrderBy(id => id).ToList(),
+                Entities<IPersonViewModel>(startData.Lists[2]).Select(p => p.ID).OrderBy(id => id));
+            IPersonViewModel person = Entities<IPersonViewModel>(startData.Lists[2]).Single(p => p.ID == personId);
+            Assert.Equal(("Dr.", "Anna", "Muster"), (person.Title, person.FirstName, person.LastName));
+            Assert.Equal("anna@example.org", person.CommunicationChannels.ObservedEntities.Single().CommunicationChannel.Definition);
+            Assert.Equal("Thun", person.Locations.ObservedEntities.Single().Location.City);
+            Assert.Equal(organizationId, person.Organizations.ObservedEntities.Single().Organization.ID);
+        }
+
+        /// <summary>
+        /// The display info of persons gives the texts the views of persons show: the name of the
+        /// entity in the title and the text a person is shown with. Display infos carry icons,
+        /// which are WPF resource keys, so this needs WPF.
+        /// </summary>
+        [WpfFact]
+        public void PersonDisplayInfo_GivesTheTextsOfTheViewsOfPersons()
+        {
+            long personId = Create((IDocumentManagementService s, IClientRequest<IPersonNewData> r) => s.NewPerson(r),
+                (IPersonNewData)new PersonNewData(tenantId, "Dr.", "Anna", "Muster", "Kundin",
+                    new ICommunicationChannelData[0], new ILocationData[0], new IPersonOrganizationData[0]));
+            using var startData = new StartData(client.Evt);
+            IPersonViewModel person = Entities<IPersonViewModel>(startData.Lists[2]).Single(p => p.ID == personId);
+
+            IPersonDisplayInfo displayInfo = UIDataDatabase.GetEntityDisplayInfo<IPersonDisplayInfo>();
+
+            Assert.Equal("Person", displayInfo.EntityName);
+            Assert.Equal("Person", displayInfo.EntityText.GetMessageText(null));
+            Assert.Equal("Dr. Anna Muster", displayInfo.NameBinder.GetValue(person));
+            Assert.Equal("11300", displayInfo.GetListViewContractName(0));
+        }
+    }
+}
