@@ -43,7 +43,7 @@ namespace Syretec.Client.Controls
         {
             DependencyPropertyDescriptor.FromProperty(SCControl.SCAppCmdProviderProperty, ThisClass)
                 .AddValueChanged(this, (sender, args) => SCRebuildMenu());
-            Loaded += (sender, args) => SCControl_Focus(SCFocusedControl);
+            Loaded += (sender, args) => SCFocus(SCFocusedControl);
         }
 
         public IInputElement SCFocusedControl
@@ -59,11 +59,11 @@ namespace Syretec.Client.Controls
             FocusManager.SetFocusedElement(this, control);
             if (IsLoaded)
             {
-                SCControl_Focus(control);
+                SCFocus(control);
             }
         }
 
-        private static void SCControl_Focus(IInputElement control)
+        private static void SCFocus(IInputElement control)
         {
             control?.Focus();
         }
