@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Syretec.Client.Controls;
 using Syretec.Client.UserMessages;
 using Syretec.Client.ViewModel;
 using Syretec.General.Trace;
@@ -8,9 +9,9 @@ namespace Syretec.Client.Command
 {
     /// <summary>
     /// Starts creating a new entity on the client: the view gets a new, empty entity to fill in,
-    /// which the create command stores on the server later.
+    /// in its entry form (Create), which the create command stores on the server later.
     /// </summary>
-    public class AppCmdClientStartNew : AppCmdClient
+    public class AppCmdClientStartNew : AppCmdClientEditCreate
     {
         private static readonly AppCmdData commandData =
             new AppCmdData("ClientStartNew", new CmdVerbCreate(), new CmdClientStartNew_Name(), new CmdClientStartNew_Description());
@@ -18,11 +19,15 @@ namespace Syretec.Client.Command
         private readonly Func<ApplicationEvent, Task> startNew;
 
         public AppCmdClientStartNew(IViewModel viewModel, Func<ApplicationEvent, Task> startNew)
-            : base(viewModel, commandData)
+            : base(viewModel, commandData, ViewModelChangeMode.Create, null, null)
         {
             this.startNew = startNew ?? throw new ArgumentNullException(nameof(startNew));
         }
 
-        protected override Task ExecuteCommandAsync(ApplicationEvent evt) => startNew(evt);
+        protected override async Task ExecuteCommandAsync(ApplicationEvent evt)
+        {
+            await startNew(evt).ConfigureAwait(true);
+            await base.ExecuteCommandAsync(evt).ConfigureAwait(true);
+        }
     }
 }

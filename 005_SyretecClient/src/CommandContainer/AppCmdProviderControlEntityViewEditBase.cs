@@ -10,8 +10,9 @@ using Syretec.General.Trace;
 namespace Syretec.Client.CommandContainer
 {
     /// <summary>
-    /// Command provider of a view of its own that views and edits one entity: it saves the entity,
-    /// deletes it and closes the view after the delete, and closes the view on request.
+    /// Command provider of a view of its own that views and edits one entity: it starts and cancels
+    /// editing, saves the entity, deletes it and closes the view after the delete, and closes the
+    /// view on request.
     /// </summary>
     public abstract class AppCmdProviderControlEntityViewEditBase<TViewModel, TDisplayInfo> : AppCmdProviderEntityBase<TViewModel, TDisplayInfo>
         where TViewModel : class, IViewModel
@@ -45,6 +46,7 @@ namespace Syretec.Client.CommandContainer
             IAppCmdEntity save = CreateCommandSave();
             if (save != null)
                 AddCommand(StandardCmdNames.CMD_SAVE, save, StandardCmdIconDefs.CmdSave);
+            AddCommandsUserChangeMode(ViewModelEntityPath);
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, true);
             if (delete != null)

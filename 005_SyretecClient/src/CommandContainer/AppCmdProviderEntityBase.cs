@@ -50,6 +50,51 @@ namespace Syretec.Client.CommandContainer
             => command == null ? null : AddCommand(StandardCmdNames.CMD_NAV_LIST, command, StandardCmdIconDefs.CmdOpenListView);
 
         /// <summary>
+        /// Adds, where the provider has a save command (CMD_SAVE), the commands that switch the
+        /// view/edit control of the view between the view of the entity at entityPath and its entry
+        /// form: start editing (CMD_EDIT_START) and cancel (CMD_EDIT_CANCEL). A successful save
+        /// shows the view again.
+        /// </summary>
+        protected void AddCommandsUserChangeMode(string entityPath)
+        {
+            IAppCmd save = GetCommand(StandardCmdNames.CMD_SAVE)?.Command;
+            if (save == null)
+                return;
+
+            AppCmdDescriptor edit = AddCommand(StandardCmdNames.CMD_EDIT_START,
+                new AppCmdClientEditEntity(SCViewModel, Controls.ViewModelChangeMode.Edit, (save as IAppCmdServer)?.ActionID, SCViewModel, entityPath), StandardCmdIconDefs.CmdEdit);
+            AddMenuReference(edit, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_EDIT_SEC", 10);
+            AppCmdDescriptor cancel = AddCommand(StandardCmdNames.CMD_EDIT_CANCEL,
+                new AppCmdClientEditEntity(SCViewModel, Controls.ViewModelChangeMode.None, null, SCViewModel, entityPath), StandardCmdIconDefs.CmdClose);
+            AddMenuReference(cancel, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_EDIT_SEC", 20);
+            ReturnToViewOnSuccess(save);
+        }
+
+        /// <summary>
+        /// Once the command has run successfully, the view/edit control of the view shows the view
+        /// of the entity again.
+        /// </summary>
+        protected void ReturnToViewOnSuccess(IAppCmd command)
+        {
+            if (command is AppCmdBase appCmd)
+                appCmd.Executed += (sender, e) =>
+                {
+                    if (e.Succeeded)
+                        SetUserChangeMode(Controls.ViewModelChangeMode.None);
+                };
+        }
+
+        /// <summary>
+        /// Sets what the user does with the data of the view (UserChangeMode of the view model);
+        /// the view/edit control of the view shows the view or the entry form accordingly.
+        /// </summary>
+        protected void SetUserChangeMode(Controls.ViewModelChangeMode mode)
+        {
+            if (SCViewModel is ViewModel.ViewModel viewModel)
+                viewModel.UserChangeMode = mode;
+        }
+
+        /// <summary>
         /// The member path a selector names, relative to the view model.
         /// </summary>
         protected static string GetPath(Expression<Func<TViewModel, object>> selector)

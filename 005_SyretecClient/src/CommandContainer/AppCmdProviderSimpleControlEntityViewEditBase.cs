@@ -10,8 +10,8 @@ using Syretec.General.Trace;
 namespace Syretec.Client.CommandContainer
 {
     /// <summary>
-    /// Command provider of a part of a view that views and edits one entity: it saves the entity,
-    /// deletes it and opens its own view.
+    /// Command provider of a part of a view that views and edits one entity: it starts and cancels
+    /// editing, saves the entity, deletes it and opens its own view.
     /// </summary>
     public abstract class AppCmdProviderSimpleControlEntityViewEditBase<TViewModel, TDisplayInfo> : AppCmdProviderSimpleControlEntityBaseGen<TViewModel, TDisplayInfo>
         where TViewModel : class, IViewModel
@@ -49,6 +49,7 @@ namespace Syretec.Client.CommandContainer
             base.AddAllCommands(evt);
 
             AddCommand(Save);
+            AddCommandsUserChangeMode(ViewModelEntityPath);
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, false);
             if (delete != null)

@@ -63,7 +63,12 @@ namespace Syretec.Client.CommandContainer
 
             IAppCmdEntityCreate create = CreateCommandCreateNewItem();
             if (create != null)
+            {
                 AddCommand(StandardCmdNames.CMD_CREATE_NEW_ITEM, create, StandardCmdIconDefs.CmdCreateNewItem);
+                // A create that readies the form for the next entry keeps it open.
+                if (create.ViewActionAfter != ViewActionAfterCreate.ClearData && create.ViewActionAfter != ViewActionAfterCreate.CreateNew)
+                    ReturnToViewOnSuccess(create);
+            }
 
             AddCommand(ExtentsNotRelated);
 
@@ -76,6 +81,7 @@ namespace Syretec.Client.CommandContainer
             try
             {
                 await PrepareClientCreateAsync(evt).ConfigureAwait(true);
+                SetUserChangeMode(Controls.ViewModelChangeMode.Create);
             }
             catch (Exception ex)
             {

@@ -139,6 +139,38 @@ namespace Syretec.Client.UserMessages
     {
         public CmdClientStartNew_Description() : base() { }
     }
+
+    [Serializable]
+    [UserMessageInfoDeAttribute("Bearbeiten")]
+    [UserMessageInfoEnAttribute("Edit")]
+    public sealed class CmdClientStartEdit_Name : UserMessage
+    {
+        public CmdClientStartEdit_Name() : base() { }
+    }
+
+    [Serializable]
+    [UserMessageInfoDeAttribute("Öffnet den Eintrag zum Bearbeiten")]
+    [UserMessageInfoEnAttribute("Opens the entry for editing")]
+    public sealed class CmdClientStartEdit_Description : UserMessage
+    {
+        public CmdClientStartEdit_Description() : base() { }
+    }
+
+    [Serializable]
+    [UserMessageInfoDeAttribute("Abbrechen")]
+    [UserMessageInfoEnAttribute("Cancel")]
+    public sealed class CmdClientCancelEdit_Name : UserMessage
+    {
+        public CmdClientCancelEdit_Name() : base() { }
+    }
+
+    [Serializable]
+    [UserMessageInfoDeAttribute("Verwirft die Änderungen und zeigt den Eintrag wieder an")]
+    [UserMessageInfoEnAttribute("Discards the changes and shows the entry again")]
+    public sealed class CmdClientCancelEdit_Description : UserMessage
+    {
+        public CmdClientCancelEdit_Description() : base() { }
+    }
 }
 
 namespace Syretec.Client.UserMessages

@@ -14,7 +14,8 @@ namespace Syretec.Client.Command
     /// Switches a view into a mode of change, e.g. from showing an entity to entering a new one.
     /// The view binds <see cref="SCUserChangeMode"/>; running the command sets it to the mode the
     /// command stands for. The command is available where the user may run the action the mode
-    /// leads to.
+    /// leads to: a command that starts a change (Edit, Create) while the user only views the
+    /// data, a command that ends it (None) while the user changes it.
     /// </summary>
     public abstract class AppCmdClientEditCreate : AppCmdClient
     {
@@ -72,6 +73,9 @@ namespace Syretec.Client.Command
         protected override bool GetIsAvailable()
         {
             if (!base.GetIsAvailable())
+                return false;
+
+            if ((SCUserChangeMode == ViewModelChangeMode.None) == (ChangeMode == ViewModelChangeMode.None))
                 return false;
 
             if (!string.IsNullOrEmpty(ActionID))

@@ -12,6 +12,8 @@ namespace Syretec.Client.CommandContainer
         public static string CMD_UNDELETE { get; } = nameof(CMD_UNDELETE);
         public static string CMD_CREATE_START { get; } = nameof(CMD_CREATE_START);
         public static string CMD_CREATE_NEW_ITEM { get; } = nameof(CMD_CREATE_NEW_ITEM);
+        public static string CMD_EDIT_START { get; } = nameof(CMD_EDIT_START);
+        public static string CMD_EDIT_CANCEL { get; } = nameof(CMD_EDIT_CANCEL);
         public static string CMD_CLOSE_WINDOW { get; } = nameof(CMD_CLOSE_WINDOW);
         public static string CMD_DIALOG_OK { get; } = nameof(CMD_DIALOG_OK);
         public static string CMD_DIALOG_CANCEL { get; } = nameof(CMD_DIALOG_CANCEL);
