@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
+using Syretec.Client.CommandContainer;
 using Syretec.Client.Composition;
 using Syretec.Client.View;
 using Syretec.General.Trace;
@@ -32,6 +33,20 @@ namespace Syretec.Client.Controls
             {
                 PropertyChangedCallback = (sender, args) => ((SCControlContainerBase)sender).SCScheduleOpen()
             });
+
+        private static readonly DependencyPropertyKey SCViewAppCmdProviderPropertyKey = DependencyProperty.RegisterReadOnly(
+            "SCViewAppCmdProvider", typeof(IAppCmdProvider), ThisClass,
+            new FrameworkPropertyMetadata
+            {
+                PropertyChangedCallback = (sender, args) => ((SCControlContainerBase)sender).OnSCViewAppCmdProviderChanged((IAppCmdProvider)args.OldValue, (IAppCmdProvider)args.NewValue)
+            });
+
+        /// <summary>
+        /// Command provider of the view shown now; null while there is none. The view the
+        /// container belongs to shows the commands of its hosted view with it (e.g. in a tool bar
+        /// beside the container).
+        /// </summary>
+        public static readonly DependencyProperty SCViewAppCmdProviderProperty = SCViewAppCmdProviderPropertyKey.DependencyProperty;
 
         private ISimpleControlView view;
         private bool isOpenPending;
@@ -65,6 +80,11 @@ namespace Syretec.Client.Controls
         public ISimpleControlView SCView => view;
 
         /// <summary>
+        /// Command provider of the view shown now; null while there is none.
+        /// </summary>
+        public IAppCmdProvider SCViewAppCmdProvider => (IAppCmdProvider)GetValue(SCViewAppCmdProviderProperty);
+
+        /// <summary>
         /// Control type the factories of the hosted views are registered for.
         /// </summary>
         protected abstract Type SCHostControlType { get; }
@@ -82,6 +102,14 @@ namespace Syretec.Client.Controls
         /// Called after a new view has been opened and shown.
         /// </summary>
         protected virtual void OnSCControlOpened(ApplicationEvent evt)
+        {
+        }
+
+        /// <summary>
+        /// Called when the command provider of the view shown changes: a view opens or closes.
+        /// The provider of a view that closes is left before the view is closed.
+        /// </summary>
+        protected virtual void OnSCViewAppCmdProviderChanged(IAppCmdProvider oldValue, IAppCmdProvider newValue)
         {
         }
 
@@ -113,6 +141,7 @@ namespace Syretec.Client.Controls
                 ISimpleControlView oldView = view;
                 view = null;
                 Content = null;
+                SetValue(SCViewAppCmdProviderPropertyKey, null);
                 oldView?.Close(evt);
 
                 string contractName = SCControlContractName;
@@ -132,6 +161,7 @@ namespace Syretec.Client.Controls
                 newView.Initialize(evt);
                 view = newView;
                 Content = newView.Control;
+                SetValue(SCViewAppCmdProviderPropertyKey, newView.CommandProvider);
                 OnSCControlOpened(evt);
             }
             catch (Exception ex)

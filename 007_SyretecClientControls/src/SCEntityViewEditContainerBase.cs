@@ -1,7 +1,11 @@
 using System;
+using System.ComponentModel;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 
+using Syretec.Client.Command;
+using Syretec.Client.CommandContainer;
 using Syretec.Client.View;
 using Syretec.Database;
 
@@ -11,7 +15,9 @@ namespace Syretec.Client.Controls
     /// Container of the view/edit control of one entity (e.g. the category selected in a tree):
     /// SCInitAndBindAllowNull names the kind of entity and binds the ID it shows; without an ID
     /// nothing is shown. SCEntity and SCUserChangeMode tell the entity shown and what the user
-    /// does with it.
+    /// does with it. The reference commands of the view the container belongs to (an
+    /// <see cref="AppCmdReference"/>, e.g. "new" of a tree) stand for the command of the same name
+    /// of the view shown: the container hands that command over while the view is shown.
     /// </summary>
     public class SCEntityViewEditContainerBase<TViewEditControl> : SCControlContainerBase
         where TViewEditControl : SCDataViewEditBase, IEntityControl
@@ -23,6 +29,12 @@ namespace Syretec.Client.Controls
 
         public static readonly DependencyProperty SCEntityProperty = DependencyProperty.Register(
             "SCEntity", typeof(IEntity), ThisClass);
+
+        public SCEntityViewEditContainerBase()
+        {
+            DependencyPropertyDescriptor.FromProperty(SCControl.SCAppCmdProviderProperty, ThisClass)
+                .AddValueChanged(this, (sender, args) => SCLinkReferences(SCControl.GetSCAppCmdProvider(this), null, SCViewAppCmdProvider));
+        }
 
         public ViewModelChangeMode SCUserChangeMode
         {
@@ -46,6 +58,37 @@ namespace Syretec.Client.Controls
         {
             SCControlContractName = (SCEntityDisplayInfos.GetByEntityName(Tracer.Instance.GenericEvent, entityName) as EntityDisplayInfoStandard)?.GetViewControlViewContractName(flavor);
             SCControl.SetBinding(this, SCQueryParameterProperty, source, idSelector);
+        }
+
+        protected override void OnSCViewAppCmdProviderChanged(IAppCmdProvider oldValue, IAppCmdProvider newValue)
+        {
+            base.OnSCViewAppCmdProviderChanged(oldValue, newValue);
+            SCLinkReferences(SCControl.GetSCAppCmdProvider(this), oldValue, newValue);
+        }
+
+        /// <summary>
+        /// Hands every reference command of the owner's provider the command of its name that the
+        /// shown view provides; a reference that stood for a command of the view left stands for
+        /// none.
+        /// </summary>
+        private static void SCLinkReferences(IAppCmdProvider owner, IAppCmdProvider oldView, IAppCmdProvider newView)
+        {
+            if (owner?.Commands == null || ReferenceEquals(owner, newView))
+            {
+                return;
+            }
+            foreach (AppCmdReference reference in owner.Commands.Select(d => d?.Command).OfType<AppCmdReference>())
+            {
+                IAppCmd command = newView?.GetCommand(reference.CommandName)?.Command;
+                if (command != null)
+                {
+                    reference.SCExternalCommand = command;
+                }
+                else if (reference.SCExternalCommand != null && ReferenceEquals(reference.SCExternalCommand, oldView?.GetCommand(reference.CommandName)?.Command))
+                {
+                    reference.SCExternalCommand = null;
+                }
+            }
         }
 
         protected override bool SCCanOpen(object parameter)

@@ -14,6 +14,8 @@ namespace Syretec.Client.Controls
     /// Builds menus and tool bars from the menu references of the command descriptors: every
     /// section of a menu is a group (separated in menus, a tool bar each in tool bar trays), ordered by
     /// the smallest position of its commands; the commands in a section are ordered by their position.
+    /// Commands placed at the same position of a section are a toggle (e.g. detail on and detail
+    /// off): only the one that can be executed is shown.
     /// </summary>
     internal static class SCMenuBuilder
     {
@@ -116,6 +118,20 @@ namespace Syretec.Client.Controls
         }
 
         /// <summary>
+        /// Shows the item of a command that shares its position in the section with another one
+        /// (a toggle) only while it is enabled, i.e. while the command can be executed.
+        /// </summary>
+        public static T ShowToggle<T>(List<Entry> section, Entry entry, T item) where T : UIElement
+        {
+            if (section.Any(e => e != entry && e.Reference.Y == entry.Reference.Y))
+            {
+                item.Visibility = item.IsEnabled ? Visibility.Visible : Visibility.Collapsed;
+                item.IsEnabledChanged += (sender, args) => item.Visibility = (bool)args.NewValue ? Visibility.Visible : Visibility.Collapsed;
+            }
+            return item;
+        }
+
+        /// <summary>
         /// Fills items with the menu items of the sections, a separator between two sections.
         /// </summary>
         public static void Fill(ItemCollection items, List<List<Entry>> sections)
@@ -129,7 +145,7 @@ namespace Syretec.Client.Controls
                 }
                 foreach (Entry entry in section)
                 {
-                    items.Add(CreateMenuItem(entry.Descriptor));
+                    items.Add(ShowToggle(section, entry, CreateMenuItem(entry.Descriptor)));
                 }
             }
         }

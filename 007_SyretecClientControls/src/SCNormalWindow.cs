@@ -13,8 +13,10 @@ namespace Syretec.Client.Controls
     /// <summary>
     /// Window that hosts one view of the client: the view's control is the content, and the
     /// window shows the main menu (the commands referencing StandardMenuNames.MENU_MAIN) and the tool
-    /// bar (StandardMenuNames.MENU_TOOLBAR) of the command provider set on it; the key gestures of
-    /// the commands work in the whole window.
+    /// bar (the menu SCToolbarTrayName, StandardMenuNames.MENU_TOOLBAR unless set) of the command
+    /// provider set on it, followed by those of SCHostedAppCmdProvider (the view shown in an area of
+    /// the window, e.g. on the selected tab); the key gestures of the commands work in the whole
+    /// window.
     /// </summary>
     [TemplatePart(Name = PART_Menu, Type = typeof(System.Windows.Controls.Menu))]
     [TemplatePart(Name = PART_ToolbarTray, Type = typeof(SCToolbarTray))]
@@ -32,6 +34,22 @@ namespace Syretec.Client.Controls
             nameof(SCFocusedControl), typeof(IInputElement), ThisClass,
             new PropertyMetadata(null, (sender, args) => ((SCNormalWindow)sender).SCOnFocusedControlChanged((IInputElement)args.NewValue)));
 
+        /// <summary>
+        /// Name of the menu the tool bar of the window shows.
+        /// </summary>
+        public static readonly DependencyProperty SCToolbarTrayNameProperty = DependencyProperty.Register(
+            nameof(SCToolbarTrayName), typeof(string), ThisClass,
+            new FrameworkPropertyMetadata(StandardMenuNames.MENU_TOOLBAR));
+
+        /// <summary>
+        /// Command provider of the view shown in an area of the window (e.g. on the selected tab of
+        /// the main window): its commands follow those of the window in menu and tool bar, and its
+        /// key gestures work in the window; null for none.
+        /// </summary>
+        public static readonly DependencyProperty SCHostedAppCmdProviderProperty = DependencyProperty.Register(
+            nameof(SCHostedAppCmdProvider), typeof(IAppCmdProvider), ThisClass,
+            new FrameworkPropertyMetadata(null, (sender, args) => ((SCNormalWindow)sender).SCRebuildMenu()));
+
         private System.Windows.Controls.Menu menu;
 
         static SCNormalWindow()
@@ -44,6 +62,18 @@ namespace Syretec.Client.Controls
             DependencyPropertyDescriptor.FromProperty(SCControl.SCAppCmdProviderProperty, ThisClass)
                 .AddValueChanged(this, (sender, args) => SCRebuildMenu());
             Loaded += (sender, args) => SCFocus(SCFocusedControl);
+        }
+
+        public string SCToolbarTrayName
+        {
+            get { return (string)GetValue(SCToolbarTrayNameProperty); }
+            set { SetValue(SCToolbarTrayNameProperty, value); }
+        }
+
+        public IAppCmdProvider SCHostedAppCmdProvider
+        {
+            get { return (IAppCmdProvider)GetValue(SCHostedAppCmdProviderProperty); }
+            set { SetValue(SCHostedAppCmdProviderProperty, value); }
         }
 
         public IInputElement SCFocusedControl
@@ -72,9 +102,10 @@ namespace Syretec.Client.Controls
         {
             base.OnApplyTemplate();
             menu = GetTemplateChild(PART_Menu) as System.Windows.Controls.Menu;
-            if (GetTemplateChild(PART_ToolbarTray) is SCToolbarTray tray && string.IsNullOrEmpty(tray.SCToolbarTrayName))
+            if (GetTemplateChild(PART_ToolbarTray) is SCToolbarTray tray)
             {
-                tray.SCToolbarTrayName = StandardMenuNames.MENU_TOOLBAR;
+                SCControl.SetSimpleBinding(tray, SCToolbarTray.SCToolbarTrayNameProperty, this, SCToolbarTrayNameProperty);
+                SCControl.SetSimpleBinding(tray, SCToolbarTray.SCHostedAppCmdProviderProperty, this, SCHostedAppCmdProviderProperty);
             }
             SCRebuildMenu();
         }
@@ -82,15 +113,16 @@ namespace Syretec.Client.Controls
         private void SCRebuildMenu()
         {
             IAppCmdProvider provider = SCControl.GetSCAppCmdProvider(this);
+            IAppCmdProvider hosted = SCHostedAppCmdProvider;
 
             InputBindings.Clear();
-            SCMenuBuilder.AddInputBindings(this, provider);
+            SCMenuBuilder.AddInputBindings(this, provider, hosted);
 
             if (menu == null)
             {
                 return;
             }
-            List<List<SCMenuBuilder.Entry>> sections = SCMenuBuilder.GetSections(StandardMenuNames.MENU_MAIN, provider);
+            List<List<SCMenuBuilder.Entry>> sections = SCMenuBuilder.GetSections(StandardMenuNames.MENU_MAIN, provider, hosted);
             SCMenuBuilder.Fill(menu.Items, sections);
             menu.Visibility = menu.Items.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
         }

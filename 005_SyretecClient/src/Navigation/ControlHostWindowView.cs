@@ -10,7 +10,9 @@ using Syretec.General.Trace;
 namespace Syretec.Client.Navigation
 {
     /// <summary>
-    /// Window that shows a control view whose view type has no window of its own. Window and
+    /// Window that shows a control view whose view type has no window of its own. The window
+    /// shows the commands of the view: its main menu and, as tool bar, the entity tool bar
+    /// (StandardDbMenuNames.MENU_TOOLBAR_ENTITY); the key gestures work in the window. Window and
     /// control view close together.
     /// </summary>
     internal sealed class ControlHostWindowView : IWindowView
@@ -58,6 +60,9 @@ namespace Syretec.Client.Navigation
                 ? (size.SizeToContentHeight ? SizeToContent.WidthAndHeight : SizeToContent.Width)
                 : (size.SizeToContentHeight ? SizeToContent.Height : SizeToContent.Manual);
             window.Title = ViewInfo.Title?.GetMessageText(UIData.Translator) ?? string.Empty;
+            window.SCToolbarTrayName = StandardDbMenuNames.MENU_TOOLBAR_ENTITY;
+            if (ControlView.CommandProvider != null)
+                SCControl.SetSCAppCmdProvider(window, ControlView.CommandProvider);
             window.Content = ControlView.Control;
         }
 

@@ -3,18 +3,21 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Syretec.Client.Composition;
+using Syretec.Client.Controls;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
 
 namespace Syretec.Client.View
 {
     /// <summary>
-    /// View area that shows every view on a tab of its own. Closing the owner view closes the
-    /// views of the area.
+    /// View area that shows every view on a tab of its own. The window of the owner view shows the
+    /// commands of the view on the selected tab with its own (menu, tool bar, key gestures).
+    /// Closing the owner view closes the views of the area.
     /// </summary>
     public class ViewAreaTabControl : IViewArea
     {
         private readonly TabControl tabControl;
+        private readonly SCNormalWindow window;
 
         public ViewAreaTabControl(IView ownerView, string name, TabControl tabControl)
         {
@@ -25,6 +28,8 @@ namespace Syretec.Client.View
 
             this.tabControl = tabControl ?? throw new ArgumentNullException(nameof(tabControl));
             Name = name;
+            window = (ownerView as IWindowView)?.Window as SCNormalWindow;
+            tabControl.SelectionChanged += TabControl_SelectionChanged;
             ownerView.Closed += (s, e) => CloseAll(Tracer.Instance.GenericEvent);
         }
 
@@ -61,6 +66,13 @@ namespace Syretec.Client.View
 
             tabControl.SelectedItem = tab;
             return true;
+        }
+
+        private void TabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // Also raised by the lists inside the tabs; the selected tab decides in any case.
+            if (window != null)
+                window.SCHostedAppCmdProvider = ((tabControl.SelectedItem as TabItem)?.Tag as IView)?.CommandProvider;
         }
 
         private void CloseAll(ApplicationEvent evt)
