@@ -14,7 +14,9 @@ namespace Syretec.Client.Controls
     /// Container of a simple control view made by a view factory: SCControlContractName names
     /// the view type, SCQueryParameter is handed to the factory (e.g. the ID of an entity), and
     /// the type of control the container hosts selects the factory registered for that view type.
-    /// Whenever the name or the parameter changes, the former view is closed and a new one shown.
+    /// Whenever the name or the parameter changes, the former view is closed and a new one shown;
+    /// a view that closes itself (e.g. after its entity was created) is replaced by a new one for
+    /// the same name and parameter.
     /// </summary>
     public abstract class SCControlContainerBase : ContentControl
     {
@@ -127,6 +129,14 @@ namespace Syretec.Client.Controls
             Dispatcher.BeginInvoke(DispatcherPriority.DataBind, new Action(SCOpen));
         }
 
+        private void View_Closed(object sender, EventArgs e)
+        {
+            if (ReferenceEquals(sender, view))
+            {
+                SCScheduleOpen();
+            }
+        }
+
         private void SCOpen()
         {
             isOpenPending = false;
@@ -142,7 +152,11 @@ namespace Syretec.Client.Controls
                 view = null;
                 Content = null;
                 SetValue(SCViewAppCmdProviderPropertyKey, null);
-                oldView?.Close(evt);
+                if (oldView != null)
+                {
+                    oldView.Closed -= View_Closed;
+                    oldView.Close(evt);
+                }
 
                 string contractName = SCControlContractName;
                 object parameter = SCQueryParameter;
@@ -159,6 +173,7 @@ namespace Syretec.Client.Controls
                 }
 
                 newView.Initialize(evt);
+                newView.Closed += View_Closed;
                 view = newView;
                 Content = newView.Control;
                 SetValue(SCViewAppCmdProviderPropertyKey, newView.CommandProvider);

@@ -8,8 +8,8 @@ namespace Syretec.Client.Controls
 {
     /// <summary>
     /// Template half of the document list: the date range filter, the kind of date it filters on,
-    /// the load button, the info text (the date range as text) and the table of the documents, whose
-    /// row count and rows are handed back to SCDocumentList.
+    /// the load button, the info text (the date range as text) and the table of the documents (with
+    /// the selected document beside it), whose row count and rows are handed back to SCDocumentList.
     /// </summary>
     public partial class SCDocumentTableViewEdit
     {
@@ -20,6 +20,8 @@ namespace Syretec.Client.Controls
             documentList = this.GetTemplateChild<SCEntityTableViewEditStandard>(PART_TableViewEdit);
             if (documentList != null)
             {
+                // Beside the table the selected document is shown for viewing and editing.
+                documentList.SCEntityName = Syretec.Database.Entities.Document.ENTITY_NAME;
                 SCControl.SetBinding(documentList, SCTableViewer.SCListViewModelProperty, this, c => c.SCDocumentList.Documents);
                 // The row count changes on the table (a dependency property), the list view model
                 // takes it over.

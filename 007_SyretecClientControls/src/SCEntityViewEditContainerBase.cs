@@ -14,7 +14,8 @@ namespace Syretec.Client.Controls
     /// <summary>
     /// Container of the view/edit control of one entity (e.g. the category selected in a tree):
     /// SCInitAndBindAllowNull names the kind of entity and binds the ID it shows; without an ID
-    /// nothing is shown. SCEntity and SCUserChangeMode tell the entity shown and what the user
+    /// nothing is shown, except in the container of a view/edit/create control, which then shows
+    /// the control to enter a new entity. SCEntity and SCUserChangeMode tell the entity shown and what the user
     /// does with it. The reference commands of the view the container belongs to (an
     /// <see cref="AppCmdReference"/>, e.g. "new" of a tree) stand for the command of the same name
     /// of the view shown: the container hands that command over while the view is shown.
@@ -124,5 +125,14 @@ namespace Syretec.Client.Controls
     /// </summary>
     public class SCEntityViewEditCreateContainer : SCEntityViewEditContainerBase<SCEntityViewEditCreate>
     {
+        /// <summary>
+        /// Without an ID the control opens with no entity, so a new one can be entered: its "new"
+        /// command is there, and a control that creates while it has no ID (createIfIDDefault)
+        /// starts a new entry at once.
+        /// </summary>
+        protected override bool SCCanOpen(object parameter)
+        {
+            return true;
+        }
     }
 }

@@ -448,14 +448,6 @@ namespace Syretec.Client.Controls
     }
 
     /// <summary>
-    /// Entity table whose list view model also offers editing of the selected entity (the commands
-    /// of its tool bar).
-    /// </summary>
-    public class SCEntityTableViewEditStandard : SCEntityTableViewer
-    {
-    }
-
-    /// <summary>
     /// Table of business objects of type <typeparamref name="TViewModel"/>; the columns are those of
     /// the display info of that type.
     /// </summary>

@@ -75,6 +75,15 @@ namespace Syretec.Client.CommandContainer
         }
 
         /// <summary>
+        /// Places the command that starts a new entry in the menus; the base places it first in the
+        /// new section of the entity tool bar.
+        /// </summary>
+        protected virtual void AddMenuReferencesNavNew(AppCmdDescriptor cmdDesc)
+        {
+            AddMenuReference(cmdDesc, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_NEW_SEC", 10);
+        }
+
+        /// <summary>
         /// Places the recycle bin command in the menus; the base places it in the list section of
         /// the main menu.
         /// </summary>
@@ -89,7 +98,7 @@ namespace Syretec.Client.CommandContainer
 
             IAppCmd navNew = CreateCommandNavNew();
             if (navNew != null)
-                AddCommand(StandardCmdNames.CMD_NAV_NEW, navNew, IconNavCreateNewItem);
+                AddMenuReferencesNavNew(AddCommand(StandardCmdNames.CMD_NAV_NEW, navNew, IconNavCreateNewItem));
 
             if (HasDetailView)
             {

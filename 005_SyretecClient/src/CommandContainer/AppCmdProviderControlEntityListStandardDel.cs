@@ -22,9 +22,13 @@ namespace Syretec.Client.CommandContainer
         {
             base.AddAllCommands(evt);
 
-            AddCommand(StandardCmdNames.CMD_UNDELETE, DisplayInfo.CreateCmd_Undelete(SCViewModel, RelativePath.SelectedEntity), StandardCmdIconDefs.CmdUndelete);
-            AddCommand(StandardCmdNames.CMD_DELETE, DisplayInfo.CreateCmd_Delete(SCViewModel, RelativePath.SelectedEntity, false), StandardCmdIconDefs.CmdDelete);
-            AddCommand(StandardCmdNames.CMD_DELETE_ALL, DisplayInfo.CreateCmd_DeleteAll(SCViewModel, RelativePath.EntityList), StandardCmdIconDefs.CmdDeleteAll);
+            // In the new section of the entity tool bar: bring back (as adding), then delete for
+            // good and delete all.
+            AppCmdDescriptor undelete = AddCommand(StandardCmdNames.CMD_UNDELETE, DisplayInfo.CreateCmd_Undelete(SCViewModel, RelativePath.SelectedEntity), StandardCmdIconDefs.CmdUndelete);
+            AddMenuReference(undelete, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_NEW_SEC", 10);
+            AddMenuReferencesDelete(AddCommand(StandardCmdNames.CMD_DELETE, DisplayInfo.CreateCmd_Delete(SCViewModel, RelativePath.SelectedEntity, false), StandardCmdIconDefs.CmdDelete));
+            AppCmdDescriptor deleteAll = AddCommand(StandardCmdNames.CMD_DELETE_ALL, DisplayInfo.CreateCmd_DeleteAll(SCViewModel, RelativePath.EntityList), StandardCmdIconDefs.CmdDeleteAll);
+            AddMenuReference(deleteAll, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_NEW_SEC", 30);
             AddCommandCloseWindow();
         }
     }

@@ -50,7 +50,7 @@ namespace Syretec.Client.CommandContainer
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, true);
             if (delete != null)
-                AddCommand(StandardCmdNames.CMD_DELETE, delete, IconDelete);
+                AddMenuReferencesDelete(AddCommand(StandardCmdNames.CMD_DELETE, delete, IconDelete));
             AddCommandCloseWindow();
         }
     }

@@ -71,6 +71,25 @@ namespace Syretec.Client.CommandContainer
         }
 
         /// <summary>
+        /// Places the command that deletes the entity (CMD_DELETE) in the menus; the base places it
+        /// in the new section of the entity tool bar, after the command that adds one.
+        /// </summary>
+        protected virtual void AddMenuReferencesDelete(AppCmdDescriptor cmdDesc)
+        {
+            AddMenuReference(cmdDesc, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_NEW_SEC", 20);
+        }
+
+        /// <summary>
+        /// Places the command that opens the view of the entity (CMD_NAV_VIEW) in the menus; the
+        /// base places it in the view section of the entity tool bar, after the command that opens
+        /// the file of the entity.
+        /// </summary>
+        protected virtual void AddMenuReferencesNavView(AppCmdDescriptor cmdDesc)
+        {
+            AddMenuReference(cmdDesc, StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_VIEW_SEC", 20);
+        }
+
+        /// <summary>
         /// Once the command has run successfully, the view/edit control of the view shows the view
         /// of the entity again.
         /// </summary>

@@ -53,9 +53,9 @@ namespace Syretec.Client.CommandContainer
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, false);
             if (delete != null)
-                AddCommand(StandardCmdNames.CMD_DELETE, delete, IconDelete);
+                AddMenuReferencesDelete(AddCommand(StandardCmdNames.CMD_DELETE, delete, IconDelete));
             if (!string.IsNullOrEmpty(StandardDisplayInfo?.GetViewViewContractName(ViewFlavor)))
-                AddCommand(StandardCmdNames.CMD_NAV_VIEW, StandardDisplayInfo.CreateCmd_NavView(SCViewModel, ViewFlavor, ViewModelEntityPath), StandardCmdIconDefs.CmdOpenItemView);
+                AddMenuReferencesNavView(AddCommand(StandardCmdNames.CMD_NAV_VIEW, StandardDisplayInfo.CreateCmd_NavView(SCViewModel, ViewFlavor, ViewModelEntityPath), StandardCmdIconDefs.CmdOpenItemView));
         }
     }
 }

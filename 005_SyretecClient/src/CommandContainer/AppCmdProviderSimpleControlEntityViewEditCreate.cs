@@ -6,7 +6,8 @@ namespace Syretec.Client.CommandContainer
 {
     /// <summary>
     /// Command provider of a part of a view that views, edits and creates the entity of its view
-    /// model. A view model that gets the ID of its entity only later starts without creating.
+    /// model. Unless the hosting view is known to pass an ID at once, a part that creates while it
+    /// has no entity (createIfIDDefault) starts a new entry when it gets none.
     /// </summary>
     public abstract class AppCmdProviderSimpleControlEntityViewEditCreate<TIEntityViewModel, TDisplayInfo>
         : AppCmdProviderSimpleControlEntityViewEditCreateBase<IDatabaseControlViewModelEntity<TIEntityViewModel>, TDisplayInfo>

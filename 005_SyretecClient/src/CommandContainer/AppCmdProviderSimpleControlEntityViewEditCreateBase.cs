@@ -22,6 +22,8 @@ namespace Syretec.Client.CommandContainer
     {
         private static readonly Type ThisClass = typeof(AppCmdProviderSimpleControlEntityViewEditCreateBase<TViewModel, TDisplayInfo>);
 
+        private bool isDisposed;
+
         protected AppCmdProviderSimpleControlEntityViewEditCreateBase(TViewModel viewModel, Expression<Func<TViewModel, object>> entitySelector, IValidator validator, bool createIfIDDefault, int viewFlavor = 0)
             : base(viewModel, entitySelector, validator, viewFlavor)
         {
@@ -72,21 +74,36 @@ namespace Syretec.Client.CommandContainer
 
             AddCommand(ExtentsNotRelated);
 
-            if (CreateIfIDDefault && SCViewModel is DatabaseControlViewModelEntityBase<long> control && !control.HasValidParameter)
-                _ = StartCreateAsync(evt);
+            if (CreateIfIDDefault && SCViewModel is DatabaseControlViewModelEntityBase<long> control)
+                _ = StartCreateIfIDDefaultAsync(evt, control);
         }
 
-        private async Task StartCreateAsync(ApplicationEvent evt)
+        /// <summary>
+        /// Starts a new entry when the part has no entity: its ID is still the default once the
+        /// hosting view has passed it (the view passes the ID after the commands are made, so the
+        /// check waits until the work of this moment is done), or the ID is refused.
+        /// </summary>
+        private async Task StartCreateIfIDDefaultAsync(ApplicationEvent evt, DatabaseControlViewModelEntityBase<long> control)
         {
             try
             {
+                await Task.Yield();
+                if (isDisposed || (control.HasValidParameter && control.CurrentParameterValue != default))
+                    return;
+
                 await PrepareClientCreateAsync(evt).ConfigureAwait(true);
                 SetUserChangeMode(Controls.ViewModelChangeMode.Create);
             }
             catch (Exception ex)
             {
-                Tracer.Instance.TraceException(evt, new TraceMethodRef(this, ThisClass, nameof(StartCreateAsync)), ex);
+                Tracer.Instance.TraceException(evt, new TraceMethodRef(this, ThisClass, nameof(StartCreateIfIDDefaultAsync)), ex);
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            isDisposed = true;
+            base.Dispose(disposing);
         }
     }
 }

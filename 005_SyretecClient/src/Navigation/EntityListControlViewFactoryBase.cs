@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using Syretec.Client.CommandContainer;
 using Syretec.Client.Composition;
 using Syretec.Client.Controls;
 using Syretec.Client.View;
@@ -12,11 +13,13 @@ using Syretec.General.Trace;
 namespace Syretec.Client.Navigation
 {
     /// <summary>
-    /// Factory of a view that lists all entities of one kind in a table; the entities are loaded
-    /// with the query for all of them and the list paths of the display info.
+    /// Factory of a view that lists all entities of one kind in a table (a control of type
+    /// <typeparamref name="TControl"/>) with the commands of the list in the entity tool bar; the
+    /// entities are loaded with the query for all of them and the list paths of the display info.
     /// </summary>
-    public abstract class EntityListControlViewFactoryBase<TEntityViewModel, TFactory, TIEntityViewModel, TDisplayInfo>
-        : ControlViewFactorySimple<SCEntityTableViewer, DatabaseViewModelEntityListNoData<TEntityViewModel, TFactory, TIEntityViewModel>, NoData>
+    public abstract class EntityListControlViewFactoryBase<TControl, TEntityViewModel, TFactory, TIEntityViewModel, TDisplayInfo>
+        : ControlViewFactorySimple<TControl, DatabaseViewModelEntityListNoData<TEntityViewModel, TFactory, TIEntityViewModel>, NoData>
+        where TControl : SCEntityTableViewer, new()
         where TEntityViewModel : EntityViewModel, TIEntityViewModel
         where TFactory : EntityViewModelFactoryBase<TEntityViewModel>, new()
         where TIEntityViewModel : class, IEntityViewModel
@@ -41,9 +44,10 @@ namespace Syretec.Client.Navigation
             return new DatabaseViewModelEntityListNoData<TEntityViewModel, TFactory, TIEntityViewModel>(allQuery, DisplayInfo.DefaultListPathes);
         }
 
-        protected override void SetupAndBindControl(ApplicationEvent evt, SCEntityTableViewer control, DatabaseViewModelEntityListNoData<TEntityViewModel, TFactory, TIEntityViewModel> viewModel)
+        protected override void SetupAndBindControl(ApplicationEvent evt, TControl control, DatabaseViewModelEntityListNoData<TEntityViewModel, TFactory, TIEntityViewModel> viewModel)
         {
             SCControl.SetBinding(control, SCEntityTableViewer.SCListViewModelProperty, viewModel, vm => vm.EntityList);
+            control.SCToolbarTrayName = StandardDbMenuNames.MENU_TOOLBAR_ENTITY;
         }
 
         protected override IIconDefinition RetrieveTitleIcon() => DisplayInfo.EntityListIcon;

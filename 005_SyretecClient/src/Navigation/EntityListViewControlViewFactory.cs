@@ -1,3 +1,4 @@
+using Syretec.Client.Controls;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 
@@ -8,7 +9,7 @@ namespace Syretec.Client.Navigation
     /// bin of the deleted entries.
     /// </summary>
     public abstract class EntityListViewControlViewFactory<TEntityViewModel, TFactory, TIEntityViewModel, TDisplayInfo>
-        : EntityListControlViewFactoryBase<TEntityViewModel, TFactory, TIEntityViewModel, TDisplayInfo>
+        : EntityListControlViewFactoryBase<SCEntityTableViewer, TEntityViewModel, TFactory, TIEntityViewModel, TDisplayInfo>
         where TEntityViewModel : EntityViewModel, TIEntityViewModel
         where TFactory : EntityViewModelFactoryBase<TEntityViewModel>, new()
         where TIEntityViewModel : class, IEntityViewModel
