@@ -9,7 +9,8 @@ namespace Syretec.Client.Controls
     /// <summary>
     /// Template half of the document list: the date range filter, the kind of date it filters on,
     /// the load button, the info text (the date range as text) and the table of the documents (with
-    /// the selected document beside it), whose row count and rows are handed back to SCDocumentList.
+    /// the selected document beside it while the detail is shown), whose row count and rows are
+    /// handed back to SCDocumentList.
     /// </summary>
     public partial class SCDocumentTableViewEdit
     {
@@ -23,6 +24,8 @@ namespace Syretec.Client.Controls
                 // Beside the table the selected document is shown for viewing and editing.
                 documentList.SCEntityName = Syretec.Database.Entities.Document.ENTITY_NAME;
                 SCControl.SetBinding(documentList, SCTableViewer.SCListViewModelProperty, this, c => c.SCDocumentList.Documents);
+                // The detail commands of the list show and hide the selected document.
+                SCControl.SetBinding(documentList, SCEntityTableViewEditStandard.SCIsViewEditVisibleProperty, this, c => c.SCDocumentList.Presentation.IsDetailViewVisible);
                 // The row count changes on the table (a dependency property), the list view model
                 // takes it over.
                 System.ComponentModel.DependencyPropertyDescriptor.FromProperty(SCTableViewer.SCItemCountProperty, typeof(SCTableViewer))

@@ -13,8 +13,7 @@ namespace Syretec.Client.Controls
     /// <summary>
     /// Window that hosts one view of the client: the view's control is the content, and the
     /// window shows the main menu (the commands referencing StandardMenuNames.MENU_MAIN) and the tool
-    /// bar (the menu SCToolbarTrayName, StandardMenuNames.MENU_TOOLBAR unless set) of the command
-    /// provider set on it, followed by those of SCHostedAppCmdProvider (the view shown in an area of
+    /// bar (StandardMenuNames.MENU_TOOLBAR) of the command provider set on it, followed by those of SCHostedAppCmdProvider (the view shown in an area of
     /// the window, e.g. on the selected tab); the key gestures of the commands work in the whole
     /// window.
     /// </summary>
@@ -33,13 +32,6 @@ namespace Syretec.Client.Controls
         public static readonly DependencyProperty SCFocusedControlProperty = DependencyProperty.Register(
             nameof(SCFocusedControl), typeof(IInputElement), ThisClass,
             new PropertyMetadata(null, (sender, args) => ((SCNormalWindow)sender).SCOnFocusedControlChanged((IInputElement)args.NewValue)));
-
-        /// <summary>
-        /// Name of the menu the tool bar of the window shows.
-        /// </summary>
-        public static readonly DependencyProperty SCToolbarTrayNameProperty = DependencyProperty.Register(
-            nameof(SCToolbarTrayName), typeof(string), ThisClass,
-            new FrameworkPropertyMetadata(StandardMenuNames.MENU_TOOLBAR));
 
         /// <summary>
         /// Command provider of the view shown in an area of the window (e.g. on the selected tab of
@@ -62,12 +54,6 @@ namespace Syretec.Client.Controls
             DependencyPropertyDescriptor.FromProperty(SCControl.SCAppCmdProviderProperty, ThisClass)
                 .AddValueChanged(this, (sender, args) => SCRebuildMenu());
             Loaded += (sender, args) => SCFocus(SCFocusedControl);
-        }
-
-        public string SCToolbarTrayName
-        {
-            get { return (string)GetValue(SCToolbarTrayNameProperty); }
-            set { SetValue(SCToolbarTrayNameProperty, value); }
         }
 
         public IAppCmdProvider SCHostedAppCmdProvider
@@ -104,7 +90,7 @@ namespace Syretec.Client.Controls
             menu = GetTemplateChild(PART_Menu) as System.Windows.Controls.Menu;
             if (GetTemplateChild(PART_ToolbarTray) is SCToolbarTray tray)
             {
-                SCControl.SetSimpleBinding(tray, SCToolbarTray.SCToolbarTrayNameProperty, this, SCToolbarTrayNameProperty);
+                tray.SCToolbarTrayName = StandardMenuNames.MENU_TOOLBAR;
                 SCControl.SetSimpleBinding(tray, SCToolbarTray.SCHostedAppCmdProviderProperty, this, SCHostedAppCmdProviderProperty);
             }
             SCRebuildMenu();

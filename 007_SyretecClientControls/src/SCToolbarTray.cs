@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 using Syretec.Client.CommandContainer;
 
@@ -65,6 +66,41 @@ namespace Syretec.Client.Controls
                 ToolBars.Add(toolBar);
             }
             Visibility = ToolBars.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        /// <summary>
+        /// The control of a view with the entity tool bar (StandardDbMenuNames.MENU_TOOLBAR_ENTITY)
+        /// of the view's commands above it, for the window or tab that hosts the view. A control
+        /// that shows this tool bar itself (a list, the category tree) keeps only its own, so no
+        /// command is shown twice.
+        /// </summary>
+        public static FrameworkElement SCWithEntityToolbar(FrameworkElement control, IAppCmdProvider provider)
+        {
+            var tray = new SCToolbarTray();
+            SCControl.SetSCAppCmdProvider(tray, provider);
+            tray.SCToolbarTrayName = StandardDbMenuNames.MENU_TOOLBAR_ENTITY;
+            DockPanel.SetDock(tray, Dock.Top);
+            var panel = new DockPanel();
+            panel.Children.Add(tray);
+            panel.Children.Add(control);
+            control.Loaded += (sender, args) =>
+            {
+                if (SCShowsMenu(control, tray.SCToolbarTrayName, provider))
+                    panel.Children.Remove(tray);
+            };
+            return panel;
+        }
+
+        private static bool SCShowsMenu(DependencyObject element, string menuName, IAppCmdProvider provider)
+        {
+            if (element is SCToolbarTray tray && tray.SCToolbarTrayName == menuName && SCControl.GetSCAppCmdProvider(tray) == provider)
+                return true;
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                if (SCShowsMenu(VisualTreeHelper.GetChild(element, i), menuName, provider))
+                    return true;
+            }
+            return false;
         }
     }
 }

@@ -50,7 +50,10 @@ namespace Syretec.Client.CommandContainer
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, true);
             if (delete != null)
+            {
                 AddMenuReferencesDelete(AddCommand(StandardCmdNames.CMD_DELETE, delete, IconDelete));
+                ReturnToViewOnSuccess(delete);
+            }
             AddCommandCloseWindow();
         }
     }

@@ -53,7 +53,10 @@ namespace Syretec.Client.CommandContainer
 
             IAppCmdEntity delete = StandardDisplayInfo?.CreateCmd_Delete(SCViewModel, ViewModelEntityPath, false);
             if (delete != null)
+            {
                 AddMenuReferencesDelete(AddCommand(StandardCmdNames.CMD_DELETE, delete, IconDelete));
+                ReturnToViewOnSuccess(delete);
+            }
             if (!string.IsNullOrEmpty(StandardDisplayInfo?.GetViewViewContractName(ViewFlavor)))
                 AddMenuReferencesNavView(AddCommand(StandardCmdNames.CMD_NAV_VIEW, StandardDisplayInfo.CreateCmd_NavView(SCViewModel, ViewFlavor, ViewModelEntityPath), StandardCmdIconDefs.CmdOpenItemView));
         }

@@ -11,9 +11,9 @@ namespace Syretec.Client.Navigation
 {
     /// <summary>
     /// Window that shows a control view whose view type has no window of its own. The window
-    /// shows the commands of the view: its main menu and, as tool bar, the entity tool bar
-    /// (StandardDbMenuNames.MENU_TOOLBAR_ENTITY); the key gestures work in the window. Window and
-    /// control view close together.
+    /// shows the commands of the view: its main menu and, above the view, the entity tool bar
+    /// (StandardDbMenuNames.MENU_TOOLBAR_ENTITY) unless the view shows it itself; the key gestures
+    /// work in the window. Window and control view close together.
     /// </summary>
     internal sealed class ControlHostWindowView : IWindowView
     {
@@ -60,10 +60,9 @@ namespace Syretec.Client.Navigation
                 ? (size.SizeToContentHeight ? SizeToContent.WidthAndHeight : SizeToContent.Width)
                 : (size.SizeToContentHeight ? SizeToContent.Height : SizeToContent.Manual);
             window.Title = ViewInfo.Title?.GetMessageText(UIData.Translator) ?? string.Empty;
-            window.SCToolbarTrayName = StandardDbMenuNames.MENU_TOOLBAR_ENTITY;
             if (ControlView.CommandProvider != null)
                 SCControl.SetSCAppCmdProvider(window, ControlView.CommandProvider);
-            window.Content = ControlView.Control;
+            window.Content = SCToolbarTray.SCWithEntityToolbar(ControlView.Control, ControlView.CommandProvider);
         }
 
         public void Show(ApplicationEvent evt)

@@ -10,8 +10,9 @@ using Syretec.General.Trace;
 namespace Syretec.Client.View
 {
     /// <summary>
-    /// View area that shows every view on a tab of its own. The window of the owner view shows the
-    /// commands of the view on the selected tab with its own (menu, tool bar, key gestures).
+    /// View area that shows every view on a tab of its own, with the entity tool bar of the view
+    /// above it unless the view shows it itself. The window of the owner view shows the commands
+    /// of the view on the selected tab with its own (menu, tool bar, key gestures).
     /// Closing the owner view closes the views of the area.
     /// </summary>
     public class ViewAreaTabControl : IViewArea
@@ -45,7 +46,7 @@ namespace Syretec.Client.View
             var tab = new TabItem
             {
                 Header = GetTitle(view.ViewInfo),
-                Content = view.Control,
+                Content = SCToolbarTray.SCWithEntityToolbar(view.Control, view.CommandProvider),
                 Tag = view,
             };
             view.Closed += (s, e) => tabControl.Items.Remove(tab);
