@@ -43,6 +43,17 @@ namespace Syretec.Client.Controls
                 SCControl.SetBinding(dateFilter, SCDateFilterBase.SCFilterProperty, this, c => c.SCDocumentList.DateFilter);
             }
 
+            if (this.GetTemplateChild<SCDocumentDateTypeComboBox>(PART_CboDateType) is SCDocumentDateTypeComboBox cboDateType)
+            {
+                SCControl.SetBinding(cboDateType, SCDocumentDateTypeComboBox.SCValueProperty, this, c => c.SCDocumentList.DateType, System.Windows.Data.BindingMode.TwoWay);
+            }
+
+            // The button loads the documents of the date range (the load command of the list).
+            if (this.GetTemplateChild<SCButton>(PART_BtnDocsLoad) is SCButton btnLoad)
+            {
+                btnLoad.SCCommandName = CommandContainer.DocMgmtCmdNames.CMD_DOCLIST_LOAD;
+            }
+
             SCUpdateFromDocumentList();
             documentListChangeNotifier.SubscribePropertyChanges(SCDocumentList, SCUpdateFromDocumentList, c => c.Documents);
         }

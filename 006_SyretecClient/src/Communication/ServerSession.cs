@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Syretec.Composition;
 using Syretec.General.Communication;
@@ -11,8 +12,10 @@ namespace Syretec.Client.Communication
     /// <summary>
     /// Session of the client with the server. The service functions are reached through the
     /// service descriptors registered in the container; every request carries the event of the
-    /// user action and the data of the open session. The call runs on a worker thread, so the
-    /// user interface stays responsive while the server works.
+    /// user action and the data of the open session. The call runs on a worker thread, but on a
+    /// thread with a synchronization context (the UI thread) it runs on the calling thread: the
+    /// view models wait there for their loads (Task.Wait), which would keep a call that returns
+    /// to that thread from ever ending.
     /// </summary>
     [ContainerRegistrationInfoClass]
     public class ServerSession : IServerSession
@@ -132,9 +135,9 @@ namespace Syretec.Client.Communication
         }
 
         /// <summary>
-        /// Builds the request from the event and the open session, calls the service on a worker
-        /// thread and traces the call. A response that is missing counts as an error of the
-        /// service.
+        /// Builds the request from the event and the open session, calls the service (on a worker
+        /// thread unless the caller has a synchronization context) and traces the call. A response
+        /// that is missing counts as an error of the service.
         /// </summary>
         private async Task<TResponse> CallAsync<TService, TRequest, TResponse>(ApplicationEvent ev, Func<TService, TRequest, TResponse> serverCall, Func<ClientRequestBase, TRequest> createRequest, string methodName)
             where TService : class
@@ -150,7 +153,9 @@ namespace Syretec.Client.Communication
                 TService service = GetService<TService>();
                 TRequest request = createRequest(new ClientRequestBase(ev, SessionData));
 
-                TResponse response = await Task.Run(() => serverCall(service, request)).ConfigureAwait(true);
+                TResponse response = SynchronizationContext.Current == null
+                    ? await Task.Run(() => serverCall(service, request)).ConfigureAwait(true)
+                    : serverCall(service, request);
                 if (response == null)
                     throw new InvalidOperationException(string.Format(System.Globalization.CultureInfo.InvariantCulture, "The service {0} gave no response.", typeof(TService).Name));
 

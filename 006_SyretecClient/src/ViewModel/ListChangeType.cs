@@ -22,9 +22,9 @@ namespace Syretec.Client.ViewModel
         ItemRemoved,
 
         /// <summary>
-        /// The list was emptied.
+        /// The list was emptied: for its listeners a list filled anew with no items.
         /// </summary>
-        Cleared,
+        Cleared = BulkUpdate,
 
         Reset = BulkUpdate,
         Add = ItemAdded,

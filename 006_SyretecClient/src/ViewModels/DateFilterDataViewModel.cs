@@ -64,7 +64,7 @@ namespace Syretec.Client.ViewModels
                 if (DateFilter.RelativeTimeSpan != null)
                 {
                     if (DateFilter.RelativeTimeSpan != TimeSpanType.NumTimeUnits
-                        || (DateFilter.RelativeTimeUnits != null && DateFilter.RelativeTimeSpan.Value >= 0))
+                        || (DateFilter.RelativeTimeUnits != null && DateFilter.RelativeTimeUnits.Value >= 0))
                     {
                         return true;
                     }

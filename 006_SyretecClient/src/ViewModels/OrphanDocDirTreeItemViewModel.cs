@@ -30,7 +30,7 @@ namespace Syretec.Client.ViewModels
 
 		private bool GetIsTopLevelOrphan()
 		{
-			if (Item.IsOrphan)
+			if (Item.IsOrphan is false)
 			{
                 return false;
             }

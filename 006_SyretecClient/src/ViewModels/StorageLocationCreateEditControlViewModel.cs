@@ -25,7 +25,7 @@ namespace Syretec.Client.ViewModels {
         protected override void InitializeData(ApplicationEvent evt) {
             base.InitializeData(evt);
             storageLocation = new StorageLocationCreateEditDependentViewModel();
-            storageLocation.ID = id;
+            storageLocation.SetIDAsync(evt, id).Wait();
             AddChild(evt, storageLocation);
         }
         

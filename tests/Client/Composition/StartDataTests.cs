@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Microsoft.EntityFrameworkCore;
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -133,6 +134,48 @@ namespace Syretec.Tests.Client.Composition
             Assert.Equal("anna@example.org", person.CommunicationChannels.ObservedEntities.Single().CommunicationChannel.Definition);
             Assert.Equal("Thun", person.Locations.ObservedEntities.Single().Location.City);
             Assert.Equal(organizationId, person.Organizations.ObservedEntities.Single().Organization.ID);
+        }
+
+        /// <summary>
+        /// The App loads the start data on its UI thread, which has a synchronization context and
+        /// waits there for each load (Task.Wait); while it waits, work posted to that thread does
+        /// not run. The loads must end all the same.
+        /// </summary>
+        [Fact]
+        public void StartData_LoadsOnAThreadThatWaitsForEachLoad()
+        {
+            int count = 0;
+            Exception error = null;
+            var uiThread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new BlockedThreadContext());
+                try
+                {
+                    using var startData = new StartData(client.Evt);
+                    count = Entities<ICategoryViewModel>(startData.Lists[0]).Count();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }) { IsBackground = true };
+
+            uiThread.Start();
+
+            Assert.True(uiThread.Join(TimeSpan.FromSeconds(60)), "The start data waits for work posted to its own thread.");
+            Assert.Null(error);
+            using var db = client.OpenDatabase();
+            Assert.Equal(db.Categories.Count(), count);
+        }
+
+        /// <summary>
+        /// Context of a thread that is busy waiting: what is posted to it never runs.
+        /// </summary>
+        private sealed class BlockedThreadContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+            }
         }
 
         /// <summary>
