@@ -232,13 +232,13 @@ namespace Syretec.Client.ViewModels
             AddChild(evt, StorageLocation);
 
             Documents = new(UIDataDocMgmt.DocMgmtEntityModel.Document.QueryTypes.OrphanByStorageLocation, DOC_PATHES);
+            // Subscribed before the first load so that it raises ListChanged here.
+            Documents.ListChanged += Documents_ListChanged;
+            Documents.PropertyChanged += Documents_PropertyChanged;
             if (storageLocationId.HasValue)
             {
                 Documents.UpdateQueryParameterAsync(evt, storageLocationId.Value).Wait();
             }
-            // Subscribed before AddChild so that the first load raises ListChanged here.
-            Documents.ListChanged += Documents_ListChanged;
-            Documents.PropertyChanged += Documents_PropertyChanged;
             AddChild(evt, Documents);
         }
 
