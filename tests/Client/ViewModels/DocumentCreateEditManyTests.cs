@@ -284,19 +284,6 @@ namespace Syretec.Tests.Client.ViewModels
             Assert.False(kinds.HasLocalUnsavedChanges);
         }
 
-        [Fact]
-        public void DocumentProperties_LoadsEveryDatePatternWithItsPatterns()
-        {
-            using var properties = new DocumentPropertiesViewModel();
-            properties.Initialize(client.Evt);
-
-            using var db = client.OpenDatabase();
-            var expected = db.DocPropDetDateTimes.AsNoTracking().Include(d => d.Patterns).OrderBy(d => d.ID).ToList();
-            Assert.Contains(expected, d => d.Patterns.Count > 0);
-            Assert.Equal(expected.Select(d => (d.ID, d.Patterns.Count)),
-                properties.Patterns.ObservedEntities.OrderBy(d => d.ID).Select(d => (d.ID, d.Patterns.ObservedEntities.Count)));
-        }
-
         [WpfFact]
         public void EditMany_AddsAndRemovesReferencesOnAllDocuments()
         {

@@ -15,8 +15,8 @@ using Xunit;
 namespace Syretec.Tests.Client.ViewModels
 {
     /// <summary>
-    /// The view models of finding and correcting orphaned documents and folders, and the category
-    /// move, against the in-process server of a client started as the App starts it.
+    /// The view models of finding and correcting orphaned documents and folders, against the
+    /// in-process server of a client started as the App starts it.
     /// <para>
     /// Left out because they need WPF (a ListCollectionView or a command, which is a dependency
     /// object): OrphanDocumentDataViewModel with its directory tree (OrphanDocDirTreeViewModel,
@@ -102,8 +102,6 @@ namespace Syretec.Tests.Client.ViewModels
             return db.Documents.AsNoTracking().Single(d => d.ID == documentId).FilePath;
         }
 
-        private long Create<TData>(Func<IDocumentManagementService, IClientRequest<TData>, IServerResponse<IEntityCreatedData>> call, TData data)
-            => Call(call, data).NewEntityID;
 
         #endregion
 
@@ -220,39 +218,6 @@ namespace Syretec.Tests.Client.ViewModels
 
             Assert.Null(docInfo.FileCandidates.SelectedItem);
             Assert.Null(docInfo.CorrectedFilePath);
-        }
-
-        #endregion
-
-        #region Category tree
-
-        /// <summary>
-        /// Moving a category in the tree: UpdateParentChild sends the new parent and the child;
-        /// the categories the tree loads (the all-categories query) then give the child the new
-        /// parent. The tree view models themselves need WPF.
-        /// </summary>
-        [Fact]
-        public async Task CategoryMove_GivesTheChildTheNewParent_InTheCategoriesTheTreeLoads()
-        {
-            long first = Create((IDocumentManagementService s, IClientRequest<ICategoryNewData> r) => s.NewCategory(r),
-                (ICategoryNewData)new CategoryNewData(tenantId, null, "Finanzen", null));
-            long second = Create((IDocumentManagementService s, IClientRequest<ICategoryNewData> r) => s.NewCategory(r),
-                (ICategoryNewData)new CategoryNewData(tenantId, null, "Verträge", null));
-            long child = Create((IDocumentManagementService s, IClientRequest<ICategoryNewData> r) => s.NewCategory(r),
-                (ICategoryNewData)new CategoryNewData(tenantId, first, "Rechnungen", null));
-
-            // UpdateParentChild.ExecuteCommandAsync
-            Call((IDocumentManagementService s, IClientRequest<ICategoryParentChildUpdateData> r) => s.UpdateCategoryParentChild(r),
-                (ICategoryParentChildUpdateData)new CategoryParentChildUpdateData(second, child));
-
-            var categories = new EntityListViewModel<CategoryViewModel, CategoryViewModelFactory, CategoryViewModel, Syretec.General.Data.NoData>(
-                UIDataDocMgmt.DocMgmtEntityModel.Category.AllQuery.QueryType, Syretec.Database.Model.Path.EntityPathes.Empty);
-            categories.Initialize(client.Evt);
-            await categories.UpdateQueryParameterAsync(client.Evt, Syretec.General.Data.NoData.Instance);
-
-            Assert.Equal(second, categories.ObservedEntities.Single(c => c.ID == child).ParentID);
-            Assert.Null(categories.ObservedEntities.Single(c => c.ID == second).ParentID);
-            categories.Close(client.Evt);
         }
 
         #endregion

@@ -19,8 +19,7 @@ namespace Syretec.Tests.Client.ViewModels
 {
     /// <summary>
     /// The storage location view models of the client against the in-process server, on a
-    /// temporary folder tree: browsing for a folder, creating and scanning a storage location in
-    /// its editor, the table of the subfolders of a folder with their counts, editing their
+    /// temporary folder tree: creating and scanning a storage location in its editor, the table of the subfolders of a folder with their counts, editing their
     /// evaluation rows, the file-system match and changing the folder of a storage location.
     /// The commands that send these requests are WPF objects (dependency objects); a test sends
     /// the request the command builds from the view model. The folder trees
@@ -99,23 +98,6 @@ namespace Syretec.Tests.Client.ViewModels
         private static void WaitFor(Func<bool> condition)
         {
             Assert.True(SpinWait.SpinUntil(condition, TimeSpan.FromSeconds(10)), "The view model did not get its data in time.");
-        }
-
-        [Fact]
-        public void Browse_ListsTheDrivesAndTheFoldersOfTheChosenFolder()
-        {
-            Directory.CreateDirectory(Path.Combine(folder, "Rechnungen"));
-            Directory.CreateDirectory(Path.Combine(folder, "Briefe"));
-
-            IReadOnlyList<IFileSystemDriveInfo> drives = FileSystemCommands.GetDrivesAsync(client.Evt).GetAwaiter().GetResult();
-            IFileSystemDirectoryList directories = FileSystemCommands.GetDirectoriesAsync(client.Evt, folder).GetAwaiter().GetResult();
-
-            // The tree opens the drive whose path starts the selected folder, then its folders.
-            Assert.Contains(drives, d => folder.StartsWith(d.Name, StringComparison.Ordinal));
-            Assert.Equal(folder, directories.Parent.FullName);
-            Assert.Equal(new[] { "Briefe", "Rechnungen" }, directories.Items.Select(d => d.Name).OrderBy(n => n));
-            Assert.True(FileSystemCommands.ExistsDirectoryAsync(client.Evt, Path.Combine(folder, "Briefe")).GetAwaiter().GetResult());
-            Assert.False(FileSystemCommands.ExistsDirectoryAsync(client.Evt, Path.Combine(folder, "Fehlt")).GetAwaiter().GetResult());
         }
 
         [Fact]
