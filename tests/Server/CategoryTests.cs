@@ -144,6 +144,23 @@ namespace Syretec.Tests.Server
         }
 
         [Fact]
+        public void DeleteCategory_WhoseSubCategoryIsInUse_IsRefusedAndBothStay()
+        {
+            long parentId = NewCategory(null, "Finanzen");
+            long childId = NewCategory(parentId, "Rechnungen");
+            service.NewDocumentFilter(server.Request<IDocumentFilterNewData>(session, new DocumentFilterNewData(tenantId, "Rechnungen", null, null, null, null,
+                new[] { new CategoryRefData(childId) }, null, null, null, null, null))).Result.ThrowExceptionOnFailed();
+
+            var response = service.DeleteCategory(server.Request<IEntityDeleteData>(session, new EntityDeleteData(parentId)));
+
+            Assert.Equal(FunctionResult.Failed, response.Result.Result);
+            Assert.Equal("CategoryCannotBeDeletedRefs", response.Result.UserMessage.FormatKey);
+            Assert.Equal(("Rechnungen", 1), (response.Result.UserMessage.Parameters[0].StringParameter, response.Result.UserMessage.Parameters[1].IntParameter));
+            Assert.NotNull(ReadCategory(parentId));
+            Assert.NotNull(ReadCategory(childId));
+        }
+
+        [Fact]
         public void UndeleteCategory_RestoresTheCategoryWithItsChildren()
         {
             long delId = DeleteCategoryWithChild();

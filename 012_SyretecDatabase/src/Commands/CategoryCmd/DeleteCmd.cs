@@ -38,19 +38,11 @@ namespace Syretec.Database.Commands.CategoryCmd
             }
         }
 
-        public static void CreateDeletedItem(ApplicationEvent evt, TDbContainer db, Category category)
+        /// <summary>
+        /// The whole subtree below the category with the ID <paramref name="parentId"/>.
+        /// </summary>
+        private static List<Category> GetAllChildren(TDbContainer db, long parentId)
         {
-            var deletedItem = Functions.EntityManagement.CreateDeletedItem<Category>(evt, category, CategoryDesc.EntityNameID);
-            deletedItem.ItemName        = category.Name;
-            deletedItem.ItemDescription = category.Description;
-            ((IDbContainerDefault)db).DeletedItems.Add(deletedItem);
-
-            var categoryDel = new DEL_Category();
-            categoryDel.DeletedItem = deletedItem;
-            categoryDel.TenantID = category.TenantID;
-            categoryDel.OriginalID = category.ID;
-            categoryDel.ParentID = category.ParentID;
-
             // Loads every category that has a parent, across all tenants, so the subtree can be
             // walked in memory instead of with one query per level.
             var categoriesWithParents = db.Categories
@@ -65,7 +57,24 @@ namespace Syretec.Database.Commands.CategoryCmd
 
             // Each child keeps its original parent ID so Undelete can rebuild the same shape from
             // the flat list.
-            AddAllChildren(parentChildDict, allChildren, category.ID);
+            AddAllChildren(parentChildDict, allChildren, parentId);
+            return allChildren;
+        }
+
+        public static void CreateDeletedItem(ApplicationEvent evt, TDbContainer db, Category category)
+        {
+            var deletedItem = Functions.EntityManagement.CreateDeletedItem<Category>(evt, category, CategoryDesc.EntityNameID);
+            deletedItem.ItemName        = category.Name;
+            deletedItem.ItemDescription = category.Description;
+            ((IDbContainerDefault)db).DeletedItems.Add(deletedItem);
+
+            var categoryDel = new DEL_Category();
+            categoryDel.DeletedItem = deletedItem;
+            categoryDel.TenantID = category.TenantID;
+            categoryDel.OriginalID = category.ID;
+            categoryDel.ParentID = category.ParentID;
+
+            var allChildren = GetAllChildren(db, category.ID);
 
             categoryDel.ChildCategories = allChildren
                 .Select(c => new DEL_ChildCategory()
@@ -100,11 +109,14 @@ namespace Syretec.Database.Commands.CategoryCmd
             this.EnforceTenantAllowed(category.TenantID);
 
             // Categories still referenced elsewhere are refused, so the recycle bin never holds a
-            // category that live rows point at.
-            var refCount = this.Database.GetForeignKeyReferenceCount(this.Evt, category);
-            if (refCount > 0)
+            // category that live rows point at; the subtree leaves with the category, so it counts too.
+            foreach (var subtreeCategory in GetAllChildren(this.Database, category.ID).Prepend(category))
             {
-                throw new UserMessageException(new UserMessagesDb.CategoryCannotBeDeletedRefs(category.Name, refCount));
+                var refCount = this.Database.GetForeignKeyReferenceCount(this.Evt, subtreeCategory);
+                if (refCount > 0)
+                {
+                    throw new UserMessageException(new UserMessagesDb.CategoryCannotBeDeletedRefs(subtreeCategory.Name, refCount));
+                }
             }
 
             // The recycle bin record must be built before Remove, while the category and its
