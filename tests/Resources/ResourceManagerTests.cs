@@ -35,8 +35,7 @@ namespace Syretec.Tests.Resources
         {
             ITranslator translator = Translator(Reg_DocMgmtResourceData.Register);
 
-            // Messages.Designer.cs of this part gives no texts, so the entries hold their names.
-            Assert.Equal("MainWindow_Title", translator.Translate("MainWindow_Title"));
+            Assert.Equal("Key word", translator.Translate("Entity_KeyWord"));
         }
     }
 }
