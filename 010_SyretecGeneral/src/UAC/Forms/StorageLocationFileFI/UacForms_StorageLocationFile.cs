@@ -78,6 +78,42 @@ namespace Syretec.General.UAC.Forms.StorageLocationFileFI
     }
 
     /// <summary>
+    /// Form OpenFI of group DocMgmtRead
+    /// </summary>
+    [ContainerRegistrationInfoClass]
+    internal class OpenFI : FormInfo
+    {
+        private const string GROUP_ID = "DocMgmtRead";
+        private const string FORM_ID = "12101";
+
+        [ContainerRegisterMethod]
+        public static void Register(IGenericRegistrationContainer c)
+        {
+            ContainerRegistrationHelperGeneral.RegisterFormInfo<OpenFI>(c, FORM_ID);
+        }
+
+        public OpenFI(IUACGroupInfoDict groups)
+            : base(
+                groups[GROUP_ID],
+                FORM_ID,
+                new Form_StorageLocationFileOpen_Name(),
+                new Form_StorageLocationFileOpen_Description()
+                )
+        {
+        }
+
+        [Serializable]
+        [UserMessageInfoDe("Datei")]
+        [UserMessageInfoEn("File")]
+        public sealed class Form_StorageLocationFileOpen_Name : UserMessage { }
+
+        [Serializable]
+        [UserMessageInfoDe("Standardansicht einer Datei")]
+        [UserMessageInfoEn("Default view of a file")]
+        public sealed class Form_StorageLocationFileOpen_Description : UserMessage { }
+    }
+
+    /// <summary>
     /// Form OpenControlFI of group DocMgmtRead
     /// </summary>
     [ContainerRegistrationInfoClass]
