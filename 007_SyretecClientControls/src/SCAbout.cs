@@ -60,7 +60,8 @@ namespace Syretec.Client.Controls
             // reflected.
             tbVersion.Text = UIData.ApplicationData.Version.ToString();
 
-            SCControl.SetBinding((SCTextBlock)this.GetTemplateChild(PART_LicenseInfo), SCTextBlock.SCTextProperty, this, c => c.SCViewModel.LicenseData.LicenseText);
+            // The notice is plain text, so it goes to the text of the block, not to its message.
+            SCControl.SetBinding((SCTextBlock)this.GetTemplateChild(PART_LicenseInfo), TextBlock.TextProperty, this, c => c.SCViewModel.LicenseData.LicenseText);
         }
 
         public sealed override void OnApplyTemplate()

@@ -28,6 +28,14 @@ namespace Syretec.Client.Navigation
                 throw new ArgumentNullException(nameof(viewTypeInfo));
 
             TViewModel viewModel = NewViewModel(evt, NoData.Instance);
+            // The hosting view passes the ID of the entity (e.g. the category whose documents are
+            // shown); the view model loads for it once its view has initialized it.
+            if (parameter != null && !(parameter is NoData) && viewModel is IControlViewModelBase<long> parameterized)
+                viewModel.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(IViewModel.IsInitialized))
+                        _ = parameterized.UpdateQueryParameterAsync(evt, ConvertParameter<long>(parameter));
+                };
             IAppCmdProvider commandProvider = NewCommandProvider(evt, viewModel);
             return WithDisposeViewModelPost(NewSimpleControlView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter)));
         }
