@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using Syretec.Client.Communication;
+using Syretec.Client.Composition;
 using Syretec.Database;
 using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Query;
+using Syretec.Database.Model.Reflection;
+using Syretec.General.Communication;
 using Syretec.General.Data;
 using Syretec.General.Trace;
 
@@ -15,7 +19,8 @@ namespace Syretec.Client.ViewModel
     /// List of entity view models. A list of its own runs a query of its query type for a
     /// parameter and shows the entities found, in the order of the answer; a list of an entity
     /// view model shows the list of its parent entity. A reload keeps the view model of an
-    /// entity that is still there, so its bindings and the selection stay.
+    /// entity that is still there, so its bindings and the selection stay. A list of its own
+    /// loads its query again when the server reports a change of an entity type it holds.
     /// </summary>
     /// <typeparam name="TEntityViewModel">The entity view model of the items.</typeparam>
     /// <typeparam name="TFactory">Factory of the entity view models.</typeparam>
@@ -42,6 +47,19 @@ namespace Syretec.Client.ViewModel
         /// Counts the loads started; a load that finds a newer one started drops its result.
         /// </summary>
         private int loadVersion;
+
+        /// <summary>
+        /// Query and parameter of the last load of its own; null while the list has none.
+        /// </summary>
+        private IEntityQueryType loadedQueryType;
+        private object loadedParameterValue;
+
+        /// <summary>
+        /// The change reports of the server, subscribed at the first load of its own, and the
+        /// entity types of the list and of its pathes.
+        /// </summary>
+        private IEntityEventProcessor entityEventProcessor;
+        private HashSet<string> loadedEntityNames;
 
         /// <summary>
         /// List whose query parameter is valid whenever it is not the default of its type.
@@ -165,6 +183,7 @@ namespace Syretec.Client.ViewModel
             if (!this.IsValidQueryParameter(parameterValue))
             {
                 ++this.loadVersion;
+                this.loadedQueryType = null;
                 this.Clear(evt);
                 return;
             }
@@ -204,9 +223,16 @@ namespace Syretec.Client.ViewModel
                 : parameterValue != null;
         }
 
-        private async Task LoadAsync(ApplicationEvent evt, IEntityQueryType loadQueryType, object parameterValue)
+        /// <summary>
+        /// Runs the query; forceFieldChange false keeps the fields the user has changed and the
+        /// entries the user has added.
+        /// </summary>
+        private async Task LoadAsync(ApplicationEvent evt, IEntityQueryType loadQueryType, object parameterValue, bool forceFieldChange = true)
         {
             int version = ++this.loadVersion;
+            this.loadedQueryType = loadQueryType;
+            this.loadedParameterValue = parameterValue;
+            this.SubscribeEntitiesChanged(evt, loadQueryType.EntityName);
             this.IsLoading = true;
             try
             {
@@ -225,7 +251,7 @@ namespace Syretec.Client.ViewModel
                         items.Add(entityData);
                     }
                 }
-                this.ShowEntities(evt, dataSet, items, true);
+                this.ShowEntities(evt, dataSet, items, forceFieldChange);
             }
             finally
             {
@@ -233,6 +259,58 @@ namespace Syretec.Client.ViewModel
                 {
                     this.IsLoading = false;
                 }
+            }
+        }
+
+        private void SubscribeEntitiesChanged(ApplicationEvent evt, string entityName)
+        {
+            if (this.entityEventProcessor != null)
+            {
+                return;
+            }
+
+            this.loadedEntityNames = new HashSet<string>();
+            AddEntityNames(UIData.Container.GetObject<IEntityModel>(evt), entityName, this.pathes, this.loadedEntityNames);
+            this.entityEventProcessor = UIData.Container.GetObject<IEntityEventProcessor>(evt);
+            this.entityEventProcessor.EntitiesChanged += this.OnEntitiesChanged;
+        }
+
+        /// <summary>
+        /// Adds the entity type and the entity types its pathes lead to.
+        /// </summary>
+        private static void AddEntityNames(IEntityModel model, string entityName, EntityPathes entityPathes, HashSet<string> names)
+        {
+            names.Add(entityName);
+            IEntityInfo entityInfo = model.GetEntityInfo(entityName);
+            foreach (INavigationPropertyInfo target in entityInfo.Targets.Concat<INavigationPropertyInfo>(entityInfo.TargetLists))
+            {
+                if (entityPathes.ContainsNeighbour(target.Name))
+                {
+                    AddEntityNames(model, target.TargetEntityName, entityPathes.GetNeighbourPathes(target.Name), names);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A change report that names an entity type of the list loads the list again.
+        /// </summary>
+        private void OnEntitiesChanged(object sender, EntitiesChangedEventArgs e)
+        {
+            if (this.loadedQueryType != null && e.Changes.GetOrderedEventList().Any(c => this.loadedEntityNames.Contains(c.EntityName)))
+            {
+                _ = this.ReloadAsync(e.InitiatingEvent);
+            }
+        }
+
+        private async Task ReloadAsync(ApplicationEvent evt)
+        {
+            try
+            {
+                await this.LoadAsync(evt, this.loadedQueryType, this.loadedParameterValue, false).ConfigureAwait(true);
+            }
+            catch (Exception ex)
+            {
+                Tracer.Instance.TraceException(evt, new TraceMethodRef(this, this.GetType(), nameof(this.ReloadAsync)), ex);
             }
         }
 
@@ -274,6 +352,12 @@ namespace Syretec.Client.ViewModel
                 }
                 viewModel.UpdateFromDataSet(evt, dataSet, entityData, forceFieldChange);
                 newList.Add(viewModel);
+            }
+            // Unless forced, entries the user has added and not saved yet (negative IDs) stay.
+            foreach (TEntityViewModel unsaved in oldByID.Values.Where(v => !forceFieldChange && v.ID < 0).ToList())
+            {
+                oldByID.Remove(unsaved.ID);
+                newList.Add(unsaved);
             }
 
             long? selectedID = this.SelectedItemID;
@@ -413,6 +497,10 @@ namespace Syretec.Client.ViewModel
         protected override void CloseData(ApplicationEvent evt)
         {
             ++this.loadVersion;
+            if (this.entityEventProcessor != null)
+            {
+                this.entityEventProcessor.EntitiesChanged -= this.OnEntitiesChanged;
+            }
             foreach (var viewModel in this.entities)
             {
                 viewModel.Close(evt);

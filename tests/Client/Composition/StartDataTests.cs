@@ -8,6 +8,7 @@ using Syretec.Client.EntityViewModels;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
+using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
@@ -77,6 +78,9 @@ namespace Syretec.Tests.Client.Composition
             return response.Data.NewEntityID;
         }
 
+        private void Call<TData>(Func<IDocumentManagementService, IClientRequest<TData>, IServerResponseBase> call, TData data)
+            => UIData.ServerSession.CallServiceAsync(client.Evt, call, data).GetAwaiter().GetResult().Result.ThrowExceptionOnFailed();
+
         private static IEnumerable<TEntity> Entities<TEntity>(IViewModel list)
             where TEntity : class, IEntityViewModel
             => ((IEntityListViewModel<TEntity>)list).ObservedEntities;
@@ -134,6 +138,56 @@ namespace Syretec.Tests.Client.Composition
             Assert.Equal("anna@example.org", person.CommunicationChannels.ObservedEntities.Single().CommunicationChannel.Definition);
             Assert.Equal("Thun", person.Locations.ObservedEntities.Single().Location.City);
             Assert.Equal(organizationId, person.Organizations.ObservedEntities.Single().Organization.ID);
+        }
+
+        /// <summary>
+        /// The start lists follow the changes the server reports to the session: a key word
+        /// created, renamed and deleted appears in, changes in and leaves the key word list.
+        /// </summary>
+        [Fact]
+        public void StartData_KeyWordListFollowsTheKeyWordsTheServerSaves()
+        {
+            using var startData = new StartData(client.Evt);
+            string KeyWords() => string.Join(",", Entities<IKeyWordViewModel>(startData.Lists[3]).Select(k => k.Name));
+
+            long id = Create((IDocumentManagementService s, IClientRequest<IKeyWordNewData> r) => s.NewKeyWord(r),
+                (IKeyWordNewData)new KeyWordNewData(tenantId, "Steuer", null));
+            Assert.Equal("Steuer", KeyWords());
+            Call((IDocumentManagementService s, IClientRequest<IKeyWordUpdateData> r) => s.UpdateKeyWord(r), (IKeyWordUpdateData)new KeyWordUpdateData(id, 0, "Steuern", null));
+            Assert.Equal("Steuern", KeyWords());
+            Call((IDocumentManagementService s, IClientRequest<IEntityDeleteData> r) => s.DeleteKeyWord(r), (IEntityDeleteData)new EntityDeleteData(id));
+            Assert.Equal("", KeyWords());
+        }
+
+        /// <summary>
+        /// A list also follows the entities on its pathes: a category created under a parent
+        /// appears under it, and a renamed organization shows its new name at its persons. A
+        /// person the user is editing keeps the user's unsaved input (as PersonCmd.OrganizationAdd
+        /// adds an organization).
+        /// </summary>
+        [Fact]
+        public void StartData_ListsFollowTheEntitiesOnTheirPathes()
+        {
+            long organizationId = Create((IDocumentManagementService s, IClientRequest<IOrganizationNewData> r) => s.NewOrganization(r),
+                (IOrganizationNewData)new OrganizationNewData(tenantId, "Syretec", null, null, new ICommunicationChannelData[0], new ILocationData[0]));
+            Create((IDocumentManagementService s, IClientRequest<IPersonNewData> r) => s.NewPerson(r),
+                (IPersonNewData)new PersonNewData(tenantId, null, "Anna", "Muster", null,
+                    new ICommunicationChannelData[0], new ILocationData[0], new[] { new PersonOrganizationData(organizationId, null) }));
+            using var startData = new StartData(client.Evt);
+            IPersonViewModel person = Entities<IPersonViewModel>(startData.Lists[2]).Single();
+            person.FirstName = "Eva";
+            person.Organizations.InsertNonDbEntity(client.Evt, new Person_Organization { ID = UIDataDatabase.CreateNewEntityID(), PersonID = person.ID, TenantID = tenantId });
+
+            long parentId = Create((IDocumentManagementService s, IClientRequest<ICategoryNewData> r) => s.NewCategory(r),
+                (ICategoryNewData)new CategoryNewData(tenantId, null, "Verträge", null));
+            long childId = Create((IDocumentManagementService s, IClientRequest<ICategoryNewData> r) => s.NewCategory(r),
+                (ICategoryNewData)new CategoryNewData(tenantId, parentId, "Miete", null));
+            Call((IDocumentManagementService s, IClientRequest<IOrganizationUpdateData> r) => s.UpdateOrganization(r),
+                (IOrganizationUpdateData)new OrganizationUpdateData(organizationId, 0, "Syretec AG", null, null, new ICommunicationChannelData[0], new ILocationData[0]));
+
+            Assert.Equal(parentId, Entities<ICategoryViewModel>(startData.Lists[0]).Single(c => c.ID == childId).ParentID);
+            Assert.Equal("Syretec AG", person.Organizations.ObservedEntities.First().Organization.Name);
+            Assert.Equal(("Eva", 2), (person.FirstName, person.Organizations.ObservedEntities.Count()));
         }
 
         /// <summary>

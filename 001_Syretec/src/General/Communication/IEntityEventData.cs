@@ -10,5 +10,10 @@ namespace Syretec.General.Communication
 		/// one list are sorted by it.
 		/// </summary>
 		int ListPosition { get; }
+
+		/// <summary>
+		/// Name of the entity type that changed, e.g. "KeyWord".
+		/// </summary>
+		string EntityName { get; }
 	}
 }
