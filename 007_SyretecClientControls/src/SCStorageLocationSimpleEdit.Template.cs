@@ -25,7 +25,7 @@ namespace Syretec.Client.Controls
             // The select button runs the command that lets the user pick the directory.
             if (this.GetTemplateChild<SCButton>(PART_BtnSelect) is SCButton btnSelect)
             {
-                btnSelect.SCCommandName = DocMgmtCmdNames.CMD_STORLOC_CHANGE_DIR;
+                btnSelect.SCCommandName = DocMgmtCmdNames.CMD_STORLOCDEF_LOV;
             }
 
             if (this.GetTemplateChild<SCEntityTableViewer>(PART_TblSelFileTypes) is SCEntityTableViewer tblFileTypes)

@@ -1,6 +1,9 @@
+using System.Threading.Tasks;
+using Syretec.Client.Composition;
 using Syretec.Client.Validation;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
+using Syretec.General.Trace;
 
 namespace Syretec.Client.CommandContainer
 {
@@ -24,5 +27,15 @@ namespace Syretec.Client.CommandContainer
         /// True when the hosting view passes the ID of the entity right away.
         /// </summary>
         public bool ViewModelHasIDAtInitialSetup { get; }
+
+        /// <summary>
+        /// The new entry belongs to the default tenant of the user.
+        /// </summary>
+        protected override async Task PrepareClientCreateAsync(ApplicationEvent evt)
+        {
+            await base.PrepareClientCreateAsync(evt).ConfigureAwait(true);
+            if (SCViewModel.Entity is EntityViewModel entity)
+                entity.TenantID = UIData.ServerSession.UserAccessControl.User.DefaultTenantID;
+        }
     }
 }

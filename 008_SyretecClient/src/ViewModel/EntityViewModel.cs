@@ -201,14 +201,17 @@ namespace Syretec.Client.ViewModel
 
         /// <summary>
         /// Loads the entity with the given ID, with the references and lists of the pathes, and
-        /// shows its values. ID 0 resets the view model to null.
+        /// shows its values. ID 0 resets the view model to null; an ID below zero (a new entity of
+        /// the client, UIDataDatabase.CreateNewEntityID) makes it that new entity with the default
+        /// values, with nothing to load.
         /// </summary>
         public async Task UpdateQueryParameterAsync(ApplicationEvent evt, long id)
         {
             int version = ++this.loadVersion;
-            if (id == 0)
+            if (id <= 0)
             {
-                this.ResetToDefault(evt, true);
+                this.ResetToDefault(evt, id == 0);
+                this.ID = id;
                 return;
             }
 

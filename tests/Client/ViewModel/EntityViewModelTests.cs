@@ -102,6 +102,18 @@ namespace Syretec.Tests.Client.ViewModel
         }
 
         [Fact]
+        public void NewEntityID_AsACreateFormPreparesIt_MakesANewEntryNoNullOne()
+        {
+            CategoryViewModel viewModel = LoadedCategory("Invoices", null);
+            long newId = Syretec.Client.Composition.UIDataDatabase.CreateNewEntityID();
+
+            viewModel.UpdateQueryParameterAsync(Evt, newId).GetAwaiter().GetResult();
+
+            // A null entity would leave the create commands unavailable.
+            Assert.Equal((newId, false, (string)null), (viewModel.ID, viewModel.IsNull, viewModel.Name));
+        }
+
+        [Fact]
         public void Reference_InPathes_IsFilledFromTheEntityItCarries()
         {
             var category = new Category { ID = 7, TenantID = 2, Name = "Invoices", Tenant = new Tenant { ID = 2, Description = "Office" } };

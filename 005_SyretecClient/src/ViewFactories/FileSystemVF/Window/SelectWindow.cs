@@ -59,8 +59,10 @@ namespace Syretec.Client.ViewFactories.FileSystemVF.Window
     SCFileSystemDriveDirectorySelector driveDirSelector = new SCFileSystemDriveDirectorySelector();
 
     // Both bindings go through DirectoryTree, so the view model must have it set before this runs.
+    // The selection is bound both ways: the folder the user picks in the tree is the result of
+    // the dialog.
     driveDirSelector.SetBinding( SCFileSystemDriveDirectorySelector.SCDirectoriesProperty, this.ViewData.ViewModel, vm => vm.DirectoryTree.RootDirectoriesView );
-    driveDirSelector.SetBinding( SCFileSystemDriveDirectorySelector.SCSelectedItemProperty, this.ViewData.ViewModel, vm => vm.DirectoryTree.SelectedItem );
+    driveDirSelector.SetBinding( SCFileSystemDriveDirectorySelector.SCSelectedItemProperty, this.ViewData.ViewModel, vm => vm.DirectoryTree.SelectedItem, System.Windows.Data.BindingMode.TwoWay );
 
     // Root path is copied once rather than bound, so later changes to RootPath do not reach the
     // selector.
