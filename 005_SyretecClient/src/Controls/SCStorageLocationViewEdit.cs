@@ -7,5 +7,10 @@ namespace Syretec.Client.Controls
     public class SCStorageLocationViewEdit :
         SCEntityViewEditStandard<SCStorageLocationView, SCStorageLocationSimpleEdit>
     {
+        public SCStorageLocationViewEdit()
+        {
+            // As in SCStorageLocationViewEditCreate: the file types to tick come from the view model.
+            SCEdit.SetBinding(SCStorageLocationSimpleEdit.SCStorageLocationFileTypesProperty, "StorageLocation.StorageLocationFileTypes");
+        }
     }
 }

@@ -12,6 +12,9 @@ namespace Syretec.Client.Controls
         public SCStorageLocationViewEditCreate()
             : base(null, null, v => v.SCAppCmdNameSave, StandardCmdNames.CMD_CREATE_NEW_ITEM)
         {
+            // The file types to tick for the evaluation come from the view model of the form
+            // (IStorageLocationCreateEditViewModel), the data context.
+            SCEdit.SetBinding(SCStorageLocationSimpleEdit.SCStorageLocationFileTypesProperty, "StorageLocation.StorageLocationFileTypes");
         }
     }
 }
