@@ -37,16 +37,7 @@ namespace Syretec.Client.Navigation
                         _ = parameterized.UpdateQueryParameterAsync(evt, ConvertParameter<long>(parameter));
                 };
             IAppCmdProvider commandProvider = NewCommandProvider(evt, viewModel);
-            ISimpleControlView view = NewSimpleControlView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter));
-
-            // The hosting view passes the ID of the entity; the initialized view model loads it
-            // (not awaited, the view model reports the load through its properties).
-            if (parameter is long id && viewModel is IControlViewModelBase<long> parameterized)
-            {
-                viewModel.Initialize(evt);
-                _ = parameterized.UpdateQueryParameterAsync(evt, id);
-            }
-            return WithDisposeViewModelPost(view);
+            return WithDisposeViewModelPost(NewSimpleControlView(evt, viewModel, commandProvider, CreateViewInfo(viewTypeInfo, parameter)));
         }
 
         protected abstract TViewModel NewViewModel(ApplicationEvent evt, NoData parameterValue);
