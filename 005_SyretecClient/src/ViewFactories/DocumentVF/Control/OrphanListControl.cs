@@ -73,6 +73,10 @@ internal class OrphanListControl : ControlViewFactorySimple<SCOrphanDocumentData
 		protected Client.View.IStorageLocationDirectoryDisplayInfo StorageLocationDirectoryDisplayInfo { get; }
 		protected Client.View.IStorageLocationFileDisplayInfo StorageLocationFileDisplayInfo { get; }
 
+		/// <summary>
+		/// The commands stand in the entity tool bar of the window: those of the selected folder,
+		/// then those of the selected document.
+		/// </summary>
 		protected override void AddAllCommands(ApplicationEvent evt)
 		{
 			var displayInfo_StorLocDir = StorageLocationDirectoryDisplayInfo;
@@ -82,7 +86,7 @@ internal class OrphanListControl : ControlViewFactorySimple<SCOrphanDocumentData
 			var cmd = displayInfo_StorLocDir.CreateCmd_GetDirectoryCandidates(
 				vm, vm => vm.OrphanData.StorageLocation, vm => vm.OrphanData.DocDirTree.SelectedTreeItem.Path,
 				vm => vm.OrphanData.DocDirTree.SelectedTreeItem.IsOrphan, vm => vm.OrphanData.DocDirTree.SelectedTreeItem);
-			AddCommand(DocMgmtCmdNames.CMD_STORLOC_DIR_GET_ORPHAN_CANDIDATES, cmd);
+			AddMenuReference(AddCommand(DocMgmtCmdNames.CMD_STORLOC_DIR_GET_ORPHAN_CANDIDATES, cmd), StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_DIR_SEC", 10);
 
 			var displayInfo_StorLoc = StorageLocationDirectoryDisplayInfo;
 			var vm2 = SCViewModel;
@@ -92,7 +96,7 @@ internal class OrphanListControl : ControlViewFactorySimple<SCOrphanDocumentData
 			var cmdCorr = displayInfo_StorLoc.CreateCmd_CorrectOrphanDirectoryPath(vm2, vm => vm.OrphanData.StorageLocation,
 				vm => vm.OrphanData.DocDirTree.SelectedTreeItem.Path,
 				vm => vm.OrphanData.DocDirTree.SelectedTreeItem.CorrectedDirectoryPath);
-			AddCommand(DocMgmtCmdNames.CMD_STORLOC_DIR_CORRECT_ORPHAN_DIR, cmdCorr);
+			AddMenuReference(AddCommand(DocMgmtCmdNames.CMD_STORLOC_DIR_CORRECT_ORPHAN_DIR, cmdCorr), StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_DIR_SEC", 20);
 
 			var displayInfo_StorLocFile = StorageLocationFileDisplayInfo;
 			var vm_file = SCViewModel;
@@ -100,13 +104,13 @@ internal class OrphanListControl : ControlViewFactorySimple<SCOrphanDocumentData
 			// SelectedOrphanDocInfo and differ only in how they look for matches.
 			var cmd_file = displayInfo_StorLocFile.CreateCmd_GetOrphanFileCandidatesSameName(vm_file, vm => vm.OrphanData.StorageLocation,
 				vm => vm.OrphanData.Documents.SelectedItem, vm => vm.OrphanData.SelectedOrphanDocInfo);
-			AddCommand(DocMgmtCmdNames.CMD_STORLOC_FILE_GET_ORPHAN_CAND_SAME_NAME, cmd_file);
+			AddMenuReference(AddCommand(DocMgmtCmdNames.CMD_STORLOC_FILE_GET_ORPHAN_CAND_SAME_NAME, cmd_file), StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_FILE_SEC", 30);
 			
 			var displayInfo_StorLocFile2 = StorageLocationFileDisplayInfo;
 			var vm_file2 = SCViewModel;
 			var cmd_file2 = displayInfo_StorLocFile2.CreateCmd_GetOrphanFileCandidatesSameDir(vm_file2, vm => vm.OrphanData.StorageLocation,
 				vm => vm.OrphanData.Documents.SelectedItem, vm => vm.OrphanData.SelectedOrphanDocInfo);
-			AddCommand(DocMgmtCmdNames.CMD_STORLOC_FILE_GET_ORPHAN_CAND_SAME_DIR, cmd_file2);
+			AddMenuReference(AddCommand(DocMgmtCmdNames.CMD_STORLOC_FILE_GET_ORPHAN_CAND_SAME_DIR, cmd_file2), StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_FILE_SEC", 40);
 			
 			var displayInfo_StorLocFile3 = StorageLocationFileDisplayInfo;
 			var vm_file3 = SCViewModel;
@@ -114,7 +118,7 @@ internal class OrphanListControl : ControlViewFactorySimple<SCOrphanDocumentData
 			// it needs orphan info for the selected document.
 			var cmd_file3 = displayInfo_StorLocFile3.CreateCmd_CorrectOrphanFilePath(vm_file3, vm => vm.OrphanData.StorageLocation,
 				vm => vm.OrphanData.Documents.SelectedItem, vm => vm.OrphanData.SelectedOrphanDocInfo.CorrectedFilePath);
-			AddCommand(DocMgmtCmdNames.CMD_STORLOC_FILE_CORRECT_ORPHAN_FILE_PATH, cmd_file3);
+			AddMenuReference(AddCommand(DocMgmtCmdNames.CMD_STORLOC_FILE_CORRECT_ORPHAN_FILE_PATH, cmd_file3), StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_FILE_SEC", 50);
 
 		}
 	}

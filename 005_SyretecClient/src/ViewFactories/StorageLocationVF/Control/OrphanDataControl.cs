@@ -90,12 +90,13 @@ namespace Syretec.Client.ViewFactories.StorageLocationVF.Control
             {
                 // Repoints the orphaned location at a new directory. Besides the location and new
                 // path, the command reads the CountMatch and CountNoFileSystem values of the path
-                // update, and the window closes once the change has succeeded.
-                AddCommand
+                // update, and the window closes once the change has succeeded. The window shows it
+                // in its entity tool bar.
+                AddMenuReference(AddCommand
                 (
                     DocMgmtCmdNames.CMD_STORLOC_CHANGE_DIR,
                     DisplayInfo.CreateCmd_UpdateChangeDirectory(SCViewModel, c => c.OrphanData.StorageLocation, c => c.OrphanData.StorageLocationPathUpdate.NewDirectoryPath, c => c.OrphanData.StorageLocationPathUpdate.CountMatch, c => c.OrphanData.StorageLocationPathUpdate.CountNoFileSystem, closeViewOnSuccess: true)
-                );
+                ), StandardDbMenuNames.MENU_TOOLBAR_ENTITY, "TOOL_EDIT_SEC", 10);
             }
             #endregion
         }
