@@ -12,7 +12,10 @@ namespace Syretec.Client.ViewModel
     /// <summary>
     /// Tree of entities that loads one level at a time: the roots when the parameter is set, the
     /// children of a node when the node is expanded. The derived tree names the query of a level
-    /// and makes the nodes; a filter of the tree can hide nodes.
+    /// and makes the nodes; a filter of the tree can hide nodes. A change report of the server
+    /// about the entity type of the nodes loads the levels loaded so far again: new nodes appear,
+    /// gone ones leave, the others stay with their expansion and selection (each node follows its
+    /// own entity).
     /// </summary>
     /// <typeparam name="TItem">Type of the nodes.</typeparam>
     /// <typeparam name="TParameter">Type of the parameter of the tree, e.g. the ID of a storage
@@ -31,6 +34,7 @@ namespace Syretec.Client.ViewModel
         private TItem selectedItem;
         private bool isLoading;
         private int loadVersion;
+        private EntityChangesSubscription entityChanges;
 
         /// <param name="pathes">References and lists loaded with each entity.</param>
         /// <param name="parameterValidator">Whether a parameter gives roots; for any other the tree
@@ -102,6 +106,7 @@ namespace Syretec.Client.ViewModel
             if (!parameterValidator(parameterValue))
                 return;
 
+            entityChanges ??= new EntityChangesSubscription(evt, GetChildEntityQuery(null).QueryType.EntityName, EntityPathes.Empty, OnEntitiesChanged);
             IsLoading = true;
             try
             {
@@ -201,7 +206,8 @@ namespace Syretec.Client.ViewModel
                 if (version != loadVersion)
                     return;
 
-                foreach (long id in ids)
+                // A reload after a change report may have added some of them meanwhile.
+                foreach (long id in ids.Where(id => !parent.Children.Items.Any(c => c.EntityID == id)))
                 {
                     TItem child = CreateItemViewModel(id, pathes, parent);
                     allLoadedItems.Add(child);
@@ -219,9 +225,82 @@ namespace Syretec.Client.ViewModel
             }
         }
 
+        private void OnEntitiesChanged(ApplicationEvent evt)
+        {
+            if (parameterValidator(currentParameterValue))
+                _ = ReloadAsync(evt);
+        }
+
+        /// <summary>
+        /// Loads the roots and the children of every node whose children are loaded again.
+        /// </summary>
+        private async Task ReloadAsync(ApplicationEvent evt)
+        {
+            int version = loadVersion;
+            try
+            {
+                await ReloadLevelAsync(evt, null, RootItems, version).ConfigureAwait(true);
+                foreach (TItem parent in allLoadedItems.Where(i => i.IsChildrenLoaded).ToList())
+                {
+                    if (version == loadVersion && allLoadedItems.Contains(parent))
+                        await ReloadLevelAsync(evt, parent, parent.Children, version).ConfigureAwait(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Tracer.Instance.TraceException(evt, new TraceMethodRef(this, ThisClass, nameof(ReloadAsync)), ex);
+            }
+        }
+
+        private async Task ReloadLevelAsync<T>(ApplicationEvent evt, TItem parent, TreeItemList<T> level, int version)
+            where T : class
+        {
+            IReadOnlyList<long> ids = await QueryIDsAsync(evt, parent?.EntityID).ConfigureAwait(true);
+            if (version != loadVersion)
+                return;
+
+            foreach (TItem item in level.Items.Cast<TItem>().Where(i => !ids.Contains(i.EntityID)).ToList())
+            {
+                level.Remove(item as T);
+                RemoveItem(evt, item);
+            }
+            foreach (long id in ids.Where(id => !level.Items.Cast<TItem>().Any(i => i.EntityID == id)).ToList())
+            {
+                TItem item = CreateItemViewModel(id, pathes, parent);
+                if (parent == null)
+                {
+                    AddItem(evt, item);
+                    RootItems.Add(item);
+                }
+                else
+                {
+                    allLoadedItems.Add(item);
+                    item.PropertyChanged += Item_PropertyChanged;
+                    parent.AddChildItem(evt, item);
+                }
+            }
+            ApplyFilter(level);
+            parent?.RefreshHasChildItems();
+        }
+
+        /// <summary>
+        /// Closes a node that is gone, with the nodes loaded below it.
+        /// </summary>
+        private void RemoveItem(ApplicationEvent evt, TItem item)
+        {
+            foreach (TItem child in item.Children.Items.Cast<TItem>().ToList())
+                RemoveItem(evt, child);
+            allLoadedItems.Remove(item);
+            item.PropertyChanged -= Item_PropertyChanged;
+            if (ReferenceEquals(SelectedItem, item))
+                SelectedItem = null;
+            item.Close(evt);
+        }
+
         protected override void CloseData(ApplicationEvent evt)
         {
             ++loadVersion;
+            entityChanges?.Unsubscribe();
             foreach (TItem item in allLoadedItems)
                 item.PropertyChanged -= Item_PropertyChanged;
             base.CloseData(evt);

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Syretec.Client.Communication;
-using Syretec.Client.Composition;
 using Syretec.Database;
 using Syretec.Database.Model.Path;
 using Syretec.Database.Model.Query;
-using Syretec.Database.Model.Reflection;
-using Syretec.General.Communication;
 using Syretec.General.Data;
 using Syretec.General.Trace;
 
@@ -55,11 +51,10 @@ namespace Syretec.Client.ViewModel
         private object loadedParameterValue;
 
         /// <summary>
-        /// The change reports of the server, subscribed at the first load of its own, and the
-        /// entity types of the list and of its pathes.
+        /// The change reports of the server about the entity types of the list and of its
+        /// pathes, subscribed at the first load of its own.
         /// </summary>
-        private IEntityEventProcessor entityEventProcessor;
-        private HashSet<string> loadedEntityNames;
+        private EntityChangesSubscription entityChanges;
 
         /// <summary>
         /// List whose query parameter is valid whenever it is not the default of its type.
@@ -232,7 +227,7 @@ namespace Syretec.Client.ViewModel
             int version = ++this.loadVersion;
             this.loadedQueryType = loadQueryType;
             this.loadedParameterValue = parameterValue;
-            this.SubscribeEntitiesChanged(evt, loadQueryType.EntityName);
+            this.entityChanges ??= new EntityChangesSubscription(evt, loadQueryType.EntityName, this.pathes, this.OnEntitiesChanged);
             this.IsLoading = true;
             try
             {
@@ -262,43 +257,14 @@ namespace Syretec.Client.ViewModel
             }
         }
 
-        private void SubscribeEntitiesChanged(ApplicationEvent evt, string entityName)
-        {
-            if (this.entityEventProcessor != null)
-            {
-                return;
-            }
-
-            this.loadedEntityNames = new HashSet<string>();
-            AddEntityNames(UIData.Container.GetObject<IEntityModel>(evt), entityName, this.pathes, this.loadedEntityNames);
-            this.entityEventProcessor = UIData.Container.GetObject<IEntityEventProcessor>(evt);
-            this.entityEventProcessor.EntitiesChanged += this.OnEntitiesChanged;
-        }
-
-        /// <summary>
-        /// Adds the entity type and the entity types its pathes lead to.
-        /// </summary>
-        private static void AddEntityNames(IEntityModel model, string entityName, EntityPathes entityPathes, HashSet<string> names)
-        {
-            names.Add(entityName);
-            IEntityInfo entityInfo = model.GetEntityInfo(entityName);
-            foreach (INavigationPropertyInfo target in entityInfo.Targets.Concat<INavigationPropertyInfo>(entityInfo.TargetLists))
-            {
-                if (entityPathes.ContainsNeighbour(target.Name))
-                {
-                    AddEntityNames(model, target.TargetEntityName, entityPathes.GetNeighbourPathes(target.Name), names);
-                }
-            }
-        }
-
         /// <summary>
         /// A change report that names an entity type of the list loads the list again.
         /// </summary>
-        private void OnEntitiesChanged(object sender, EntitiesChangedEventArgs e)
+        private void OnEntitiesChanged(ApplicationEvent evt)
         {
-            if (this.loadedQueryType != null && e.Changes.GetOrderedEventList().Any(c => this.loadedEntityNames.Contains(c.EntityName)))
+            if (this.loadedQueryType != null)
             {
-                _ = this.ReloadAsync(e.InitiatingEvent);
+                _ = this.ReloadAsync(evt);
             }
         }
 
@@ -497,10 +463,7 @@ namespace Syretec.Client.ViewModel
         protected override void CloseData(ApplicationEvent evt)
         {
             ++this.loadVersion;
-            if (this.entityEventProcessor != null)
-            {
-                this.entityEventProcessor.EntitiesChanged -= this.OnEntitiesChanged;
-            }
+            this.entityChanges?.Unsubscribe();
             foreach (var viewModel in this.entities)
             {
                 viewModel.Close(evt);

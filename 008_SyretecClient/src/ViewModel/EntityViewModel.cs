@@ -19,6 +19,8 @@ namespace Syretec.Client.ViewModel
     /// pathes: a child view model exists only for a path the pathes contain.
     /// A derived class implements the entity interface and the view model interface of its
     /// entity; the members here implement the parts of them that all entities share.
+    /// A view model that loads its entity by ID and is no reference of another follows the
+    /// changes the server reports about its entity type or one on its pathes.
     /// </summary>
     public abstract class EntityViewModel : ViewModel, IEntityViewModelBase
     {
@@ -61,6 +63,18 @@ namespace Syretec.Client.ViewModel
         /// </summary>
         private EntityDataSet pendingDataSet;
         private IEntity pendingEntityData;
+
+        /// <summary>
+        /// A reference of another view model follows the data of that one, not the change reports.
+        /// </summary>
+        private bool isReference;
+
+        /// <summary>
+        /// The ID last given to UpdateQueryParameterAsync, and the change reports of the server,
+        /// subscribed at its first load of an ID of the database.
+        /// </summary>
+        private long loadedID;
+        private EntityChangesSubscription entityChanges;
 
         protected EntityViewModel(string entityName, EntityPathes pathes)
         {
@@ -203,9 +217,24 @@ namespace Syretec.Client.ViewModel
         /// Loads the entity with the given ID, with the references and lists of the pathes, and
         /// shows its values. ID 0 resets the view model to null; an ID below zero (a new entity of
         /// the client, UIDataDatabase.CreateNewEntityID) makes it that new entity with the default
-        /// values, with nothing to load.
+        /// values, with nothing to load. From then on a change report about its entity type or
+        /// one on its pathes loads it again.
         /// </summary>
-        public async Task UpdateQueryParameterAsync(ApplicationEvent evt, long id)
+        public Task UpdateQueryParameterAsync(ApplicationEvent evt, long id)
+        {
+            this.loadedID = id;
+            if (id > 0 && !this.isReference)
+            {
+                this.entityChanges ??= new EntityChangesSubscription(evt, this.entityName, this.pathes, this.OnEntitiesChanged);
+            }
+
+            return this.LoadAsync(evt, id, true);
+        }
+
+        /// <summary>
+        /// Loads the entity; forceFieldChange false keeps the fields the user has changed.
+        /// </summary>
+        private async Task LoadAsync(ApplicationEvent evt, long id, bool forceFieldChange)
         {
             int version = ++this.loadVersion;
             if (id <= 0)
@@ -232,7 +261,7 @@ namespace Syretec.Client.ViewModel
                 }
                 else
                 {
-                    this.UpdateFromDataSet(evt, dataSet, entityData, true);
+                    this.UpdateFromDataSet(evt, dataSet, entityData, forceFieldChange);
                 }
             }
             finally
@@ -241,6 +270,26 @@ namespace Syretec.Client.ViewModel
                 {
                     this.IsLoading = false;
                 }
+            }
+        }
+
+        private void OnEntitiesChanged(ApplicationEvent evt)
+        {
+            if (this.loadedID > 0)
+            {
+                _ = this.ReloadAsync(evt);
+            }
+        }
+
+        private async Task ReloadAsync(ApplicationEvent evt)
+        {
+            try
+            {
+                await this.LoadAsync(evt, this.loadedID, false).ConfigureAwait(true);
+            }
+            catch (Exception ex)
+            {
+                Tracer.Instance.TraceException(evt, new TraceMethodRef(this, ThisClass, nameof(ReloadAsync)), ex);
             }
         }
 
@@ -461,6 +510,7 @@ namespace Syretec.Client.ViewModel
         protected override void CloseData(ApplicationEvent evt)
         {
             ++this.loadVersion;
+            this.entityChanges?.Unsubscribe();
             this.UnsubscribeAllTranslationObservers(evt);
             base.CloseData(evt);
         }
@@ -484,6 +534,7 @@ namespace Syretec.Client.ViewModel
             }
 
             field = new TFactory().CreateEntityViewModel(this.pathes.GetNeighbourPathes(name));
+            field.isReference = true;
             this.AddChild(evt, field);
         }
 

@@ -9,6 +9,7 @@ using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
 using Syretec.Database.Entities;
+using Syretec.Database.Model.Path;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
@@ -188,6 +189,25 @@ namespace Syretec.Tests.Client.Composition
             Assert.Equal(parentId, Entities<ICategoryViewModel>(startData.Lists[0]).Single(c => c.ID == childId).ParentID);
             Assert.Equal("Syretec AG", person.Organizations.ObservedEntities.First().Organization.Name);
             Assert.Equal(("Eva", 2), (person.FirstName, person.Organizations.ObservedEntities.Count()));
+        }
+
+        /// <summary>
+        /// An entity view model loaded by ID, as the edit views hold it, follows the changes the
+        /// server reports: it shows the new name and keeps the description the user has typed.
+        /// </summary>
+        [Fact]
+        public void EntityLoadedByID_FollowsTheServersChangesAndKeepsTheUsersInput()
+        {
+            long id = Create((IDocumentManagementService s, IClientRequest<IKeyWordNewData> r) => s.NewKeyWord(r),
+                (IKeyWordNewData)new KeyWordNewData(tenantId, "Steuer", null));
+            using var view = new DatabaseControlViewModelEntity<KeyWordViewModel, KeyWordViewModelFactory, IKeyWordViewModel>(EntityPathes.Empty);
+            view.Initialize(client.Evt);
+            view.UpdateQueryParameterAsync(client.Evt, id).Wait();
+            view.Entity.Description = "Belege";
+
+            Call((IDocumentManagementService s, IClientRequest<IKeyWordUpdateData> r) => s.UpdateKeyWord(r), (IKeyWordUpdateData)new KeyWordUpdateData(id, 0, "Steuern", null));
+
+            Assert.Equal(("Steuern", "Belege"), (view.Entity.Name, view.Entity.Description));
         }
 
         /// <summary>
