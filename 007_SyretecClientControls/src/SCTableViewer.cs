@@ -12,6 +12,7 @@ using System.Windows.Data;
 using Syretec.Client.CommandContainer;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
+using Syretec.General.Collections;
 
 namespace Syretec.Client.Controls
 {
@@ -319,7 +320,7 @@ namespace Syretec.Client.Controls
             SCSetupColumns(SCGetItemType(listViewModel, items));
             if (currentSorter != null)
             {
-                view.CustomSort = sortDescending ? new ReverseComparer(currentSorter) : currentSorter;
+                view.CustomSort = sortDescending ? new InverseComparer(currentSorter) : currentSorter;
             }
             listView.ItemsSource = view;
             SCApplyFilter();
@@ -416,22 +417,7 @@ namespace Syretec.Client.Controls
                 }
                 sortDescending = ReferenceEquals(sorter, currentSorter) && !sortDescending;
                 currentSorter = sorter;
-                view.CustomSort = sortDescending ? new ReverseComparer(sorter) : sorter;
-            }
-        }
-
-        private sealed class ReverseComparer : IComparer
-        {
-            private readonly IComparer inner;
-
-            public ReverseComparer(IComparer inner)
-            {
-                this.inner = inner;
-            }
-
-            public int Compare(object x, object y)
-            {
-                return inner.Compare(y, x);
+                view.CustomSort = sortDescending ? new InverseComparer(sorter) : sorter;
             }
         }
     }

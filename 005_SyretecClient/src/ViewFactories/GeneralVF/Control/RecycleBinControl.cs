@@ -1,4 +1,3 @@
-using System;
 using Syretec.Client.CommandContainer;
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -6,7 +5,6 @@ using Syretec.Client.Navigation;
 using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 using Syretec.Composition;
-using Syretec.General.Messages;
 using Syretec.General.Trace;
 using Syretec.General.UAC;
 
@@ -37,13 +35,6 @@ namespace Syretec.Client.ViewFactories.GeneralVF.Control
             }
 
             protected override bool HasDetailView => false;
-        }
-
-        [Serializable]
-        [UserMessageInfoDe("Papierkorb")]
-        [UserMessageInfoEn("Recycle bin")]
-        public class RecycleBin_Title : UserMessage
-        {
         }
     }
 }
