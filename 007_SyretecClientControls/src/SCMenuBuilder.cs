@@ -65,7 +65,7 @@ namespace Syretec.Client.Controls
         public static string GetText(AppCmdDescriptor descriptor)
         {
             IAppCmdData data = descriptor.Command.CommandData;
-            var message = data?.CmdVerb ?? data?.CmdName;
+            var message = data?.CmdName ?? data?.CmdVerb;
             return message?.GetMessageText(UIData.Translator) ?? descriptor.Name;
         }
 

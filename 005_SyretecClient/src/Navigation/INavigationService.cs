@@ -38,6 +38,11 @@ namespace Syretec.Client.Navigation
         ISimpleControlView CreateSimpleControlView(ApplicationEvent evt, Type hostControlType, string viewTypeID, object parameter);
 
         /// <summary>
+        /// The view type of the ID; null when there is none.
+        /// </summary>
+        IViewTypeInfo FindViewTypeInfo(string viewTypeID);
+
+        /// <summary>
         /// Asks the user a yes/no question. True for yes, false for no; the default answer is the
         /// button that is preselected.
         /// </summary>

@@ -179,6 +179,9 @@ namespace Syretec.Client.Navigation
             return ((IControlViewFactory)GetFactory(registration)).CreateControlView(evt, viewTypeInfo, parameter);
         }
 
+        public IViewTypeInfo FindViewTypeInfo(string viewTypeID)
+            => viewTypeInfos.Value.TryGetValue(viewTypeID ?? string.Empty, out IViewTypeInfo info) ? info : null;
+
         private IViewTypeInfo GetViewTypeInfo(string viewTypeID)
         {
             if (string.IsNullOrEmpty(viewTypeID))

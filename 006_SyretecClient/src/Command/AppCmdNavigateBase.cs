@@ -3,6 +3,7 @@ using System.Globalization;
 using Syretec.Client.Composition;
 using Syretec.Client.Navigation;
 using Syretec.Client.UserMessages;
+using Syretec.Client.View;
 using Syretec.Client.ViewModel;
 using Syretec.General.Trace;
 using Syretec.General.UAC;
@@ -42,7 +43,9 @@ namespace Syretec.Client.Command
             if (string.IsNullOrEmpty(viewTypeID))
                 throw new ArgumentNullException(nameof(viewTypeID));
 
-            return new AppCmdData("Navigate" + viewTypeID, new CmdVerbOpen(), new CmdNavigateName(), new CmdNavigateDescription());
+            // The view type names the command and tells what it opens.
+            IViewTypeInfo viewType = UIData.IsInitialized ? UIData.Navigation.FindViewTypeInfo(viewTypeID) : null;
+            return new AppCmdData("Navigate" + viewTypeID, new CmdVerbOpen(), viewType?.Name ?? new CmdNavigateName(), viewType?.Description ?? new CmdNavigateDescription());
         }
 
         protected override bool GetIsAvailable()

@@ -49,6 +49,12 @@ namespace Syretec.Client.ViewModels
         /// </summary>
         public ReferencedEntityTreeViewModelMultiSelect<IDocumentViewModel, IDocument_CategoryViewModel, CategoryViewModel, CategoryViewModelFactory> Categories { get; private set; }
 
+        /// <summary>
+        /// All categories of the tree, e.g. for a saved document filter that takes the
+        /// sub-categories of its categories along.
+        /// </summary>
+        public IEntityListViewModel<ICategoryViewModel> CategoryList => categoryList;
+
         protected override void InitializeData(ApplicationEvent evt)
         {
             base.InitializeData(evt);

@@ -181,6 +181,14 @@ namespace Syretec.Client.ViewFactories.OverviewVF.Window
                 AddMenuReference(cmd2, StandardMenuNames.MENU_MAIN,
                     "MAIN_VIEW_DOC_DEFAULT_SEC", 20);
 
+                // The saved document filters, beside the document list.
+                AppCmdNavigateControlNoParam c11 = new AppCmdNavigateControlNoParam(SCViewModel,
+                    "11800", MAIN_AREA, true);
+                AppCmdDescriptor cmd12 = AddCommand("DOC_FILTER_LIST", c11, null,
+                    DocMgmtEntityIconDefs.DocumentFilter);
+                AddMenuReference(cmd12, StandardMenuNames.MENU_MAIN,
+                    "MAIN_VIEW_DOC_DEFAULT_SEC", 30);
+
                 //Comando para mostrar la vista de organizaciones.
                 AppCmdNavigateControlNoParam c3 = new AppCmdNavigateControlNoParam(SCViewModel,
                     "11200", MAIN_AREA, true);
