@@ -182,10 +182,10 @@ namespace Syretec.Database.Model.Query {
           var found = false;
           for (int i = 0; i < pathList.Count; i++) {
             var item = pathList[i];
-            // The test is a plain string prefix, so "Own" also counts as covered by "Owner".
-            if (item.StartsWith(path, false, CultureInfo.InvariantCulture)) {
+            // The test works on whole segments, so "Own" is not counted as covered by "Owner".
+            if (item == path || item.StartsWith(path + ".", false, CultureInfo.InvariantCulture)) {
               found = true;
-            } else if (path.StartsWith(item, false, CultureInfo.InvariantCulture)) {
+            } else if (path.StartsWith(item + ".", false, CultureInfo.InvariantCulture)) {
               pathList[i] = path;
               found = true;
             }
@@ -383,13 +383,13 @@ namespace Syretec.Database.Model.Query {
     }
 
     IQueryable<TEntity> IEntityQueryType<TEntity>.Apply(IQueryable<TEntity> queriable, object parameterValue) {
-      // Both branches do the same cast; a value of another type throws InvalidCastException here,
-      // without the wrapping done by CastParameterValue.
+      // Values of another type are wrapped by CastParameterValue, as for the other untyped entry
+      // points.
       if (parameterValue is TParameter) {
         var temp = (TParameter) parameterValue;
         return Apply(queriable, temp);
       } else {
-        return Apply(queriable, (TParameter) parameterValue);
+        return Apply(queriable, CastParameterValue(parameterValue));
       }
     }
 
