@@ -274,14 +274,15 @@ namespace Syretec.General.Cache
                     RemoveCachedBoList(createCachedBoList.Query);
                     // Data is null if the list never finished loading, and enumerating it would
                     // then throw.
-                    foreach (IBusinessObject bo in createCachedBoList.Data)
-                    {
-                        CachedBo cachedBo = GetCachedBo(bo);
-                        if (cachedBo != null)
+                    if (createCachedBoList.Data != null)
+                        foreach (IBusinessObject bo in createCachedBoList.Data)
                         {
-                            RemoveCboIfNotUsed(cachedBo);
+                            CachedBo cachedBo = GetCachedBo(bo);
+                            if (cachedBo != null)
+                            {
+                                RemoveCboIfNotUsed(cachedBo);
+                            }
                         }
-                    }
                 }
             }
         }
