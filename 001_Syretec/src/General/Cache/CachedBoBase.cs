@@ -79,11 +79,11 @@ namespace Syretec.General.Cache
             // again.
             if (data != null)
                 return Clone(data);
-            if(loaderTask == null)
-                loaderTask = LoadDataAsyncInternal(evt);
+            Task task = loaderTask ?? LoadDataAsyncInternal(evt);
+            if (loaderTask == null && !task.IsCompleted)
+                loaderTask = task;
 
-            if (loaderTask != null)
-                await loaderTask.ConfigureAwait(true);
+            await task.ConfigureAwait(true);
 
             // If the load threw, the await rethrows and this line is not reached.
             return Clone(data);
