@@ -17,13 +17,13 @@ namespace Syretec.General.Collections
         /// Keyed by the source collection object, so lists that do not override Equals are told
         /// apart by reference.
         /// </summary>
-        private readonly Dictionary<IEnumerable<TItem>, HashSet<TItem>> sourceItems;
+        private readonly Dictionary<IEnumerable<TItem>, List<TItem>> sourceItems;
 
         public ObservableCollectionUnion()
         {
             this.targetCollection = new ObservableCollection<TItem>();
             this.Items = new ReadOnlyObservableCollection<TItem>(this.targetCollection);
-            this.sourceItems = new Dictionary<IEnumerable<TItem>, HashSet<TItem>>();
+            this.sourceItems = new Dictionary<IEnumerable<TItem>, List<TItem>>();
         }
 
         /// <summary>
@@ -32,13 +32,13 @@ namespace Syretec.General.Collections
         /// </summary>
         private void AddItem(IEnumerable<TItem> collection, TItem item)
         {
-            if (this.sourceItems.TryGetValue(collection, out HashSet<TItem> setOfSourceItems))
+            if (this.sourceItems.TryGetValue(collection, out List<TItem> setOfSourceItems))
             {
                 setOfSourceItems.Add(item);
             }
             else
             {
-                this.sourceItems.Add(collection, new HashSet<TItem> { item });
+                this.sourceItems.Add(collection, new List<TItem> { item });
             }
 
             this.targetCollection.Add(item);
@@ -46,7 +46,7 @@ namespace Syretec.General.Collections
 
         private void RemoveItem(IEnumerable<TItem> collection, TItem item)
         {
-            if (this.sourceItems.TryGetValue(collection, out HashSet<TItem> setOfSourceItems))
+            if (this.sourceItems.TryGetValue(collection, out List<TItem> setOfSourceItems))
             {
                 setOfSourceItems.Remove(item);
             }
@@ -57,12 +57,17 @@ namespace Syretec.General.Collections
         }
 
         /// <summary>
-        /// Acts only for a source that already has an entry in sourceItems. Its items are re-added
+        /// Creates an entry in sourceItems for a source that has none. Its items are re-added
         /// at the end of the target, not at their former positions.
         /// </summary>
         private void ResetCollection(IEnumerable<TItem> collection)
         {
-            if (this.sourceItems.TryGetValue(collection, out HashSet<TItem> setOfSourceItems))
+            if (!this.sourceItems.ContainsKey(collection))
+            {
+                this.sourceItems.Add(collection, new List<TItem>());
+            }
+
+            if (this.sourceItems.TryGetValue(collection, out List<TItem> setOfSourceItems))
             {
                 foreach (TItem item in setOfSourceItems)
                 {
