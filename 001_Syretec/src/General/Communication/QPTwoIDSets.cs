@@ -59,8 +59,9 @@ namespace Syretec.General.Communication
         public override int GetHashCode()
         {
             // XOR of all IDs is order-independent, which keeps the hash consistent with set
-            // equality. Equal IDs cancel out, so {5,5} hashes like an empty list.
-            return FirsIDs.Concat( SecondIDs ).Aggregate( 0, ( x, y ) => x.GetHashCode() ^ y.GetHashCode() );
+            // equality. Each list is reduced to its distinct IDs first, so repeated IDs do not
+            // change the hash.
+            return FirsIDs.Distinct().Concat( SecondIDs.Distinct() ).Aggregate( 0, ( x, y ) => x.GetHashCode() ^ y.GetHashCode() );
         }
 
         #endregion
