@@ -65,14 +65,15 @@ namespace Syretec.General.Svg
                 }
             }
 
-            // A duplicate name, as in "fill:red;fill:blue", makes ToDictionary throw
-            // ArgumentException, so repeated declarations in one style fail.
+            // A duplicate name, as in "fill:red;fill:blue", keeps the last declaration.
             return new SvgAttributeValueDict(styleList);
         }
 
         SvgAttributeValueDict(IEnumerable<(string attributeName, string attributeValue)> styles)
         {
-            styleDict = styles.ToDictionary(k => k.Item1, k => k.Item2);
+            styleDict = new Dictionary<string, string>();
+            foreach (var k in styles)
+                styleDict[k.Item1] = k.Item2;
         }
 
         /// <summary>
