@@ -28,7 +28,7 @@ namespace Syretec.General.Svg
         /// NAME_href_xl.
         /// </summary>
         public static readonly XName NAME_stop = XNamespace.Get(NAMESPACE_SVG).GetName("stop");
-        public static readonly XName NAME_href = XNamespace.Get(NAMESPACE_SVG).GetName("href");
+        public static readonly XName NAME_href = XNamespace.None.GetName("href");
         public static readonly XName NAME_href_xl = XNamespace.Get(NAMESPACE_XLINK).GetName("href");
     }
 }
