@@ -65,6 +65,18 @@ namespace Syretec.General.Svg
             return null;
         }
 
+        private static Double? GetDoubleOrPercent(XElement element, SvgAttributeValueDictHierarchy style, String attributeName)
+        {
+            if (!style.TryGetAttributeValue(element, attributeName, out String avalue) || avalue == null)
+                return null;
+
+            String trimmed = avalue.Trim();
+            if (trimmed.EndsWith("%", StringComparison.Ordinal))
+                return GetDouble(trimmed.Substring(0, trimmed.Length - 1)) / 100.0;
+
+            return GetDouble(avalue);
+        }
+
         private static Boolean TryGetDouble(XElement element, String attributeName, out Double value)
         {
             Double? tmp = GetDouble(element, attributeName);
@@ -102,7 +114,7 @@ namespace Syretec.General.Svg
             {
                 case "px": return 1.0;
                 case "cm": return 37.795;
-                case "mm": return 0.37795;
+                case "mm": return 3.7795;
                 case "in": return 96;
                 case "pt": return 1.33333;
                 case "pc": return 16;
@@ -379,7 +391,7 @@ namespace Syretec.General.Svg
         {
             SvgAttributeValueDictHierarchy thisStyle = SvgAttributeValueDictHierarchy.FromElement(parentStyle, gradienStop);
 
-            Double? offset = GetDouble(gradienStop, thisStyle, SvgConstants.NAME_offset);
+            Double? offset = GetDoubleOrPercent(gradienStop, thisStyle, SvgConstants.NAME_offset);
             Double? opacity = GetDouble(gradienStop, thisStyle, SvgConstants.NAME_stop_opacity);
             GColor color = GetColor(gradienStop, thisStyle, SvgConstants.NAME_stop_color, opacity.GetValueOrDefault(1.0));
 
@@ -398,10 +410,10 @@ namespace Syretec.General.Svg
         {
             SvgAttributeValueDictHierarchy style = SvgAttributeValueDictHierarchy.FromElement(SvgAttributeValueDictHierarchy.EMPTY, linearGradienDefinition);
 
-            Double? x1 = GetDouble(linearGradienDefinition, style, SvgConstants.NAME_x1);
-            Double? y1 = GetDouble(linearGradienDefinition, style, SvgConstants.NAME_y1);
-            Double? x2 = GetDouble(linearGradienDefinition, style, SvgConstants.NAME_x2);
-            Double? y2 = GetDouble(linearGradienDefinition, style, SvgConstants.NAME_y2);
+            Double? x1 = GetDoubleOrPercent(linearGradienDefinition, style, SvgConstants.NAME_x1);
+            Double? y1 = GetDoubleOrPercent(linearGradienDefinition, style, SvgConstants.NAME_y1);
+            Double? x2 = GetDoubleOrPercent(linearGradienDefinition, style, SvgConstants.NAME_x2);
+            Double? y2 = GetDoubleOrPercent(linearGradienDefinition, style, SvgConstants.NAME_y2);
 
             if (x1 == null || y1 == null || x2 == null || y2 == null)
                 return null;
@@ -800,6 +812,8 @@ namespace Syretec.General.Svg
                 StringBuilder str = new StringBuilder();
                 while (!isEoPath && IsNumber(currentChar))
                 {
+                    if ((currentChar == '-' || currentChar == '+') && str.Length > 0 && str[str.Length - 1] != 'e')
+                        break;
                     str.Append(currentChar);
                     NextChar(out currentChar);
                 }
@@ -837,13 +851,13 @@ namespace Syretec.General.Svg
 
             // Gives the implicit first control point of an S segment. It mirrors the previous
             // cubic's second control point through the current point. When the previous segment is
-            // not cubic, the figure start point is used instead. This must run before the new
+            // not cubic, the current point is used instead. This must run before the new
             // segment is added, while current is still the previous end point.
             GPoint GetLastBezierControlPoint()
             {
                 GElementPathFigureSegmentBezier bezier = (segments.LastOrDefault() as GElementPathFigureSegmentBezier);
                 if (bezier == null)
-                    return figureStartPoint;
+                    return current;
 
                 return GPoint.Mirror(current, bezier.ControlTarget);
             }
@@ -853,7 +867,7 @@ namespace Syretec.General.Svg
             {
                 GElementPathFigureSegmentQuadraticBezier bezier = (segments.LastOrDefault() as GElementPathFigureSegmentQuadraticBezier);
                 if (bezier == null)
-                    return figureStartPoint;
+                    return current;
 
                 return GPoint.Mirror(current, bezier.Control);
             }
@@ -900,6 +914,7 @@ namespace Syretec.General.Svg
                         {
                             ClosePath(false);
                             figureStartPoint = p;
+                            activeCommand = 'L';
                             commandOk = true;
                         }
                         break;
@@ -913,6 +928,7 @@ namespace Syretec.General.Svg
                         {
                             ClosePath(false);
                             figureStartPoint = p;
+                            activeCommand = 'l';
                             commandOk = true;
                         }
                         break;
