@@ -413,7 +413,7 @@ namespace Syretec.General.Trace
                     EntryType = TraceEntryType.Info
                 }
                 .SetTimeStampeEventId(applicationEvent)
-                .SetMethod(method)
+                .SetOptionalMethod(method)
                 .SetMessage(format, parameters);
         }
 
@@ -448,7 +448,7 @@ namespace Syretec.General.Trace
                     EntryType = TraceEntryType.Warning
                 }
                 .SetTimeStampeEventId(applicationEvent)
-                .SetMethod(method)
+                .SetOptionalMethod(method)
                 .SetMessage(format, parameters);
         }
 
@@ -475,7 +475,7 @@ namespace Syretec.General.Trace
                     EntryType = TraceEntryType.Error
                 }
                 .SetTimeStampeEventId(applicationEvent)
-                .SetMethod(method)
+                .SetOptionalMethod(method)
                 .SetMessage(exception);
         }
 
@@ -504,7 +504,7 @@ namespace Syretec.General.Trace
                     EntryType = TraceEntryType.Error
                 }
                 .SetTimeStampeEventId(applicationEvent)
-                .SetMethod(method)
+                .SetOptionalMethod(method)
                 .SetMessage(format, parrameters);
         }
 
@@ -560,6 +560,11 @@ namespace Syretec.General.Trace
             InstanceID = method.InstanceID;
 
             return this;
+        }
+
+        private TraceEntry SetOptionalMethod(TraceMethodRef method)
+        {
+            return method == null ? this : SetMethod(method);
         }
 
         private TraceEntry SetException(Exception ex)
