@@ -31,7 +31,7 @@ namespace Syretec.General.Xml
         /// here.
         /// </summary>
         public SimpleXmlReader(string filename)
-            : this(new FileStream(filename, FileMode.Open))
+            : this(new FileStream(filename, FileMode.Open, FileAccess.Read))
         {
         }
 
