@@ -33,11 +33,10 @@ namespace Syretec.Client.EntityDisplayInfos
 
  
         /// <summary>
-        /// Shows the deleted item's entity name, not its item name, so the title reflects what kind
-        /// of entity was deleted.
+        /// Shows the deleted item's item name, so each deleted entry can be told apart.
         /// </summary>
         private static readonly GenericPropertyBinder<IDEL_StorageLocationViewModel, string> binderName =
-            new(vm => vm.DeletedItem.EntityName);
+            new(vm => vm.DeletedItem.ItemName);
 
         /// <summary>
         /// Must stay after binderName and be initialized before any instance, because the
