@@ -26,11 +26,11 @@ internal class RecycleBinListVTI : ViewTypeInfo<NoData>
     }
 
     /// <summary>
-    /// The navigation key is the same one used by the property dialog in this namespace, not a
-    /// "NavDEL_" key.
+    /// The navigation key is a "NavDEL_" key of its own, distinct from the property dialog in this
+    /// namespace.
     /// </summary>
     public RecycleBinListVTI(IFormInfoDict forms) /* Note: Do not add any instance parameters here! They will not be populated using the container and will cause runtime errors. */
-        : base(forms[FORM_ID], WindowSizesDb.EntityList, "NavPersonLocationRelationOpen", new CmdNav_DEL_PersonLocationRelationList_Name(), new CmdNav_DEL_PersonLocationRelationList_Description()) { }
+        : base(forms[FORM_ID], WindowSizesDb.EntityList, "NavDEL_PersonLocationRelationList", new CmdNav_DEL_PersonLocationRelationList_Name(), new CmdNav_DEL_PersonLocationRelationList_Description()) { }
 
     [Serializable]
     [UserMessageInfoDe("Gelöschte Person-Ort-Beziehungen")]
