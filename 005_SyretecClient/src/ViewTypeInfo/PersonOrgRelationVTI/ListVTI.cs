@@ -27,11 +27,10 @@ internal class ListVTI : ViewTypeInfo<NoData>
     }
 
     /// <summary>
-    /// The navigation key here ends in "Open", while the sibling list views use a key ending in
-    /// "List".
+    /// The navigation key here ends in "List", like the sibling list views.
     /// </summary>
     public ListVTI(IFormInfoDict forms) /* Note: Do not add any instance parameters here! They will not be populated using the container and will cause runtime errors. */
-        : base(forms[FORM_ID], WindowSizesDb.EntityListViewEditCreate, "NavPersonOrganizationRelationOpen", new CmdNav_PersonOrganizationRelationList_Name(), new CmdNav_PersonOrganizationRelationList_Description()) { }
+        : base(forms[FORM_ID], WindowSizesDb.EntityListViewEditCreate, "NavPersonOrganizationRelationList", new CmdNav_PersonOrganizationRelationList_Name(), new CmdNav_PersonOrganizationRelationList_Description()) { }
 
     /// <summary>
     /// Caption for the relation list, with separate German and English text.
