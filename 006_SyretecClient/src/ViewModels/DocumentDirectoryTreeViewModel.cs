@@ -219,6 +219,7 @@ namespace Syretec.Client.ViewModels
             }
 
             docDir.DocumentIDs.Remove(document.ID);
+            docDir.TreeItem.Item.FileCount = docDir.DocumentIDs.Count;
 
             // The folder still holds documents, so the tree shape is unchanged.
             if (docDir.DocumentIDs.Count > 0)
@@ -232,6 +233,10 @@ namespace Syretec.Client.ViewModels
             while (docDir.TreeItem.Children.Count == 0 && docDir.DocumentIDs.Count == 0)
             {
                 var parent = docDir.TreeItem.Parent;
+                if (selectedPathes.Remove(docDir.TreeItem.Item.Path))
+                {
+                    this.SelectedPathesChanged?.Invoke(this, new());
+                }
                 this.RemoveTreeItem(docDir.TreeItem);
 
                 if (parent is null)
@@ -240,6 +245,11 @@ namespace Syretec.Client.ViewModels
                 }
 
                 docDir = directoryDict[parent.Item.Path];
+            }
+
+            if (docDir.TreeItem.Children.Count > 0)
+            {
+                UpdateParentChecked(docDir.TreeItem);
             }
 
             UpdateIsChecked();
@@ -334,7 +344,7 @@ namespace Syretec.Client.ViewModels
                     item = item.Parent;
                 }
                 // Update list
-                selectedPathes.RemoveWhere(c => c.Contains(item.Item.Path));
+                selectedPathes.RemoveWhere(c => IsSameOrSubPath(c, item.Item.Path));
                 selectedPathes.Add(item.Item.Path);
                 this.SelectedPathesChanged?.Invoke(this, new());
             }
@@ -349,6 +359,7 @@ namespace Syretec.Client.ViewModels
                 }
                 else
                 {
+                    selectedPathes.RemoveWhere(c => IsSameOrSubPath(c, item.Item.Path));
                     var p = item.Parent;
                     var ps = new Stack<TreeItemViewModel<DocumentDirectoryViewModel>>();
                     while (p is not null && !selectedPathes.Contains(p.Item.Path))
@@ -375,6 +386,12 @@ namespace Syretec.Client.ViewModels
                 }
                 this.SelectedPathesChanged?.Invoke(this, new());
             }
+        }
+
+        private static bool IsSameOrSubPath(string candidate, string path)
+        {
+            var prefix = IO::Path.EndsInDirectorySeparator(path) ? path : path + IO::Path.DirectorySeparatorChar;
+            return candidate == path || candidate.StartsWith(prefix, StringComparison.Ordinal);
         }
 
         private void UpdateIsChecked()
