@@ -49,10 +49,10 @@ namespace Syretec.Client.ViewModels
         /// </summary>
         private async Task FinishExistingEntitiesJobAsync()
         {
-            if (this.entitiesJob != null)
+            while (this.entitiesJob is { } job)
             {
-                await this.entitiesJob.ConfigureAwait(true);
-                this.entitiesJob = null;
+                await job.ConfigureAwait(true);
+                if (this.entitiesJob == job) this.entitiesJob = null;
             }
         }
 
@@ -88,10 +88,10 @@ namespace Syretec.Client.ViewModels
                     break;
                 case ListChangeType.ItemRemoved:
                     if (e.Item is IDocumentViewModel removedDoc &&
-                        this.DocumentKinds.ContainsObservedEntityWithID(removedDoc.KindID))
+                        this.DocumentKinds.ContainsObservedEntityWithID(removedDoc.KindID) &&
+                        !this.monitoredSourceList.Items.OfType<IDocumentViewModel>().Any(d => d.KindID == removedDoc.KindID))
                     {
-                        // The kind is removed even if other documents still carry it, so the kind
-                        // list can lack kinds still in use until the next clear rebuilds it.
+                        // The kind is removed only when no other document still carries it.
                         this.DocumentKinds.RemoveEntity(e.Evt, removedDoc.KindID);
                     }
                     break;
