@@ -103,7 +103,7 @@ namespace Syretec.Client.ViewModels
             {
                 // Failures are traced and not rethrown, since callers may start the load without
                 // awaiting it.
-                resultEx = null;
+                resultEx = ex;
 
                 //Hier lösen wir keine Exception aus, da das in einem fire&forget Aufruf erfolgt
                 Tracer.Instance.TraceException(evt, method, ex);
