@@ -72,7 +72,7 @@ namespace Syretec.Client.ViewModels
 
 		/// <summary>
 		/// Detaches handlers and clears children at every depth below parent, but keeps parent
-		/// itself. The dictionary entries stay in place.
+		/// itself. The dictionary entries of the removed children are removed as well.
 		/// </summary>
 		private void RemoveSubDirectories(ApplicationEvent evt, OrphanDocDirTreeItemViewModel? parent)
 		{
@@ -81,6 +81,7 @@ namespace Syretec.Client.ViewModels
 			foreach (OrphanDocDirTreeItemViewModel child in parent.Children.OfType<OrphanDocDirTreeItemViewModel>())
 			{
 				child.PropertyChanged -= TreeItem_PropertyChanged;
+				treeItemDict.Remove(child.Item.Path);
 				RemoveSubDirectories(evt, child);
             }
 
@@ -156,6 +157,7 @@ namespace Syretec.Client.ViewModels
                 do
                 {
                     treeItem.PropertyChanged -= TreeItem_PropertyChanged;
+                    treeItemDict.Remove(treeItem.Item.Path);
 
                     if (treeItem.Parent is OrphanDocDirTreeItemViewModel parentTreeItem)
                     {
@@ -169,6 +171,8 @@ namespace Syretec.Client.ViewModels
                     treeItem = treeItem.Parent as OrphanDocDirTreeItemViewModel;
 
                 } while (treeItem is not null && treeItem.Children.Count is 0);
+
+                TreeItemCount = treeItemDict.Count;
             }
 		}
 
