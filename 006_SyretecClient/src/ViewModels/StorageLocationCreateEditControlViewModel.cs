@@ -30,7 +30,10 @@ namespace Syretec.Client.ViewModels {
         }
         
         public async Task UpdateQueryParameterAsync(ApplicationEvent evt, Int64 queryParameter) {
-            await storageLocation.SetIDAsync(evt, queryParameter);
+            id = queryParameter;
+            if (storageLocation is not null) {
+                await storageLocation.SetIDAsync(evt, queryParameter);
+            }
         }
         
         public StorageLocationCreateEditDependentViewModel StorageLocation {
