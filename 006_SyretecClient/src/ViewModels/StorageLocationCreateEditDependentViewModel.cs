@@ -92,6 +92,8 @@ namespace Syretec.Client.ViewModels {
                 Tracer.Instance.TraceBeginEvent(evt, ThisClass);
                 await SetIDAsync(evt, id);
                 Tracer.Instance.TraceEndEvent(evt, ThisClass);
+            } else {
+                this.id = id;
             }
         }
         
