@@ -305,8 +305,8 @@ namespace Syretec.Client.ViewModels {
                     }
                 case nameof(IStorageLocationDirectoryViewModel.DocumentPersonID): {
                         // Unlike the other references, the person's name is built from three
-                        // fields, and the code assumes DocumentPerson is non-null.
-                        person!.UpdateFromModel(Directory.DocumentPersonID, DocMgmtNameHelper.GetPersonFullName(Directory.DocumentPerson!.Title, Directory.DocumentPerson!.FirstName, Directory.DocumentPerson!.LastName));
+                        // fields.
+                        person!.UpdateFromModel(Directory.DocumentPersonID, Directory.DocumentPerson == null ? null : DocMgmtNameHelper.GetPersonFullName(Directory.DocumentPerson!.Title, Directory.DocumentPerson!.FirstName, Directory.DocumentPerson!.LastName));
                         break;
                     }
                 case nameof(IStorageLocationDirectoryViewModel.DocumentKeyWordID): {
@@ -360,7 +360,7 @@ namespace Syretec.Client.ViewModels {
             AddChild(evt, organization);
 
             person = new EntityNamePropertyViewModel(personNameIdMapper);
-            person.UpdateFromModel(Directory.DocumentPersonID, DocMgmtNameHelper.GetPersonFullName(Directory.DocumentPerson!.Title, Directory.DocumentPerson!.FirstName, Directory.DocumentPerson!.LastName));
+            person.UpdateFromModel(Directory.DocumentPersonID, Directory.DocumentPerson == null ? null : DocMgmtNameHelper.GetPersonFullName(Directory.DocumentPerson!.Title, Directory.DocumentPerson!.FirstName, Directory.DocumentPerson!.LastName));
             AddChild(evt, person);
             
             keyWord = new EntityNamePropertyViewModel(keyWordNameIdMapper);
