@@ -97,6 +97,9 @@ namespace Syretec.Client.Controls
         {
             base.OnApplyTemplate();
 
+            SCEntityComboBoxContainer comboRelationType = (SCEntityComboBoxContainer)base.GetTemplateChild(PART_ComboRelationType);
+            this.SCBindComboRelationType(evt, comboRelationType);
+
             SCCommunicationChannelTypeComboBox comboType = (SCCommunicationChannelTypeComboBox)base.GetTemplateChild( PART_ComboChannelType);
             this.SCBindComboType(evt, comboType);
 
