@@ -49,7 +49,7 @@ namespace Syretec.Client.Controls
 
 			// Set after the template is applied, so the bound text updates from the current
 			// DataContext; a DataContext of another type leaves it null.
-			this.SCDataContext = this.DataContext as IDocument_KeyWordViewModel;
+			this.SetCurrentValue(SCDataContextProperty, this.DataContext as IDocument_KeyWordViewModel);
 		}
 
 		public CornerRadius SCCornerRadius
