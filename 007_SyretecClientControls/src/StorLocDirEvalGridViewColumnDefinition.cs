@@ -23,8 +23,8 @@ namespace Syretec.Client.Controls
       if (ReferenceEquals(evalSelector, null)) throw new ArgumentNullException("evalSelector");
 
       var dataTemplateInfo = new DataTemplateInfo<SCStorageLocationDirectoryEvalView>(
-        new PropertyBindingDefinitionVM<SCStorageLocationDirectoryEvalView, IStorageLocationDirectory_EvaluationViewModel>(
-          c => c.SCEvaluation, vm => vm));
+        new PropertyBindingDefinitionVM<SCStorageLocationDirectoryEvalView, TViewModel>(
+          c => c.SCEvaluation, System.Linq.Expressions.Expression.Lambda<Func<TViewModel, object>>(evalSelector.Body, evalSelector.Parameters)));
 
       return new StorLocDirEvalGridViewColumnDefinition(header, null, dataTemplateInfo);
     }
