@@ -63,9 +63,10 @@ namespace Syretec.Database.Entities
     #endregion
 
     /// <summary>
-    /// This property has no DataMember, so DataContractSerializer leaves it out and a deserialized
-    /// instance keeps 0. The Serializable path still carries its backing field.
+    /// This property is a DataMember, so DataContractSerializer writes it with the other members.
+    /// The Serializable path still carries its backing field.
     /// </summary>
+    [DataMember]
     public long CategoryID { get; set; }
     #endregion // IDEL_Document_Category
 
