@@ -80,8 +80,9 @@ namespace Syretec.Database.Entities
     #endregion
 
     /// <summary>
-    /// Not a DataMember, so DataContractSerializer drops it and the name comes back null.
+    /// Full name of the organization.
     /// </summary>
+    [DataMember]
     public string FullName { get; set; }
     #endregion // IDEL_Organization
 

@@ -85,7 +85,7 @@ namespace Syretec.Database.Entities
     #endregion
 
     /// <summary>
-    /// Unlike DEL_Organization.FullName, the name parts are DataMembers and travel with the record.
+    /// Like DEL_Organization.FullName, the name parts are DataMembers and travel with the record.
     /// Each one may be null.
     /// </summary>
     [DataMember]
