@@ -69,6 +69,10 @@ namespace Syretec.General.Pattern
                                                 keys.Add(c, current);
                                         }
                                 }
+                                else
+                                {
+                                        current = null;
+                                }
                         }
 
                         // All three of year, month and day are required.
