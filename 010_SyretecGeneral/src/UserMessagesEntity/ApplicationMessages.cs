@@ -250,13 +250,13 @@ namespace Syretec.General.UserMessagesEntity {
    [Serializable]
    [UserMessageInfoDe("Art der Organisation (Dokument) (gelöscht)")]
    [UserMessageInfoEn("Kind of organisation (document) (deleted)")]
-   [EntityUserMessageAttribute(EntityName = "DocumentOrganizationRelation")]
+   [EntityUserMessageAttribute(EntityName = "DEL_DocumentOrganizationRelation")]
    public sealed class
             Entity_DEL_DocumentOrganizationRelation : UserMessage {
       /// <summary>
       /// This class's type name carries DEL_, and its texts end in "(gelöscht)" and "(deleted)".
-      /// The EntityName in its attribute is the one shown above, so any lookup by entity name goes
-      /// by that string, not by the class name.
+      /// The EntityName in its attribute is the name of the deleted entity, so any lookup by entity
+      /// name goes by that string, not by the class name.
       /// </summary>
       public Entity_DEL_DocumentOrganizationRelation() : base() { }
    }
@@ -273,7 +273,7 @@ namespace Syretec.General.UserMessagesEntity {
    [Serializable]
    [UserMessageInfoDe("Art der Person (Dokument) (gelöscht)")]
    [UserMessageInfoEn("Kind of person (document) (deleted)")]
-   [EntityUserMessageAttribute(EntityName = "DocumentPersonRelation")]
+   [EntityUserMessageAttribute(EntityName = "DEL_DocumentPersonRelation")]
    public sealed class Entity_DEL_DocumentPersonRelation : UserMessage {
       /// <summary>
       /// This class follows the same pattern: DEL_ in the type name and in the texts, with its
@@ -545,7 +545,7 @@ namespace Syretec.General.UserMessagesEntity {
    [Serializable]
    [UserMessageInfoDe("Art des Kommunikationswegs (Person) (gelöscht)")]
    [UserMessageInfoEn("Kind of communication channel (person) (deleted)")]
-   [EntityUserMessageAttribute(EntityName = "PersonCommunicationChannelRelation")]
+   [EntityUserMessageAttribute(EntityName = "DEL_PersonCommunicationChannelRelation")]
    public sealed
       class Entity_DEL_PersonCommunicationChannelRelation : UserMessage {
       /// <summary>
@@ -567,7 +567,7 @@ namespace Syretec.General.UserMessagesEntity {
    [Serializable]
    [UserMessageInfoDe("Art der Organisation (Person) (gelöscht)")]
    [UserMessageInfoEn("Kind of organisation (person) (deleted)")]
-   [EntityUserMessageAttribute(EntityName = "PersonOrganizationRelation")]
+   [EntityUserMessageAttribute(EntityName = "DEL_PersonOrganizationRelation")]
    public sealed
       class Entity_DEL_PersonOrganizationRelation : UserMessage {
       /// <summary>
