@@ -95,6 +95,13 @@ namespace Syretec.Database.Commands.CategoryCmd
             // own descendant.
             UpdateCmd<TDbContainer>.EnforceParentAllowed(this.Database.Categories, category.ID, this.ParameterValue.ParentID);
 
+            var newParentId = this.ParameterValue.ParentID;
+            var tenantId = category.TenantID;
+            if (newParentId != null && !this.Database.Categories.Any(c => c.ID == newParentId.Value && c.TenantID == tenantId))
+            {
+                throw new UserMessageException(new UserMessagesDb.CategoryDoesNotExist(newParentId.Value));
+            }
+
             category.Name        = this.ParameterValue.Name;
             category.Description = this.ParameterValue.Description;
             category.ParentID    = this.ParameterValue.ParentID;
