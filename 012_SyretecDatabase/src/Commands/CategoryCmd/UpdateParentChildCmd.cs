@@ -33,9 +33,15 @@ namespace Syretec.Database.Commands.CategoryCmd
             var category = EntityManagement.GetEntityByID<Category, UserMessagesEntity.Entity_Category>(this.Evt, this.Database.Categories, this.ParameterValue.ChildID);
             
             this.EnforceTenantAllowed(category.TenantID);
-            // The parent is checked for loops and existence, but not for whether it belongs to the
-            // same tenant as the child.
+            // The parent is checked for loops and existence, and must belong to the child's tenant.
             UpdateCmd<TDbContainer>.EnforceParentAllowed(this.Database.Categories, this.ParameterValue.ChildID, this.ParameterValue.ParentID);
+
+            var parentId = this.ParameterValue.ParentID.Value;
+            var tenantId = category.TenantID;
+            if (!this.Database.Categories.Any(c => c.ID == parentId && c.TenantID == tenantId))
+            {
+                throw new UserMessageException(new UserMessagesDb.CategoryDoesNotExist(parentId));
+            }
 
             category.ParentID = this.ParameterValue.ParentID;
 
