@@ -45,8 +45,11 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
             // never having ID 0.
             if (resultID == 0)
             {
-                // enforce the category exists
-                EntityManagement.EnforceEntityExists<Category, General.UserMessagesEntity.Entity_Category>(Evt, Database.Categories, ParameterValue.CategoryID);
+                // enforce the category exists in the filter's tenant
+                if (!Database.Categories.Any(c => c.ID == ParameterValue.CategoryID && c.TenantID == filter.TenantID))
+                {
+                    throw new General.Exceptions.UserMessageException(new UserMessagesDb.EntityIDDoesNotExist(new General.UserMessagesEntity.Entity_Category(), ParameterValue.CategoryID));
+                }
 
                 // a tad of work for linking that category
                 var link = new DocumentFilter_Category()
@@ -56,8 +59,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
                     CategoryID = ParameterValue.CategoryID
                 };
 
-                // The link takes its tenant from the filter. The category is only checked to
-                // exist, not checked against the filter's tenant.
+                // The link takes its tenant from the filter, which is also the category's tenant.
                 Database.DocumentFilter_Category.Add(link);
                 Database.SaveChanges();
 
