@@ -40,8 +40,7 @@ namespace Syretec.Database.Commands.PersonCmd
                 db.DEL_Location.Remove(location);
             }
 
-            // This loop has no ToList snapshot, unlike the two above.
-            foreach (var delOrganization in delPerson.Organizations)
+            foreach (var delOrganization in delPerson.Organizations.ToList())
             {
                 db.DEL_Person_Organization.Remove(delOrganization);
             }
