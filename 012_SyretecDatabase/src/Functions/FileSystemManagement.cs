@@ -765,6 +765,19 @@ namespace Syretec.Database.Functions
         }
 
         /// <summary>
+        /// Testet, ob "path" gleich "basePath" ist oder darunter liegt.
+        /// </summary>
+        private static bool IsSameOrSubPath(string path, string basePath)
+        {
+            if (path.Equals(basePath, StringComparison.Ordinal))
+            {
+                return true;
+            }
+            string prefix = Path.EndsInDirectorySeparator(basePath) ? basePath : basePath + Path.DirectorySeparatorChar;
+            return path.StartsWith(prefix, StringComparison.Ordinal);
+        }
+
+        /// <summary>
         /// Testet, ob ein Verzeichnis als Speicherort hinzugefügt werden kann
         /// </summary>
         internal static void EnforceValidStorageLocationDefinition(DbSet<StorageLocation> storageLocations, long tenantId, long? existingStorageLocationId, string newDefinition, out string regularDirectoryName)
@@ -782,14 +795,14 @@ namespace Syretec.Database.Functions
             List<string> existings = [.. storageLocations.Where(c => c.TenantID == tenantId && c.ID != existingStorageLocationId).Select(c => c.Definition)];
 
             // Gibt es Directories die "in" der Neuen liegen?
-            string? existingDir = existings.Where(c => c.Contains(regulartName, StringComparison.Ordinal)).FirstOrDefault();
+            string? existingDir = existings.Where(c => IsSameOrSubPath(c, regulartName)).FirstOrDefault();
             if (existingDir != null)
             {
                 throw new UserMessageException(new StorageLocationOverlap(existingDir));
             }
 
             // Gibt es Directories die "in" der Neuen enthalten sind?
-            existingDir = existings.Where(c => regulartName.Contains(c, StringComparison.Ordinal)).FirstOrDefault();
+            existingDir = existings.Where(c => IsSameOrSubPath(regulartName, c)).FirstOrDefault();
             if (existingDir != null)
             {
                 throw new UserMessageException(new StorageLocationOverlap(existingDir));
