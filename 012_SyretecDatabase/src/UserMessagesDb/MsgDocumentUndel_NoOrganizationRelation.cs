@@ -4,8 +4,9 @@ namespace Syretec.Database.UserMessagesDb
 
 	/// <summary>
 	/// Error text: restoring stops because no document organization relation exists; this class
-	/// carries no Serializable attribute.
+	/// carries the Serializable attribute.
 	/// </summary>
+	[System.Serializable]
 	[UserMessageInfoDe("Wiederherstellen nicht möglich, da es keine Dokument-Organisations-Beziehung gibt.")]
 	[UserMessageInfoEn("Recreation not possible, because there is no document organization relation.")]
 	public sealed class MsgDocumentUndel_NoOrganizationRelation : UserMessage
