@@ -137,9 +137,10 @@ namespace Syretec.DocMgmt.Sqlite.App
                     resultEx = ex;
                     Tracer.Instance.TraceError(evt, method, "Initialisierung des Clients ist fehlgeschlagen");
                     Tracer.Instance.TraceException(evt, method, ex);
-                    // The application keeps running after a failed initialization; only the error
-                    // is shown.
+                    // After a failed initialization the error is shown and the application shuts
+                    // down.
                     ShowError(ex);
+                    Shutdown();
                 }
             }
 
