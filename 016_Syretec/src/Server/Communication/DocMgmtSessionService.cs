@@ -63,8 +63,8 @@ namespace Syretec.Server.Communication
                 CloseCurrentSession(evt);
 
                 long id = sessionManager.Value.CreateNewId();
-                // currentSession is replaced before login runs, so after a failed login it still
-                // points to the new, unopened session and Connected reports true.
+                // currentSession is replaced before login runs; a failed login clears it again,
+                // so Connected reports false.
                 currentSession = new DocMgmtSession(id, loginDataValidator.Value, callback.Value);
                 sessionManager.Value.AddSession(currentSession);
 
@@ -72,6 +72,7 @@ namespace Syretec.Server.Communication
             }
             catch (Exception ex)
             {
+                currentSession = null;
                 resultEx = ex;
                 Tracer.Instance.TraceException(evt, method, ex);
                 result = FunctionReturnValueExt.CreateReturnValueFailed(new GeneralError(ex));
@@ -193,7 +194,7 @@ namespace Syretec.Server.Communication
         }
 
         /// <summary>
-        /// True from the start of OpenSessionAsync until CloseAsync succeeds.
+        /// True from the start of OpenSessionAsync until it fails or CloseAsync succeeds.
         /// </summary>
         public bool Connected => currentSession != null;
 
