@@ -31,6 +31,14 @@ namespace Syretec.Tests.Database
         }
 
         [Fact]
+        public void QueryType_KeepsAPathThatIsOnlyAStringPrefixOfAnother()
+        {
+            var queryType = new EntityQueryType<Document, long>(Document.ENTITY_NAME, "byFile", (d, p) => d.File.ID == p && d.FileType.ID == p);
+
+            Assert.Equal(new[] { "File", "FileType" }, queryType.Pathes);
+        }
+
+        [Fact]
         public void EntityPathes_GroupsPathsByFirstSegmentAndDropsPathsStartingWithADot()
         {
             var pathes = new EntityPathes(new[] { "Organizations.Organization", "Organizations", "Tenant", "Tenant", "", ".Kind" });
