@@ -30,6 +30,7 @@ namespace Syretec.Tests.General
         [InlineData("yyy-mm-dd", false)]
         [InlineData("yyyy-mmm-dd", false)]
         [InlineData("yy-mm-dd-yy", false)]
+        [InlineData("yy-yy-mm-dd", false)]
         public void ValidateDatePattern_NeedsEachOfYearMonthDayOnceWithAllowedLength(string pattern, bool valid)
         {
             Assert.Equal(valid, PatternHelper.ValidateDatePattern(pattern));
