@@ -443,11 +443,11 @@ namespace Syretec.General.Svg
         {
             SvgAttributeValueDictHierarchy style = SvgAttributeValueDictHierarchy.FromElement(SvgAttributeValueDictHierarchy.EMPTY, radialGradientDefinition);
 
-            Double? cx = GetDouble(radialGradientDefinition, style, SvgConstants.NAME_cx);
-            Double? cy = GetDouble(radialGradientDefinition, style, SvgConstants.NAME_cy);
+            Double? cx = GetDoubleOrPercent(radialGradientDefinition, style, SvgConstants.NAME_cx);
+            Double? cy = GetDoubleOrPercent(radialGradientDefinition, style, SvgConstants.NAME_cy);
             Double? rx = GetDouble(radialGradientDefinition, style, SvgConstants.NAME_rx);
             Double? ry = GetDouble(radialGradientDefinition, style, SvgConstants.NAME_ry);
-            Double? r = GetDouble(radialGradientDefinition, style, SvgConstants.NAME_r);
+            Double? r = GetDoubleOrPercent(radialGradientDefinition, style, SvgConstants.NAME_r);
 
             if (rx == null && ry == null)
             {
