@@ -5,18 +5,17 @@ namespace Syretec.General.UserMessagesEntity
     using Syretec.General.Messages;
     
     /// <summary>
-    /// Represents a userMessage linking to entity PersonLocationRelation
+    /// Represents a userMessage linking to entity DEL_PersonLocationRelation
     /// </summary>
     [Serializable]
-    [EntityUserMessage(EntityName = "PersonLocationRelation")]
+    [EntityUserMessage(EntityName = "DEL_PersonLocationRelation")]
     [UserMessageInfoDe("Art des Orts (Person) (gelöscht)")]
     [UserMessageInfoEn("Kind of location (person) (deleted)")]
     public sealed class Entity_DEL_PersonLocationRelation : UserMessage
     {
         /// <summary>
-        /// The class name carries a DEL_ prefix while the attribute names the entity
-        /// PersonLocationRelation, so the label is looked up by that entity name, not by the class
-        /// name.
+        /// The attribute names the entity DEL_PersonLocationRelation, so the label is looked up by
+        /// that entity name, not by the class name.
         /// </summary>
         public Entity_DEL_PersonLocationRelation():base()
         {
@@ -72,8 +71,8 @@ namespace Syretec.General.UserMessagesEntity
     public sealed class Entity_DEL_StorageLocation : UserMessage
     {
         /// <summary>
-        /// The entity name keeps the DEL_ prefix, unlike the PersonLocationRelation label, so
-        /// deleted storage locations are labelled under their own entity name.
+        /// The entity name keeps the DEL_ prefix, so deleted storage locations are labelled under
+        /// their own entity name.
         /// </summary>
         public Entity_DEL_StorageLocation():base()
         {
