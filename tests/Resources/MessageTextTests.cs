@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Syretec.Client.Composition;
+using Syretec.Database.Entities;
+using Syretec.Database.Messages;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.Tests.Client.Commands;
@@ -42,6 +44,17 @@ namespace Syretec.Tests.Resources
                 new KeyWordNewData(tenantId, "", null));
 
             Assert.Equal("Name must not be empty", response.Result.CreateUserMessage().GetMessageText(UIData.Translator));
+        }
+
+        [Fact]
+        public void EntityNames_OfARelationAndOfItsDeletedEntries()
+        {
+            var info = UIData.Container.GetObject<IEntityUserMessageInfo>(client.Evt);
+
+            Assert.Equal("Kind of organisation (document)",
+                info.GetEntityName(DocumentOrganizationRelation.ENTITY_NAME).GetMessageText(UIData.Translator));
+            Assert.Equal("Kind of organisation (document) (deleted)",
+                info.GetEntityName(DEL_DocumentOrganizationRelation.ENTITY_NAME).GetMessageText(UIData.Translator));
         }
     }
 }
