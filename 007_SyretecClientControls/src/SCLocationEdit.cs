@@ -34,8 +34,7 @@ namespace Syretec.Client.Controls
 
 
     /// <summary>
-    /// Hook for binding the relation type combo; nothing in SCOnApplyTemplate calls it, so
-    /// overriding it alone has no effect.
+    /// Hook for binding the relation type combo.
     /// </summary>
     protected virtual void SCBindComboRelationType(ApplicationEvent evt, SCEntityComboBoxContainer comboRelationType)
     {
@@ -76,6 +75,9 @@ namespace Syretec.Client.Controls
 
       // A template part of another type makes the cast throw; a missing part reaches the hook as
       // null.
+      var comboRelationType = (SCEntityComboBoxContainer)GetTemplateChild(PART_ComboRelationType);
+      SCBindComboRelationType(evt, comboRelationType);
+
       var txtStreet = (SCTextBox)GetTemplateChild(PART_TxtStreet);
       SCBindTextStreet(evt, txtStreet);
 
