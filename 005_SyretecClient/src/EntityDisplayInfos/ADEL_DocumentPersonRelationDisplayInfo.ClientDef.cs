@@ -42,10 +42,10 @@ namespace Syretec.Client.EntityDisplayInfos
 
 		#region List Binding
 		/// <summary>
-		/// Binds the entity name of the removed item, which the base class uses as its name binder.
+		/// Binds the item name of the removed item, which the base class uses as its name binder.
 		/// </summary>
 		private static readonly Binders.GenericPropertyBinder<IDEL_DocumentPersonRelationViewModel, string> binderName =
-			new Binders.GenericPropertyBinder<IDEL_DocumentPersonRelationViewModel, string> (vm => vm.DeletedItem.EntityName);
+			new Binders.GenericPropertyBinder<IDEL_DocumentPersonRelationViewModel, string> (vm => vm.DeletedItem.ItemName);
 
 
 		/// <summary>

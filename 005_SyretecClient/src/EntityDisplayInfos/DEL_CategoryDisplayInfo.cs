@@ -72,9 +72,9 @@ namespace Syretec.Client.EntityDisplayInfos;
         }
 
         /// <summary>
-        /// Binds the deleted item's entity name, while the name column shows ItemName.
+        /// Binds the deleted item's item name, as the name column shows it.
         /// </summary>
-        private static readonly GenericPropertyBinder<IDEL_CategoryViewModel, string> binderName = new GenericPropertyBinder<IDEL_CategoryViewModel, string>(vm => vm.DeletedItem.EntityName);
+        private static readonly GenericPropertyBinder<IDEL_CategoryViewModel, string> binderName = new GenericPropertyBinder<IDEL_CategoryViewModel, string>(vm => vm.DeletedItem.ItemName);
 
         private static EntityGridListViewModeInfo CreateEntityGridListViewModeInfo()
         {

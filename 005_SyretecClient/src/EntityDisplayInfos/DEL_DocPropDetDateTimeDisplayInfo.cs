@@ -53,7 +53,7 @@ namespace Syretec.Client.EntityDisplayInfos
 
         #region Properties
 
-        private static readonly GenericPropertyBinder<IDEL_DocPropDetDateTimeViewModel, string> binderName = new GenericPropertyBinder<IDEL_DocPropDetDateTimeViewModel, string>(vm => vm.DeletedItem.EntityName);
+        private static readonly GenericPropertyBinder<IDEL_DocPropDetDateTimeViewModel, string> binderName = new GenericPropertyBinder<IDEL_DocPropDetDateTimeViewModel, string>(vm => vm.DeletedItem.ItemName);
 
         #endregion
 

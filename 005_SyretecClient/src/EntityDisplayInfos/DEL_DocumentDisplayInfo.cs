@@ -51,7 +51,7 @@ namespace Syretec.Client.EntityDisplayInfos
 
         #region Properties
 
-        private static readonly GenericPropertyBinder<IDEL_DocumentViewModel, string> binderName = new GenericPropertyBinder<IDEL_DocumentViewModel, string>(vm => vm.DeletedItem.EntityName);
+        private static readonly GenericPropertyBinder<IDEL_DocumentViewModel, string> binderName = new GenericPropertyBinder<IDEL_DocumentViewModel, string>(vm => vm.DeletedItem.ItemName);
 
         #endregion
 

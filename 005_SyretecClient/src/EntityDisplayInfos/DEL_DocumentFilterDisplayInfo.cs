@@ -36,7 +36,7 @@ namespace Syretec.Client.EntityDisplayInfos
       /// </summary>
       public static readonly string ENTITY_NAME_ID = DEL_DocumentFilter.ENTITY_NAME_ID.ToString(System.Globalization.CultureInfo.InvariantCulture);
       
-      private static readonly GenericPropertyBinder<EntityViewModels.IDEL_DocumentFilterViewModel, string> binderName = new GenericPropertyBinder<EntityViewModels.IDEL_DocumentFilterViewModel, string>(vm => vm.DeletedItem.EntityName);
+      private static readonly GenericPropertyBinder<EntityViewModels.IDEL_DocumentFilterViewModel, string> binderName = new GenericPropertyBinder<EntityViewModels.IDEL_DocumentFilterViewModel, string>(vm => vm.DeletedItem.ItemName);
 
       /// <summary>
       /// The static initializer runs top to bottom, so gridInfo is built before the path fields

@@ -36,7 +36,7 @@ namespace Syretec.Client.EntityDisplayInfos
       /// </summary>
       public static readonly string ENTITY_NAME_ID = DEL_DocumentKind.ENTITY_NAME_ID.ToString(System.Globalization.CultureInfo.InvariantCulture);
       
-      private static readonly GenericPropertyBinder<EntityViewModels.IDEL_DocumentKindViewModel, string> binderName = new GenericPropertyBinder<EntityViewModels.IDEL_DocumentKindViewModel, string>(vm => vm.DeletedItem.EntityName);
+      private static readonly GenericPropertyBinder<EntityViewModels.IDEL_DocumentKindViewModel, string> binderName = new GenericPropertyBinder<EntityViewModels.IDEL_DocumentKindViewModel, string>(vm => vm.DeletedItem.ItemName);
 
       /// <summary>
       /// Declared before the path fields, and static fields initialize in textual order, so the

@@ -42,11 +42,11 @@ namespace Syretec.Client.EntityDisplayInfos
 
 		#region List Binding
 		/// <summary>
-		/// Binds the entity name of the removed item, which the base class receives as its name
+		/// Binds the item name of the removed item, which the base class receives as its name
 		/// binder.
 		/// </summary>
 		private static readonly Binders.GenericPropertyBinder<IDEL_DocumentOrganizationRelationViewModel, string> binderName =
-			new Binders.GenericPropertyBinder<IDEL_DocumentOrganizationRelationViewModel, string> (vm => vm.DeletedItem.EntityName);
+			new Binders.GenericPropertyBinder<IDEL_DocumentOrganizationRelationViewModel, string> (vm => vm.DeletedItem.ItemName);
 
 
 		/// <summary>

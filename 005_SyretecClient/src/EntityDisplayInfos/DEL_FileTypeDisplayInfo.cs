@@ -103,11 +103,11 @@ namespace Syretec.Client.EntityDisplayInfos
 		public static readonly string ENTITY_NAME_ID = DEL_FileType.ENTITY_NAME_ID.ToString(CultureInfo.InvariantCulture);
 		
 		/// <summary>
-		/// The display name comes from the deleted item's own entity name, not from this wrapper
+		/// The display name comes from the deleted item's own item name, not from this wrapper
 		/// type.
 		/// </summary>
 		private static readonly GenericPropertyBinder<IDEL_FileTypeViewModel, string> binderName
-			= new GenericPropertyBinder<IDEL_FileTypeViewModel, string>(vm => vm.DeletedItem.EntityName);
+			= new GenericPropertyBinder<IDEL_FileTypeViewModel, string>(vm => vm.DeletedItem.ItemName);
 		
 		/// <summary>
 		/// One grid definition serves both list slots in the constructor, so a column change

@@ -102,7 +102,7 @@ namespace Syretec.Client.EntityDisplayInfos
 		public static readonly string ENTITY_NAME_ID = DEL_KeyWord.ENTITY_NAME_ID.ToString(CultureInfo.InvariantCulture);
 		
 		private static readonly GenericPropertyBinder<IDEL_KeyWordViewModel, string> binderName
-			= new GenericPropertyBinder<IDEL_KeyWordViewModel, string>(vm => vm.DeletedItem.EntityName);
+			= new GenericPropertyBinder<IDEL_KeyWordViewModel, string>(vm => vm.DeletedItem.ItemName);
 		
 		/// <summary>
 		/// Shared by both list slots in the constructor, so edits affect both.

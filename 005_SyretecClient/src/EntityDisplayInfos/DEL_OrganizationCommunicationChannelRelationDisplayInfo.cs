@@ -87,9 +87,9 @@ namespace Syretec.Client.EntityDisplayInfos
 
     #region Gridview Columns Binder attributes
     /// <summary>
-    /// The display name binder shows the entity name of the deleted item, not its item name.
+    /// The display name binder shows the item name of the deleted item.
     /// </summary>
-    private static readonly GenericPropertyBinder<IDEL_OrganizationCommunicationChannelRelationViewModel,string> binderName = new GenericPropertyBinder<IDEL_OrganizationCommunicationChannelRelationViewModel, string>(vm => vm.DeletedItem.EntityName );
+    private static readonly GenericPropertyBinder<IDEL_OrganizationCommunicationChannelRelationViewModel,string> binderName = new GenericPropertyBinder<IDEL_OrganizationCommunicationChannelRelationViewModel, string>(vm => vm.DeletedItem.ItemName );
 
     #endregion
 

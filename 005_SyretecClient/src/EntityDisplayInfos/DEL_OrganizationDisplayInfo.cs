@@ -84,7 +84,7 @@ namespace Syretec.Client.EntityDisplayInfos
     #region Odjects
 
     #region Gridview Columns Binder attributes
-    private static readonly GenericPropertyBinder<IDEL_OrganizationViewModel,string> binderName = new GenericPropertyBinder<IDEL_OrganizationViewModel, string>(vm => vm.DeletedItem.EntityName );
+    private static readonly GenericPropertyBinder<IDEL_OrganizationViewModel,string> binderName = new GenericPropertyBinder<IDEL_OrganizationViewModel, string>(vm => vm.DeletedItem.ItemName );
 
     #endregion
 

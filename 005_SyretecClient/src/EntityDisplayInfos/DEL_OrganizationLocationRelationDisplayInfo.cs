@@ -61,7 +61,7 @@ namespace Syretec.Client.EntityDisplayInfos
 		#region View UI Definitions (StandardListViewMode)
 
 		// Binder
-		private static readonly GenericPropertyBinder<IDEL_OrganizationLocationRelationViewModel, string> binderName = new GenericPropertyBinder<IDEL_OrganizationLocationRelationViewModel, string>(vm => vm.DeletedItem.EntityName);
+		private static readonly GenericPropertyBinder<IDEL_OrganizationLocationRelationViewModel, string> binderName = new GenericPropertyBinder<IDEL_OrganizationLocationRelationViewModel, string>(vm => vm.DeletedItem.ItemName);
 
 		/// <summary>
 		/// Built once when the type is first used and shared by every instance; it is passed twice

@@ -32,7 +32,7 @@ internal class DEL_PersonDisplayInfo : EntityDisplayInfoDel, IDEL_PersonDisplayI
   /// </summary>
   public static readonly string ENTITY_NAME_ID = DEL_Person.ENTITY_NAME_ID.ToString(CultureInfo.InvariantCulture);
 
-  private static readonly GenericPropertyBinder<IDEL_PersonViewModel, string> binderName = new(vm => vm.DeletedItem.EntityName);
+  private static readonly GenericPropertyBinder<IDEL_PersonViewModel, string> binderName = new(vm => vm.DeletedItem.ItemName);
 
   /// <summary>
   /// Built once and shared by every instance. Static initializers run in textual order, so it

@@ -33,7 +33,7 @@ internal class DEL_PersonLocationRelationDisplayInfo : EntityDisplayInfoDel, IDE
   /// </summary>
   public static readonly string ENTITY_NAME_ID = DEL_PersonLocationRelation.ENTITY_NAME_ID.ToString(CultureInfo.InvariantCulture);
 
-  private static readonly GenericPropertyBinder<IDEL_PersonLocationRelationViewModel, string> binderName = new(vm => vm.DeletedItem.EntityName);
+  private static readonly GenericPropertyBinder<IDEL_PersonLocationRelationViewModel, string> binderName = new(vm => vm.DeletedItem.ItemName);
 
   /// <summary>
   /// Static initializers run in declaration order, so this field is set before the constructor

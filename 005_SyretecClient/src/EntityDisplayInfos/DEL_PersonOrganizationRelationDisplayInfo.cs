@@ -33,11 +33,11 @@ namespace Syretec.Client.EntityDisplayInfos
 
 
         /// <summary>
-        /// Binds the display name to the deleted item's entity name, not its item name. This means
-        /// the title shows the kind of entity that was deleted.
+        /// Binds the display name to the deleted item's item name, so each deleted entry can be
+        /// told apart.
         /// </summary>
         private static readonly GenericPropertyBinder<IDEL_PersonOrganizationRelationViewModel, string> binderName =
-            new(vm => vm.DeletedItem.EntityName);
+            new(vm => vm.DeletedItem.ItemName);
 
         /// <summary>
         /// Static initializers run in textual order, and the constructor reads this field. It must
