@@ -120,9 +120,10 @@ public class DocumentDirectoryFilterDataViewModel : FilterConfigViewModelBase
 
         foreach (string selectedPath in this.Directories.SelectedPathes)
         {
-            // A plain substring test that is case-sensitive: a selected path matches anywhere in
-            // the file path, not only at its start. One match among the selected paths is enough.
-            if (documentVM.FilePath.Contains(selectedPath))
+            // The file lies in the selected folder or below it (case-sensitive). One match among
+            // the selected paths is enough.
+            string folderPrefix = System.IO.Path.EndsInDirectorySeparator(selectedPath) ? selectedPath : selectedPath + System.IO.Path.DirectorySeparatorChar;
+            if (documentVM.FilePath.StartsWith(folderPrefix, StringComparison.Ordinal))
             {
                 return true;
             }
