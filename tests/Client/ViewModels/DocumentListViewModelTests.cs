@@ -329,5 +329,25 @@ namespace Syretec.Tests.Client.ViewModels
             Assert.False(filter.ItemPassesFilter(Offer));
             Assert.False(filter.ItemPassesFilter("no document"));
         }
+
+        [Fact]
+        public async Task KindFilter_KeepsAKindWhileAnotherDocumentOfItIsInTheList()
+        {
+            CreateDocuments();
+            using (var db = client.OpenDatabase())
+            {
+                db.Documents.Single(d => d.Name == "offer").KindID = invoiceKindId;
+                db.SaveChanges();
+            }
+            var filter = new DocumentKindFilterDataViewModel();
+            filter.Initialize(client.Evt);
+            filter.StartMonitoring(client.Evt, documents);
+            await LoadDocumentsAsync();
+            await Until(() => filter.DocumentKinds.ItemCount == 1);
+
+            documents.RemoveNonDbEntity(client.Evt, Offer);
+
+            Assert.Equal(invoiceKindId, filter.DocumentKinds.ObservedEntities.Single().ID);
+        }
     }
 }
