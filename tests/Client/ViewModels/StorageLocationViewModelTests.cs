@@ -157,6 +157,22 @@ namespace Syretec.Tests.Client.ViewModels
         }
 
         [Fact]
+        public void EditorControl_UpdatedBeforeAndAfterItIsInitialized_LoadsAndReportsThatID()
+        {
+            long id = NewScannedLocation(folder);
+            var control = new StorageLocationCreateEditControlViewModel();
+
+            control.UpdateQueryParameterAsync(client.Evt, id).GetAwaiter().GetResult();
+            Open(control);
+            Assert.Equal((id, folder), (control.StorageLocation.Entity.ID, control.StorageLocation.Entity.Definition));
+
+            // As the create form does after the control is shown.
+            long newId = UIDataDatabase.CreateNewEntityID();
+            control.UpdateQueryParameterAsync(client.Evt, newId).GetAwaiter().GetResult();
+            Assert.Equal((newId, newId), (control.QueryParameter, control.StorageLocation.ID));
+        }
+
+        [Fact]
         public void DirectoryTable_ShowsTheSubfoldersOfAFolderWithTheirCounts_OneRowEach()
         {
             WriteFile(folder, "A", "a1.pdf");
