@@ -5,8 +5,9 @@ using Syretec.General.Type;
 namespace Syretec.Database.UserMessagesDb
 {
     /// <summary>
-    /// Unlike the other messages here this class has no Serializable attribute.
+    /// Error text: the storage location is corrupt.
     /// </summary>
+    [System.Serializable]
     [UserMessageInfoDe("Der Speicherort is korrupt")]
     [UserMessageInfoEn("The storage location is corrupt")]
     public sealed class StorageLocationIsCorrupt : UserMessage
