@@ -1071,13 +1071,11 @@ namespace Syretec.General.UserMessagesEntity
     [UserMessageInfoDe("Vorname")]
     [UserMessageInfoEn("First name")]
     [EntityUserMessage(PropertyName = "FirstName")]
+    [Serializable]
     public sealed class Property_FirstName : UserMessage
     {
         #region Public methods
 
-        /// <summary>
-        /// Unlike its neighbours, this class has no Serializable attribute.
-        /// </summary>
         public Property_FirstName()
             : base()
         {
