@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
+using Syretec.Client.Communication;
 using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Info;
@@ -65,6 +66,20 @@ namespace Syretec.Tests.Server
             Assert.Equal(LoginInfo.GetCurrentLoginData().UserName, initData.Credentials.User.UserName);
             Assert.Equal(db.Tenants.Single().ID, initData.Credentials.User.DefaultTenantID);
             Assert.True(initData.Credentials.IsAdmin);
+        }
+
+        [Fact]
+        public void Session_WithALoginThatIsRefused_LeavesTheServiceNotConnected()
+        {
+            using var server = new InProcessServer();
+            File.Delete(server.DatabasePath);
+            server.Start();
+            var service = server.Get<ISessionService>();
+
+            var response = service.OpenSessionAsync(new SessionClientRequest<ILoginData>(server.Evt, new LoginData(null, "", null, "host"))).GetAwaiter().GetResult();
+
+            Assert.Equal(FunctionResult.Failed, response.Result.Result);
+            Assert.False(service.Connected);
         }
 
         [Fact]
