@@ -29,8 +29,11 @@ namespace Syretec.Database.Commands.DocumentCmd
       if (id == 0)
       {
         // The category is checked only when a new link is needed; an existing link is returned
-        // without checking it again.
-        EntityManagement.EnforceEntityExists<Entities.Category, Entity_Category>(this.Evt, this.Database.Categories, this.ParameterValue.CategoryID);
+        // without checking it again. It must belong to the document's tenant.
+        if (!Database.Categories.Any(c => c.ID == ParameterValue.CategoryID && c.TenantID == Document.TenantID))
+        {
+          throw new General.Exceptions.UserMessageException(new UserMessagesDb.EntityIDDoesNotExist(new Entity_Category(), ParameterValue.CategoryID));
+        }
 
         var Document_Category = new Document_Category
         {
