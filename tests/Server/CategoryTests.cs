@@ -113,6 +113,30 @@ namespace Syretec.Tests.Server
             Assert.Null(ReadCategory(second).ParentID);
         }
 
+        [Fact]
+        public void UpdateCategory_AndUpdateCategoryParentChild_ToAParentOfAnotherTenant_AreRefused()
+        {
+            long id = NewCategory(null, "Rechnung");
+            long foreignId;
+            using (var db = server.OpenDatabase())
+            {
+                var other = new Tenant { Description = "Fremd" };
+                db.Tenants.Add(other);
+                db.SaveChanges();
+                var foreign = new Category { TenantID = other.ID, Name = "Fremd" };
+                db.Categories.Add(foreign);
+                db.SaveChanges();
+                foreignId = foreign.ID;
+            }
+
+            var updated = service.UpdateCategory(server.Request<ICategoryUpdateData>(session,
+                new CategoryUpdateData(id, ReadCategory(id).RowVersion, foreignId, "Rechnung", null)));
+            var moved = service.UpdateCategoryParentChild(server.Request<ICategoryParentChildUpdateData>(session, new CategoryParentChildUpdateData(foreignId, id)));
+
+            Assert.Equal(("CategoryDoesNotExist", "CategoryDoesNotExist"), (updated.Result.UserMessage?.FormatKey, moved.Result.UserMessage?.FormatKey));
+            Assert.Null(ReadCategory(id).ParentID);
+        }
+
         /// <summary>
         /// Deletes the category "Finanzen" with its child "Rechnungen"; returns the ID of the
         /// archive row.

@@ -330,6 +330,19 @@ namespace Syretec.Tests.Server.Jobs
             Assert.Empty(CriteriaIDs(ReadFilter(id), kind));
         }
 
+        [Fact]
+        public void UpdateDocumentFilterAddCategory_OfAnotherTenant_IsRefused()
+        {
+            long id = NewFilter("Steuer", false);
+            var other = AddEntity(new Tenant { Description = "Fremd" });
+            long foreignId = AddEntity(new Category { TenantID = other.ID, Name = "Fremd" }).ID;
+
+            var response = AddCriterion(0, id, foreignId);
+
+            Assert.Equal("EntityIDDoesNotExist", response.Result.UserMessage?.FormatKey);
+            Assert.Empty(ReadFilter(id).Categories);
+        }
+
         [Theory]
         [InlineData(nameof(IDocumentManagementService.NewDocumentFilter), "InvalidEntityID")]
         [InlineData(nameof(IDocumentManagementService.UpdateDocumentFilter), "InvalidEntityID")]

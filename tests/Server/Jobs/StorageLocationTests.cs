@@ -364,6 +364,18 @@ namespace Syretec.Tests.Server.Jobs
         }
 
         [Fact]
+        public void NewStorageLocation_BesideALocationWhoseNameItsNameBeginsWith_IsStored()
+        {
+            Directory.CreateDirectory(PathOf("Post"));
+            Directory.CreateDirectory(PathOf("Post2"));
+            NewStorageLocation(PathOf("Post")).Result.ThrowExceptionOnFailed();
+
+            var beside = NewStorageLocation(PathOf("Post2"));
+
+            Assert.Equal(FunctionResult.Succeeded, beside.Result.Result);
+        }
+
+        [Fact]
         public void EvaluateStorageLocation_TakesKindCategoryAndDateFromTheFolderSettingsAndTheFileName()
         {
             WriteFile("Post", "20230517_Angebot.pdf");
