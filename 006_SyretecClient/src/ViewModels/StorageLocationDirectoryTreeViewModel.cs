@@ -1,37 +1,86 @@
-using System.Linq.Expressions;
+using System;
 using Syretec.Client.ViewModel;
-using Syretec.General.Communication;
+using static Syretec.Client.Composition.UIDataDocMgmt;
+using Syretec.Database.Entities;
+using Syretec.Database.Model.Path;
+using Syretec.Database.Model.Query;
 
 namespace Syretec.Client.ViewModels
 {
-	partial class StorageLocationDirectoryTreeViewModel
+	public partial class StorageLocationDirectoryTreeViewModel : EntityTreeLazyViewModel<StorageLocationDirectoryTreeItemViewModel, long>
 	{
-		private class DirectoryFilter : EntityTreeItemFilter<StorageLocationDirectoryTreeItemViewModel>
+		/// <summary>
+		/// Directory queries load no related paths.
+		/// </summary>
+		private static readonly EntityPathes<PathEntities.StorageLocationDirectoryPath> DIR_PATHES = new([]);
+
+		/// <summary>
+		/// Sibling nodes sort by file path; a null item or directory compares as a null string,
+		/// which String.Compare orders first.
+		/// </summary>
+		private static readonly Comparison<StorageLocationDirectoryTreeItemViewModel> DIR_COMPARISON = (a, b) =>
+				String.Compare(a?.Directory?.FilePath, b?.Directory?.FilePath);
+
+		private StorageLocationDirectoryTreeItemViewModel selectedItemContext;
+		private readonly DirectoryFilter directoryFilter = new();
+
+		/// <summary>
+		/// Only ids greater than zero are accepted as a parameter.
+		/// </summary>
+		public StorageLocationDirectoryTreeViewModel() : base(DIR_PATHES, id => id > 0, DIR_COMPARISON)
 		{
-			/// <summary>
-			/// The two expressions name the properties this filter reads; presumably the base
-			/// re-evaluates an item when one of them changes.
-			/// </summary>
-			public DirectoryFilter() : base([item => item.Directory.Exclusion, item => item.Directory.CountEvalUnassignedIncludedAllFiles])
+		}
+
+		protected override StorageLocationDirectoryTreeItemViewModel CreateItemViewModel(
+				long id, EntityPathes pathes, StorageLocationDirectoryTreeItemViewModel parent)
+		{
+			// New nodes take the current filter flag so lazily loaded children agree with nodes
+			// already shown.
+			return new StorageLocationDirectoryTreeItemViewModel(parent, id, pathes)
 			{
+				ShowExcludedItems = this.directoryFilter.ShowExcludedItems
+			};
+		}
+
+		protected override IEntityQuery GetChildEntityQuery(long? parentId)
+		{
+			// Without a parent id the query returns the root directories of the current storage
+			// location; otherwise it returns children of that parent.
+			if (!parentId.HasValue)
+			{
+				return DocMgmtEntityModel.StorageLocationDirectory.QueryTypes.ByStorageLocationIDRoot.CreateQuery(base.CurrentParameterValue);
 			}
 
-			public bool ShowExcludedItems { get; set; }
+			return DocMgmtEntityModel.StorageLocationDirectory.QueryTypes.ByParentIDWithUnassignedFiles.CreateQuery(parentId.Value);
+		}
 
-			protected override bool FilterItem(StorageLocationDirectoryTreeItemViewModel item)
+		protected override EntityTreeItemFilter<StorageLocationDirectoryTreeItemViewModel> GetIemFilter()
+		{
+			return this.directoryFilter;
+		}
+
+		/// <summary>
+		/// Does nothing when the value is unchanged; otherwise updates the filter, every loaded
+		/// node, then refreshes the views so the filter applies.
+		/// </summary>
+		public void SetShowExcludedItems(bool newValue)
+		{
+			if (newValue != this.directoryFilter.ShowExcludedItems)
 			{
-				// With excluded items hidden, only directories that are Included and have at least
-				// one unassigned included file stay visible.
-				if (!ShowExcludedItems)
+				this.directoryFilter.ShowExcludedItems = newValue;
+				foreach (StorageLocationDirectoryTreeItemViewModel item in this.AllLoadedItems)
 				{
-					if ((item.Directory.Exclusion != ExclusionType.Included) || (item.Directory.CountEvalUnassignedIncludedAllFiles == 0))
-					{
-						return false;
-					}
+					item.ShowExcludedItems = newValue;
 				}
 
-				return true;
+				this.RefreshAllTreeItemsViews();
 			}
+		}
+
+		public StorageLocationDirectoryTreeItemViewModel SelectedItemContext
+		{
+			get => this.selectedItemContext;
+			set => SetPropertyValue(ref this.selectedItemContext, value);
 		}
 	}
 }
