@@ -386,8 +386,7 @@ namespace Syretec.Database.Model.Query {
       // Values of another type are wrapped by CastParameterValue, as for the other untyped entry
       // points.
       if (parameterValue is TParameter) {
-        var temp = (TParameter) parameterValue;
-        return Apply(queriable, temp);
+        return Apply(queriable, (TParameter) parameterValue);
       } else {
         return Apply(queriable, CastParameterValue(parameterValue));
       }
