@@ -67,13 +67,14 @@ namespace Syretec.Client.Composition
                     RunToEnd(OpenSessionAsync(evt));
                     InitializeData(evt);
                     InitializeChildren(evt);
+                    // Opened before the splash screen closes: WPF ends the program when its last
+                    // open window closes.
+                    OpenMainWindow(evt);
                 }
                 finally
                 {
                     splashScreen?.Close();
                 }
-
-                OpenMainWindow(evt);
             }
             catch (Exception ex)
             {
