@@ -10,6 +10,7 @@ using Syretec.Client.ViewModel;
 using Syretec.Client.EntityViewModels;
 using Syretec.Database;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.Controls;
 using Syretec.Client.UserRequests;
 using Syretec.Client.UserMessages;
@@ -32,7 +33,7 @@ namespace Syretec.Client.Commands.CategoryCmd
         ///     <param name="commandData"> Data of command.</param>
         ///     <param name="viewModelCategoryPath"> Path of category viewmodel in view model for binding.</param>
         public ClientStartNewSubBase( IViewModel viewModel, AppCmdData commandData, string viewModelCategoryPath )
-            : base( viewModel, commandData, ViewModelChangeMode.Create, "11502", null )
+            : base( viewModel, commandData, ViewModelChangeMode.Create, DocMgmtCommandIDs.CATEGORY_NEW, null )
         {
             // Binds the command's category to the view model path, so availability and execution
             // follow the category the view shows.

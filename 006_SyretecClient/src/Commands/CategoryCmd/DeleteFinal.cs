@@ -22,6 +22,7 @@ using Syretec.General.Exceptions;
 using Syretec.General.Messages;
 using Syretec.General.Resources;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.General.UserData;
 using UM = Syretec.Client.UserMessages;
 using DB = Syretec.DocMgmt.Client.Db;
@@ -43,7 +44,7 @@ namespace Syretec.Client.Commands.CategoryCmd
         ///     <param name="entitySourcePath"> Source path for entity of the command.</param>
         ///     <param name="closeViewOnSuccess"> Close user interface on success after execution of command.</param>
         public DeleteFinal( IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess )
-            : base( viewModel, commandData, "11520", entitySource, entitySourcePath, closeViewOnSuccess, false, false )
+            : base( viewModel, commandData, DocMgmtCommandIDs.DEL_CATEGORY_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false )
         {
         }
 

@@ -1,6 +1,7 @@
 namespace Syretec.Client.Commands.CategoryCmd
 {
 	using Syretec.General.Communication;
+	using Syretec.General.UAC;
 	using Syretec.Client;
 	using Syretec.Client.Command;
 	using Syretec.Client.Composition;
@@ -16,7 +17,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	/// </summary>
 	public class DeleteFinalAll : AppCmdServerEntityListBase
 	{
-		public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath) : base(viewModel, commandData, "11520", entityListSource, entityListSourcePath)
+		public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath) : base(viewModel, commandData, DocMgmtCommandIDs.DEL_CATEGORY_DELETE, entityListSource, entityListSourcePath)
 		{
 		}
 
@@ -33,7 +34,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 		{
 			// Only entries whose tenant grants command "11520" are sent, so an empty list can
 			// reach the server when none qualify; the others stay unchanged without any message.
-			var clientRequest = new EntityDeleteManyData(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "11520")).Select(c => c.ID).ToList());
+			var clientRequest = new EntityDeleteManyData(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_CATEGORY_DELETE)).Select(c => c.ID).ToList());
 			var result = await UIData.ServerSession.CallServiceAsync<Syretec.General.Communication.IDocumentManagementService, IEntityDeleteManyData>(evt, 
 	(service, request) => service.DeleteFinalManyCategories(request), clientRequest);
 

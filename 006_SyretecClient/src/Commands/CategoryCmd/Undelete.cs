@@ -4,6 +4,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	using Syretec.Client.Command;
 	using Syretec.Client.UserMessages;
 	using Syretec.General.Communication;
+	using Syretec.General.UAC;
 	using Syretec.Client.Composition;
 	using Syretec.Client.EntityViewModels;
 	using Syretec.Client.ViewModel;
@@ -18,7 +19,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	/// </summary>
 	public class Undelete : AppCmdServerEntityUndelete<IDEL_CategoryViewModel, Syretec.Client.View.ICategoryDisplayInfo>
 	{
-		public Undelete(IViewModel viewModel, object source, string entitySourcePath) : base(viewModel, commandData, "11521", 0, source, entitySourcePath, false)
+		public Undelete(IViewModel viewModel, object source, string entitySourcePath) : base(viewModel, commandData, DocMgmtCommandIDs.DEL_CATEGORY_UNDELETE, 0, source, entitySourcePath, false)
 		{
 		}
 

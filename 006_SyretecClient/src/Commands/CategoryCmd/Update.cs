@@ -4,6 +4,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	using Syretec.Client.Command;
 	using Syretec.Client.UserMessages;
 	using Syretec.General.Communication;
+	using Syretec.General.UAC;
 	using Syretec.Client.Composition;
 	using Syretec.Client.EntityViewModels;
 	using Syretec.Client.ViewModel;
@@ -17,7 +18,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	/// </summary>
 	public class Update : AppCmdServerEntityExisting<ICategoryViewModel>
 	{
-		public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess) : base(viewModel, commandData, "11501", source, entitySourcePath, closeViewOnSuccess, true, true)
+		public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess) : base(viewModel, commandData, DocMgmtCommandIDs.CATEGORY_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true)
 		{
 		}
 

@@ -3,6 +3,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	using Syretec.Client;
 	using Syretec.Client.UserMessages;
 	using Syretec.General.Communication;
+	using Syretec.General.UAC;
 	using Syretec.Client.Composition;
 	using Syretec.Client.ViewModel;
 	using System;
@@ -18,7 +19,7 @@ namespace Syretec.Client.Commands.CategoryCmd
 	/// </summary>
 	public class UpdateParentChild : AppCmdServerSave, IAppCmdCategoryUpdateParentChild
 	{
-		public UpdateParentChild(IViewModel viewModel) : base(viewModel, commandData, "11501", false, false, false)
+		public UpdateParentChild(IViewModel viewModel) : base(viewModel, commandData, DocMgmtCommandIDs.CATEGORY_UPDATE, false, false, false)
 		{
 		}
 
