@@ -21,6 +21,7 @@ using Syretec.General.Exceptions;
 using Syretec.General.Messages;
 using Syretec.General.Resources;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.General.UserData;
 using Syretec.DocMgmt.Client.Commands;
 using AbstractModels = Syretec.Client.EntityViewModels;
@@ -41,7 +42,7 @@ namespace Syretec.Client.Commands.CommunicationChannelCmd
         ///     <param name="entitySourcePath"> Source path for entity of the command.</param>
         ///     <param name="viewActionAfter"> Setting action of user interface after command execut-ion.</param>
         public Create( IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter )
-            : base( viewModel, commandData, "10102", viewActionAfter, 0, source, entitySourcePath, true, false )
+            : base( viewModel, commandData, DocMgmtCommandIDs.COMCHANNEL_NEW, viewActionAfter, 0, source, entitySourcePath, true, false )
         {
         }
 

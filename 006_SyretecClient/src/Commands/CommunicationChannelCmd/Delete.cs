@@ -21,6 +21,7 @@ using Syretec.General.Exceptions;
 using Syretec.General.Messages;
 using Syretec.General.Resources;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.General.UserData;
 using DB = Syretec.DocMgmt.Client.Db;
 using UM = Syretec.Client.UserMessages;
@@ -42,7 +43,7 @@ namespace Syretec.Client.Commands.CommunicationChannelCmd
         ///     <param name="entitySourcePath"> Source path for entity of the command.</param>
         ///     <param name="closeWindowOnSuccess"> Close user interface on success after com-mand execution.</param>
         public Delete( IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess )
-            : base( viewModel, commandData, "10103", entitySource, entitySourcePath, closeWindowOnSuccess, false, false )
+            : base( viewModel, commandData, DocMgmtCommandIDs.COMCHANNEL_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false )
         {
         }
 

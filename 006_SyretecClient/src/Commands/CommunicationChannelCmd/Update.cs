@@ -21,6 +21,7 @@ using Syretec.General.Exceptions;
 using Syretec.General.Messages;
 using Syretec.General.Resources;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.General.UserData;
 using Syretec.DocMgmt.Client.Commands;
 using AbstractModels = Syretec.Client.EntityViewModels;
@@ -40,7 +41,7 @@ namespace Syretec.Client.Commands.CommunicationChannelCmd
         ///     <param name="entitySourcePath"> Source path for entity of the command.</param>
         ///     <param name="closeViewOnSuccess"> Close user interface on success after execution of command.</param>
         public Update( IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess )
-            : base( viewModel, commandData, "10101", source, entitySourcePath, closeViewOnSuccess, true, true )
+            : base( viewModel, commandData, DocMgmtCommandIDs.COMCHANNEL_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true )
         {
         }
 
