@@ -17,6 +17,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 // ReSharper disable GenericEnumeratorNotDisposed
 // ReSharper disable UnusedVariable
@@ -32,7 +33,7 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /// success.
         /// </summary>
         public Undelete(IViewModel viewModel, Object? source, String entitySourcePath)
-            : base(viewModel, commandData, "11921", 0, source, entitySourcePath, closeViewOnSuccess: false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_DOCPRDDATETIME_UNDELETE, 0, source, entitySourcePath, closeViewOnSuccess: false)
         {
         }
 

@@ -19,6 +19,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 // ReSharper disable GenericEnumeratorNotDisposed
 // ReSharper disable UnusedVariable
@@ -33,7 +34,7 @@ namespace Syretec.Client.Commands.DocPropDetDateTimeCmd
         /// Sends the whole setting, including every pattern, to the server in one call.
         /// </summary>
         public Update(IViewModel viewModel, Object? source, String entitySourcePath, Boolean closeViewOnSuccess)
-            : base(viewModel, commandData, "11901", source, entitySourcePath, closeViewOnSuccess)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DOCPRDDATETIME_UPDATE, source, entitySourcePath, closeViewOnSuccess)
         {
         }
 
