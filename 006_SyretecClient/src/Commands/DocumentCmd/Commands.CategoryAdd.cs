@@ -8,6 +8,7 @@ using Syretec.Client.ViewModel;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.Controls;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using System.Threading.Tasks;
 using Syretec.Client.Services;
 using Syretec.Client.UserMessages;
@@ -51,7 +52,7 @@ namespace Syretec.Client.Commands.DocumentCmd
 			DependencyProperty.Register("SCCategoryID", typeof(long?), ThisClass);
 
 		public CategoryAdd(IViewModel viewModel, object source, string entitySourcePath)
-		: base(viewModel, commandData, "11401", source, entitySourcePath, false, false, false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCUMENT_UPDATE, source, entitySourcePath, false, false, false)
 		{
 		}
 

@@ -13,6 +13,7 @@ using Syretec.Client.ViewModels;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -69,7 +70,7 @@ namespace Syretec.Client.Commands.DocumentCmd
                )
       : base( viewModel
             , commandData
-            , "11402"
+            , DocMgmtCommandIDs.DOCUMENT_NEW
             , closeViewOnSuccess
             , false
             , false

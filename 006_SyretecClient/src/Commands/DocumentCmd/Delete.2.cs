@@ -8,6 +8,7 @@ using Syretec.Client.ViewModel ;
 using Syretec.General.Communication ;
 using Syretec.General.Messages ;
 using Syretec.General.Trace ;
+using Syretec.General.UAC ;
 
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -58,7 +59,7 @@ namespace Syretec.Client.Commands.DocumentCmd
            )
     : base( viewModel
           , commandData
-          , "11403"
+          , DocMgmtCommandIDs.DOCUMENT_DELETE
           , entitySource
           , entitySourcePath
           , closeWindowOnSuccess

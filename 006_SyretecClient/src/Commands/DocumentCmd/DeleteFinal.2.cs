@@ -10,6 +10,7 @@ using Syretec.Database.Entities ;
 using Syretec.General.Communication ;
 using Syretec.General.Messages ;
 using Syretec.General.Trace ;
+using Syretec.General.UAC ;
 
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -60,7 +61,7 @@ namespace Syretec.Client.Commands.DocumentCmd
            )
     : base( viewModel
           , commandData
-          , "11420"
+          , DocMgmtCommandIDs.DEL_DOCUMENT_DELETE
           , entitySource
           , entitySourcePath
           , closeViewOnSuccess

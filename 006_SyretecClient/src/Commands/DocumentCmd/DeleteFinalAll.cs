@@ -10,6 +10,7 @@ using Syretec.Client.ViewModel ;
 using Syretec.General.Communication ;
 using Syretec.General.Messages ;
 using Syretec.General.Trace ;
+using Syretec.General.UAC ;
 
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -58,7 +59,7 @@ namespace Syretec.Client.Commands.DocumentCmd
                    )
     : base( viewModel
           , commandData
-          , "11420"
+          , DocMgmtCommandIDs.DEL_DOCUMENT_DELETE
           , entityListSource
           , entityListSourcePath
           )
@@ -78,7 +79,7 @@ namespace Syretec.Client.Commands.DocumentCmd
       // Rights are checked per item against the item's own tenant, so entries the user may not
       // delete finally are left out silently; if none remain, an empty list is still sent.
       var IDs = new List<long>(   from item in SCEntityList.EntityItems
-                                                                where UIData.ServerSession.UserAccessControl.IsAllowedCommand( item.TenantID, "11420")
+                                                                where UIData.ServerSession.UserAccessControl.IsAllowedCommand( item.TenantID, DocMgmtCommandIDs.DEL_DOCUMENT_DELETE)
                                                                 select item.ID
                                 ) ; 
 

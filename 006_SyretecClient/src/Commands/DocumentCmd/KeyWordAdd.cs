@@ -10,6 +10,7 @@ using Syretec.Client.ViewModels ;
 using Syretec.General.Communication ;
 using Syretec.General.Messages ;
 using Syretec.General.Trace ;
+using Syretec.General.UAC ;
 
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -63,7 +64,7 @@ namespace Syretec.Client.Commands.DocumentCmd
                )
       : base( viewModel
             , commandData
-            , "11401"
+            , DocMgmtCommandIDs.DOCUMENT_UPDATE
             , source, entitySourcePath
             , false
             , false

@@ -7,6 +7,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -23,7 +24,7 @@ namespace Syretec.Client.Commands.DocumentCmd
         /// update commands.
         /// </summary>
         public OrganizationAdd(IViewModel viewModel, object source, string entitySourcePath) :
-            base(viewModel, commandData, "11401", source, entitySourcePath, false, false, false)
+            base(viewModel, commandData, DocMgmtCommandIDs.DOCUMENT_UPDATE, source, entitySourcePath, false, false, false)
         { }
 
         protected override void AddCanBeExecutedDependencies(Client.Controls.PathCollector<AppCmdBase> pathCollector)

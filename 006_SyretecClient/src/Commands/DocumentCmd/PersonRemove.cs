@@ -10,6 +10,7 @@ using Syretec.General.Collections;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.Composition;
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -59,7 +60,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             : base(
                  viewModel: viewModel,
                  commandData: commandData,
-                 actionID: "11401",
+                 actionID: DocMgmtCommandIDs.DOCUMENT_UPDATE,
                  source: source,
                  entitySourcePath: entitySourcePath,
                  closeViewOnSuccess: false,

@@ -9,6 +9,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.Composition;
 
 namespace Syretec.Client.Commands.DocumentCmd
@@ -58,7 +59,7 @@ namespace Syretec.Client.Commands.DocumentCmd
             : base(
               viewModel: viewModel,
               commandData: commandData,
-              actionID: "11421",
+              actionID: DocMgmtCommandIDs.DEL_DOCUMENT_UNDELETE,
               source: source,
               entitySourcePath: entitySourcePath,
               closeViewOnSuccess: false
