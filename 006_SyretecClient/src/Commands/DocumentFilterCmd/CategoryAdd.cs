@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -53,7 +54,7 @@ namespace Syretec.Client.Commands.DocumentFilterCmd {
 		/// Uses permission code "11801"; the three flags are passed unchanged to the base class.
 		/// </summary>
 		public CategoryAdd(IViewModel viewModel, object source, string entitySourcePath)
-			: base(viewModel, commandData, "11801", source, entitySourcePath, false, false, false) { }
+			: base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_UPDATE, source, entitySourcePath, false, false, false) { }
 		#endregion Constructor
 
 		protected override void AddCanBeExecutedDependencies(PathCollector<AppCmdBase> pathCollector) {

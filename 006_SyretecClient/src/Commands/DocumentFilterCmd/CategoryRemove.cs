@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -31,7 +32,7 @@ public class CategoryRemove : AppCmdServerEntityExisting<IDocumentFilter_Categor
 	/// from the selected entity. "11801" is the same access code FileTypeAdd uses.
 	/// </summary>
 	public CategoryRemove(IViewModel viewModel, object source, string entitySourcePath)
-		: base(viewModel, commandData, "11801", source, entitySourcePath, closeViewOnSuccess: false, checkValid: false, updatePropertiesAfterSuccess: false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_UPDATE, source, entitySourcePath, closeViewOnSuccess: false, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

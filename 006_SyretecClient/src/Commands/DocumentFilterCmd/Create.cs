@@ -13,6 +13,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -39,7 +40,7 @@ public class Create : AppCmdServerEntityCreate<IDocumentFilterViewModel>
 	/// creation is decided by viewActionAfter.
 	/// </summary>
 	public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-		: base(viewModel, commandData, "11802", viewActionAfter, 0, source, entitySourcePath, checkValid: true, updatePropertiesAfterSuccess: false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_NEW, viewActionAfter, 0, source, entitySourcePath, checkValid: true, updatePropertiesAfterSuccess: false)
 	{
 	}
 

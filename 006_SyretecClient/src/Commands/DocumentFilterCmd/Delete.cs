@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -26,7 +27,7 @@ public class Delete : AppCmdServerEntityExisting<IDocumentFilterViewModel>
 	/// after a successful delete.
 	/// </summary>
 	public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-		: base(viewModel, commandData, "11803", entitySource, entitySourcePath, closeWindowOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

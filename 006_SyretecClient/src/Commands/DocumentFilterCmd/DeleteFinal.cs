@@ -12,6 +12,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -27,7 +28,7 @@ public class DeleteFinal : AppCmdServerEntityExisting<IDEL_DocumentFilterViewMod
 	/// Uses access code "11820", the same one DeleteFinalAll uses when it filters items.
 	/// </summary>
 	public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "11820", entitySource, entitySourcePath, closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DEL_DOCFILTER_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

@@ -12,6 +12,7 @@ using Syretec.General;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -24,7 +25,7 @@ public class DeleteFinalAll : AppCmdServerEntityListBase
 	private static readonly AppCmdData commandData = new AppCmdData("DocumentFilterDeleteFinalAll", (UserMessage)new CmdVerbDelete(), (UserMessage)new CmdDocumentFilterDeleteFinalAllName(), (UserMessage)new CmdDocumentFilterDeleteFinalAllDescription(), (UserMessage)new CmdDeleteInProgress(), (UserMessage)new CmdDeleteDone());
 
 	public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-		: base(viewModel, commandData, "11820", entityListSource, entityListSourcePath)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DEL_DOCFILTER_DELETE, entityListSource, entityListSourcePath)
 	{
 	}
 
@@ -42,7 +43,7 @@ public class DeleteFinalAll : AppCmdServerEntityListBase
 		// Keeps only the entries whose tenant allows command "11820". Entries the user may not
 		// delete are left out silently rather than failing the whole call. If no entries pass, an
 		// empty ID list is sent.
-		EntityDeleteManyData entityDeleteManyData = new EntityDeleteManyData((IEnumerable<long>)new List<long>(from c in Enumerable.Where((IEnumerable<IEntityViewModel>)base.SCEntityList.EntityItems, (IEntityViewModel c) => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "11820"))
+		EntityDeleteManyData entityDeleteManyData = new EntityDeleteManyData((IEnumerable<long>)new List<long>(from c in Enumerable.Where((IEnumerable<IEntityViewModel>)base.SCEntityList.EntityItems, (IEntityViewModel c) => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_DOCFILTER_DELETE))
 			select c.ID));
 		// One request for all IDs; a failure is thrown as an exception.
 		FunctionReturnValueExt.ThrowExceptionOnFailed((await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteManyData>(evt, (Func<IDocumentManagementService, IClientRequest<IEntityDeleteManyData>, IServerResponseBase>)((IDocumentManagementService um, IClientRequest<IEntityDeleteManyData> p) => um.DeleteFinalManyDocumentFilters(p)), (IEntityDeleteManyData)entityDeleteManyData)).Result);

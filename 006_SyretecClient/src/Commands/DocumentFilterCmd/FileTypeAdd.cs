@@ -12,6 +12,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -54,7 +55,7 @@ public class FileTypeAdd : AppCmdServerEntityExisting<IDocumentFilterViewModel>,
 	}
 
 	public FileTypeAdd(IViewModel viewModel, object source, string entitySourcePath)
-		: base(viewModel, commandData, "11801", source, entitySourcePath, closeViewOnSuccess: false, checkValid: false, updatePropertiesAfterSuccess: false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_UPDATE, source, entitySourcePath, closeViewOnSuccess: false, checkValid: false, updatePropertiesAfterSuccess: false)
 	{
 	}
 

@@ -11,6 +11,7 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
     using Syretec.General.Communication;
     using Syretec.General.Messages;
     using Syretec.General.Trace;
+    using Syretec.General.UAC;
     using System;
     using System.Threading.Tasks;
     /// <summary>
@@ -48,7 +49,7 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
         /// default.
         /// </summary>
         public KeyWordRemove(IViewModel viewModel, object source, string  entitySourcePath)
-            : base(viewModel, commandData, "11801", source, entitySourcePath, false) { }
+            : base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_UPDATE, source, entitySourcePath, false) { }
 
         protected override async Task ExecuteCommandAsync(ApplicationEvent evt)
         {

@@ -12,6 +12,7 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
     using Syretec.General.Communication;
     using Syretec.General.Messages;
     using Syretec.General.Trace;
+    using Syretec.General.UAC;
     using System;
     using System.Linq.Expressions;
     using System.Threading.Tasks;
@@ -67,7 +68,7 @@ namespace Syretec.Client.Commands.DocumentFilterCmd
         #endregion
 
         public OrganizationAdd(IViewModel viewModel, object source, string entitySourcePath)
-            : base(viewModel, commandData, "11801", source, entitySourcePath) { }
+            : base(viewModel, commandData, DocMgmtCommandIDs.DOCFILTER_UPDATE, source, entitySourcePath) { }
 
         /// <summary>
         /// Registers SCOrganizationID so availability is re-evaluated whenever the chosen

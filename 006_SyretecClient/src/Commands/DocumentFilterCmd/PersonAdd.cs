@@ -7,6 +7,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System.Windows;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
@@ -43,7 +44,7 @@ public class PersonAdd : AppCmdServerEntityExisting<EntityViewModels.IDocumentFi
     : base(
         viewModel,
         commandData,
-        "11801",
+        DocMgmtCommandIDs.DOCFILTER_UPDATE,
         source,
         entitySourcePath,
         false,

@@ -7,6 +7,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -35,7 +36,7 @@ public class PersonRemove : AppCmdServerEntityExisting<IDocumentFilter_PersonVie
     : base(
         viewModel,
         commandData,
-        "11801",
+        DocMgmtCommandIDs.DOCFILTER_UPDATE,
         source,
         entitySourcePath,
         false,

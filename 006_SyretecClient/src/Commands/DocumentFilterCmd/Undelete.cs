@@ -9,6 +9,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentFilterCmd;
 
@@ -42,7 +43,7 @@ public class Undelete
     : base(
         viewModel,
         commandData,
-        "11821",
+        DocMgmtCommandIDs.DEL_DOCFILTER_UNDELETE,
         messageDisplayLevel: 0,
         source,
         entitySourcePath,
