@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -37,7 +38,7 @@ public class Create : AppCmdServerEntityCreate<IDocumentKindViewModel>
 	/// the base class.
 	/// </summary>
 	public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-		: base(viewModel, commandData, "10402", viewActionAfter, 0, source, entitySourcePath, true, false)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCKIND_NEW, viewActionAfter, 0, source, entitySourcePath, true, false)
 	{
 	}
 

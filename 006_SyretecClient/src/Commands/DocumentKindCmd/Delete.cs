@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -35,7 +36,7 @@ public class Delete : AppCmdServerEntityDelete<IDocumentKindViewModel>
 	/// "10403" is the permission code checked for deleting.
 	/// </summary>
 	public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-		: base(viewModel, commandData, "10403", entitySource, entitySourcePath, closeWindowOnSuccess)
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCKIND_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess)
 	{
 	}
 

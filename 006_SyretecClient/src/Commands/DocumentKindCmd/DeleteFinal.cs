@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -36,7 +37,7 @@ public class DeleteFinal : AppCmdServerEntityExisting<IDEL_DocumentKindViewModel
 	/// unchanged.
 	/// </summary>
 	public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "10420", entitySource, entitySourcePath, closeViewOnSuccess, false, false) {
+		: base(viewModel, commandData, DocMgmtCommandIDs.DEL_DOCKIND_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false) {
 	}
 
 	protected override async Task ExecuteCommandAsync(ApplicationEvent evt) {

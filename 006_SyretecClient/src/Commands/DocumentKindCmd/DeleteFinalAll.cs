@@ -13,6 +13,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -32,7 +33,7 @@ public class DeleteFinalAll: AppCmdServerEntityListBase
 	#endregion DefaultCommandData
 
 	public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-		: base(viewModel, commandData, "10420", entityListSource, entityListSourcePath) {
+		: base(viewModel, commandData, DocMgmtCommandIDs.DEL_DOCKIND_DELETE, entityListSource, entityListSourcePath) {
 	}
 
 
@@ -48,7 +49,7 @@ public class DeleteFinalAll: AppCmdServerEntityListBase
 		// list may be deleted; if none qualify, an empty ID list is sent.
 		var deleteData
 			= new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems
-														.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "10420"))
+														.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_DOCKIND_DELETE))
 														.Select(c => c.ID)));
 
 		// Call server side service...

@@ -12,6 +12,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -37,7 +38,7 @@ public class Undelete : AppCmdServerEntityUndelete<IDEL_DocumentKindViewModel, I
 	/// base class.
 	/// </summary>
 	public Undelete(IViewModel viewModel, object source, string entitySourcePath)
-		: base(viewModel, commandData, "10421", 0, source, entitySourcePath, false) {
+		: base(viewModel, commandData, DocMgmtCommandIDs.DEL_DOCKIND_UNDELETE, 0, source, entitySourcePath, false) {
 	}
 
 	/// <summary>

@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -33,7 +34,7 @@ public class Update : AppCmdServerEntityExisting<IDocumentKindViewModel>
 	/// "10401" is the permission code checked for saving.
 	/// </summary>
 	public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "10401", source, entitySourcePath, closeViewOnSuccess, true, true) {
+		: base(viewModel, commandData, DocMgmtCommandIDs.DOCKIND_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true) {
 	}
 
 	protected override async Task ExecuteCommandAsync(ApplicationEvent evt) {
