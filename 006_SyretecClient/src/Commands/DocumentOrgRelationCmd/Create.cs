@@ -9,6 +9,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentOrgRelationCmd
 {
@@ -89,7 +90,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd
                        object                source,
                        string                entitySourcePath,
                        ViewActionAfterCreate viewActionAfter
-                      ) : base (viewModel, Create.commandData, "10502", viewActionAfter, 0,
+                      ) : base (viewModel, Create.commandData, DocMgmtCommandIDs.DOCORGREL_NEW, viewActionAfter, 0,
                                 source, entitySourcePath, 
                                 true, false)
         {

@@ -10,6 +10,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentOrgRelationCmd
 {
@@ -81,7 +82,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd
                        object     entitySource,
                        string     entitySourcePath,
                        bool closeWindowOnSuccess
-                      ): base ( viewModel, Delete.commandData, "10503",
+                      ): base ( viewModel, Delete.commandData, DocMgmtCommandIDs.DOCORGREL_DELETE,
                                 entitySource, entitySourcePath,
                                 closeWindowOnSuccess, false, false) 
         {

@@ -6,6 +6,7 @@ using Syretec.Client.ViewModel;
 using System.Threading.Tasks;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using Syretec.Client.EntityViewModels;
 
 namespace Syretec.Client.Commands.DocumentOrgRelationCmd
@@ -81,7 +82,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd
                             object      entitySource,
                             string      entitySourcePath, 
                             bool closeViewOnSuccess
-                           ): base ( viewModel, commandData, "10520",
+                           ): base ( viewModel, commandData, DocMgmtCommandIDs.DEL_DOCORGREL_DELETE,
                                      entitySource, entitySourcePath,
                                      closeViewOnSuccess, false, false) 
         {

@@ -5,6 +5,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,7 +81,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd
         public DeleteFinalAll (IViewModel viewModel,
                                object     entityListSource,
                                string     entityListSourcePath
-                              ): base (viewModel, DeleteFinalAll.commandData, "10520",
+                              ): base (viewModel, DeleteFinalAll.commandData, DocMgmtCommandIDs.DEL_DOCORGREL_DELETE,
                                        entityListSource, entityListSourcePath)
         {
         } // Konstruktor
@@ -115,7 +116,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd
                 new List <long> (this.SCEntityList.EntityItems.Where (
                                                        c => UIData.ServerSession.
                                                             UserAccessControl.IsAllowedCommand (
-                                                            c.TenantID, "10520")).
+                                                            c.TenantID, DocMgmtCommandIDs.DEL_DOCORGREL_DELETE)).
                                                        Select (c => c.ID)));
 
             (await UIData.ServerSession.

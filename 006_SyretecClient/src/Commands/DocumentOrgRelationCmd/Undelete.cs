@@ -10,6 +10,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentOrgRelationCmd
 {
@@ -82,7 +83,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd
         public Undelete (IViewModel viewModel,
                          object     source,
                          string     entitySourcePath
-                        ): base (viewModel, Undelete.commandData, "10521", 0, 
+                        ): base (viewModel, Undelete.commandData, DocMgmtCommandIDs.DEL_DOCORGREL_UNDELETE, 0, 
                                  source, entitySourcePath, false) 
         {
         } // Konstruktor

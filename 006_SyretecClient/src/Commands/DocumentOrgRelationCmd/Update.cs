@@ -11,6 +11,7 @@ using Syretec.General;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
@@ -34,7 +35,7 @@ namespace Syretec.Client.Commands.DocumentOrgRelationCmd {
 		/// flags are passed unchanged to the base class.
 		/// </summary>
 		public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-			: base(viewModel, commandData, "10501", source, entitySourcePath, closeViewOnSuccess, true, true) {
+			: base(viewModel, commandData, DocMgmtCommandIDs.DOCORGREL_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true) {
 		}
 
 		protected override async Task ExecuteCommandAsync(ApplicationEvent evt) {
