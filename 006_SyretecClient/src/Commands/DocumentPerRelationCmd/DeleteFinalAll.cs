@@ -5,6 +5,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -81,7 +82,7 @@ namespace Syretec.Client.Commands.DocumentPerRelationCmd
         public DeleteFinalAll   (IViewModel viewModel,
                                  object     entityListSource,
                                  string     entityListSourcePath
-                                ): base ( viewModel, DeleteFinalAll.commandData, "10620",
+                                ): base ( viewModel, DeleteFinalAll.commandData, DocMgmtCommandIDs.DEL_DOCPERREL_DELETE,
                                           entityListSource,
                                           entityListSourcePath
                                         ) 
@@ -123,7 +124,7 @@ namespace Syretec.Client.Commands.DocumentPerRelationCmd
                 new List <long> ( this.SCEntityList.EntityItems.Where (
                                                     c => UIData.ServerSession.
                                                             UserAccessControl.IsAllowedCommand (
-                                                            c.TenantID, "10620")).
+                                                            c.TenantID, DocMgmtCommandIDs.DEL_DOCPERREL_DELETE)).
                                                     Select (c => c.ID)));
 
             (await UIData.ServerSession.

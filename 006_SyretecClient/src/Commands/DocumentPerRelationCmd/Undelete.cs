@@ -10,6 +10,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentPerRelationCmd
 {
@@ -83,7 +84,7 @@ namespace Syretec.Client.Commands.DocumentPerRelationCmd
         public Undelete (IViewModel viewModel,
                          object     source,
                          string     entitySourcePath
-                        ): base (viewModel, Undelete.commandData, "10621", 0, source, 
+                        ): base (viewModel, Undelete.commandData, DocMgmtCommandIDs.DEL_DOCPERREL_UNDELETE, 0, source, 
                                  entitySourcePath, false) 
         {
         } // Konstruktor

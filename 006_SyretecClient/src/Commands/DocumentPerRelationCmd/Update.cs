@@ -10,6 +10,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.DocumentPerRelationCmd
 {
@@ -82,7 +83,7 @@ namespace Syretec.Client.Commands.DocumentPerRelationCmd
                        object     source, 
                        string     entitySourcePath,
                        bool       closeViewOnSuccess
-                      ): base ( viewModel, Update.commandData, "10601",
+                      ): base ( viewModel, Update.commandData, DocMgmtCommandIDs.DOCPERREL_UPDATE,
                                 source, entitySourcePath,
                                 closeViewOnSuccess, true, true) 
         {
