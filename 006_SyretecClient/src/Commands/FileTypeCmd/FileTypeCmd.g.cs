@@ -34,6 +34,7 @@ namespace Syretec.Client.Commands.FileTypeCmd
     using Syretec.General.Standard.ContextCultures;
     using Syretec.General.Standard.Converter;
     using Syretec.General.Standard.TypeModel;
+    using Syretec.General.UAC;
     #region Project class headers
     using Syretec.DocMgmt.Client.Properties;
     using Syretec.DocMgmt.Client.EntityViewModels;
@@ -75,7 +76,7 @@ namespace Syretec.Client.Commands.FileTypeCmd
         : base(
             viewModel,
             commandData,
-            "11602",
+            DocMgmtCommandIDs.FILETYPE_NEW,
             viewActionAfter,
             0,
             source,
@@ -136,7 +137,7 @@ namespace Syretec.Client.Commands.FileTypeCmd
         : base(
             viewModel,
             commandData,
-            "11603",
+            DocMgmtCommandIDs.FILETYPE_DELETE,
             entitySource,
             entitySourcePath,
             closeWindowOnSuccess,
@@ -200,7 +201,7 @@ namespace Syretec.Client.Commands.FileTypeCmd
         : base(
             viewModel,
             commandData,
-            "11620",
+            DocMgmtCommandIDs.DEL_FILETYPE_DELETE,
             entitySource,
             entitySourcePath,
             closeViewOnSuccess,
