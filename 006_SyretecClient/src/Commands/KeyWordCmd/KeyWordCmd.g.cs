@@ -36,6 +36,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
     using Syretec.General.Standard.ContextCultures;
     using Syretec.General.Standard.Converter;
     using Syretec.General.Standard.TypeModel;
+    using Syretec.General.UAC;
     #region Project class headers
     using Syretec.DocMgmt.Client.Properties;
     using Syretec.DocMgmt.Client.EntityViewModels;
@@ -70,7 +71,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         : base(
             viewModel,
             commandData,
-            "11702",
+            DocMgmtCommandIDs.KEYWORD_NEW,
             viewActionAfter,
             0,
             source,
@@ -128,7 +129,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         : base(
             viewModel,
             commandData,
-            "11703",
+            DocMgmtCommandIDs.KEYWORD_DELETE,
             entitySource,
             entitySourcePath,
             closeWindowOnSuccess,
@@ -192,7 +193,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         : base(
             viewModel,
             commandData,
-            "11720",
+            DocMgmtCommandIDs.DEL_KEYWORD_DELETE,
             entitySource,
             entitySourcePath,
             closeViewOnSuccess,
@@ -247,7 +248,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         : base(
             viewModel,
             commandData,
-            "11720",
+            DocMgmtCommandIDs.DEL_KEYWORD_DELETE,
             entityListSource,
             entityListSourcePath)
         {
@@ -268,7 +269,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         
         protected override async Task ExecuteCommandAsync(ApplicationEvent evt)
         {
-            EntityDeleteManyData data = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "11720")).Select(c => c.ID)));
+            EntityDeleteManyData data = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_KEYWORD_DELETE)).Select(c => c.ID)));
             (await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteManyData>(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteManyData> p) => um.DeleteFinalManyKeyWords(p), data)).Result.ThrowExceptionOnFailed();
         }
 
@@ -301,7 +302,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         : base(
             viewModel,
             commandData,
-            "11721",
+            DocMgmtCommandIDs.DEL_KEYWORD_UNDELETE,
             0,
             source,
             entitySourcePath,
@@ -356,7 +357,7 @@ namespace Syretec.Client.Commands.KeyWordCmd
         : base(
             viewModel,
             commandData,
-            "11701",
+            DocMgmtCommandIDs.KEYWORD_UPDATE,
             source,
             entitySourcePath,
             closeViewOnSuccess,
