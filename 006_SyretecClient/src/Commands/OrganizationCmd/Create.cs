@@ -6,6 +6,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -23,7 +24,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// loaded back from the server afterwards.
         /// </summary>
         public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-            : base(viewModel, commandData, "11202", viewActionAfter, 0, source, entitySourcePath, checkValid: true, updatePropertiesAfterSuccess: false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.ORGANIZATION_NEW, viewActionAfter, 0, source, entitySourcePath, checkValid: true, updatePropertiesAfterSuccess: false)
         {
         }
 

@@ -4,6 +4,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using Syretec.Client.Actions;
@@ -35,7 +36,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// controls whether the view closes after a successful delete.
         /// </summary>
         public Delete(IViewModel viewModel, object entitySource, string? entitySourcePath, bool closeWindowOnSuccess)
-            : base(viewModel, commandData, "11203", entitySource, entitySourcePath, closeWindowOnSuccess)
+            : base(viewModel, commandData, DocMgmtCommandIDs.ORGANIZATION_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess)
         {
         }
 

@@ -4,6 +4,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using Syretec.Client;
@@ -32,7 +33,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// bulk permanent deletion.
         /// </summary>
         public DeleteFinal(IViewModel viewModel, object entitySource, string? entitySourcePath, bool closeViewOnSuccess)
-            : base(viewModel, commandData, "11220", entitySource, entitySourcePath, closeViewOnSuccess, false, false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_ORGANIZATION_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false)
         {
         }
 

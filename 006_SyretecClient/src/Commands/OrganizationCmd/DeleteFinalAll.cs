@@ -4,6 +4,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,7 +30,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         static readonly AppCmdData commandData = new AppCmdData("OrganizationDeleteFinalAll", new CmdVerbDelete(), new CmdOrganizationDeleteFinalAllName(), new CmdOrganizationDeleteFinalAllDescription(), new CmdDeleteInProgress(), new CmdDeleteDone());
 
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string? entityListSourcePath)
-            : base(viewModel, commandData, "11220", entityListSource, entityListSourcePath)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_ORGANIZATION_DELETE, entityListSource, entityListSourcePath)
         {
         }
 
@@ -46,7 +47,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         {
             // Filters per tenant, so entries the user may not delete are skipped silently. If none
             // pass, an empty ID list is still sent.
-            var deleteData = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "11220")).Select(c => c.ID)));
+            var deleteData = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_ORGANIZATION_DELETE)).Select(c => c.ID)));
             (await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteManyData>(evt, (um, p) => um.DeleteFinalManyOrganizations(p), deleteData)).Result.ThrowExceptionOnFailed();
         }
 

@@ -6,6 +6,7 @@ using Syretec.General.Messages;
 using System;
 using System.Threading.Tasks;
 using Syretec.General.Database;
+using Syretec.General.UAC;
 using Syretec.Client.Command;
 using Syretec.Client.Composition;
 using Syretec.Client.CommandContainer;
@@ -30,7 +31,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         /// fixed values for this command.
         /// </summary>
         public Undelete(IViewModel viewModel, object source, string? entitySourcePath)
-            : base(viewModel, commandData, "11221", 0, source, entitySourcePath, false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_ORGANIZATION_UNDELETE, 0, source, entitySourcePath, false)
         {
         }
 

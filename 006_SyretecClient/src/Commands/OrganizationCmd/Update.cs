@@ -4,6 +4,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using System.Linq;
@@ -27,7 +28,7 @@ namespace Syretec.Client.Commands.OrganizationCmd
         static readonly AppCmdData commandData = new AppCmdData("OrganizationUpdate", new CmdVerbSave(), new CmdOrganizationSaveName(), new CmdOrganizationSaveDescription(), new CmdSaveInProgress(), new CmdSaveDone());
 
         public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-            : base(viewModel, commandData, "11201", source, entitySourcePath, closeViewOnSuccess)
+            : base(viewModel, commandData, DocMgmtCommandIDs.ORGANIZATION_UPDATE, source, entitySourcePath, closeViewOnSuccess)
         {
         }
 
