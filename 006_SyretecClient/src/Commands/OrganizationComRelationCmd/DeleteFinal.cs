@@ -7,6 +7,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 
@@ -20,7 +21,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
     public class DeleteFinal : AppCmdServerEntityExisting<IDEL_OrganizationCommunicationChannelRelationViewModel>
     {
         public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-            : base(viewModel, commandData, "10720", entitySource, entitySourcePath, closeViewOnSuccess)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_ORGCOMREL_DELETE, entitySource, entitySourcePath, closeViewOnSuccess)
         {
         }
 

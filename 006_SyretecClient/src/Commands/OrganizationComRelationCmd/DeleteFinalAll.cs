@@ -7,6 +7,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +23,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
     public class DeleteFinalAll : AppCmdServerEntityListBase
     {
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-            : base(viewModel, commandData, "10720", entityListSource, entityListSourcePath)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_ORGCOMREL_DELETE, entityListSource, entityListSourcePath)
         {
         }
 
@@ -42,7 +43,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
         protected override async Task ExecuteCommandAsync(ApplicationEvent evt)
         {
             // If no entry passes the filter, an empty ID list is still sent to the server.
-            var p = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "10720")).Select(c => c.ID)));
+            var p = new EntityDeleteManyData(new List<long>(SCEntityList.EntityItems.Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_ORGCOMREL_DELETE)).Select(c => c.ID)));
             var result = await UIData.ServerSession.CallServiceAsync(evt, (IDocumentManagementService um, IClientRequest<IEntityDeleteManyData> p) => um.DeleteFinalManyOrganizationCommunicationChannelRelations(p), p);
             result.ThrowExceptionOnFailed();
         }

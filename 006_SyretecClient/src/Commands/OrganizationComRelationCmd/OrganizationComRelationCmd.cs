@@ -22,7 +22,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd {
         /// Uses "10702" as the create permission. The flags and the nullable zero are passed
         /// through just as in the location variant.
         /// </summary>
-        public Create(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, Syretec.Client.Command.ViewActionAfterCreate viewActionAfter) : base(viewModel, commandData, "10702", viewActionAfter, new int?(0), source, entitySourcePath, true, false) {
+        public Create(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, Syretec.Client.Command.ViewActionAfterCreate viewActionAfter) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.ORGCOMREL_NEW, viewActionAfter, new int?(0), source, entitySourcePath, true, false) {
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd {
     public class Delete : Syretec.Client.Command.AppCmdServerEntityExisting<Syretec.Client.EntityViewModels.IOrganizationCommunicationChannelRelationViewModel> {
         private static readonly Syretec.Client.Command.AppCmdData commandData = new Syretec.Client.Command.AppCmdData("OrganizationCommunicationChannelRelationDelete", (Syretec.General.Messages.UserMessage)new Syretec.Client.UserMessages.CmdVerbDelete(), (Syretec.General.Messages.UserMessage)new Delete.CmdOrganizationCommunicationChannelRelationDeleteName(), (Syretec.General.Messages.UserMessage)new Delete.CmdOrganizationCommunicationChannelRelationDeleteDescription(), (Syretec.General.Messages.UserMessage)new Syretec.Client.UserMessages.CmdDeleteInProgress(), (Syretec.General.Messages.UserMessage)new Syretec.Client.UserMessages.CmdDeleteDone());
 
-        public Delete(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess) : base(viewModel, commandData, "10703", entitySource, entitySourcePath, closeWindowOnSuccess, false, false) {
+        public Delete(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.ORGCOMREL_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false) {
         }
 
         /// <summary>

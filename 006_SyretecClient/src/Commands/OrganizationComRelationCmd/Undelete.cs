@@ -7,6 +7,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 
@@ -20,7 +21,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
     public class Undelete : AppCmdServerEntityUndelete<IDEL_OrganizationCommunicationChannelRelationViewModel, IOrganizationCommunicationChannelRelationDisplayInfo>
     {
         public Undelete(IViewModel viewModel, object source, string entitySourcePath)
-            : base(viewModel, commandData, "10721", 0, source, entitySourcePath, false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_ORGCOMREL_UNDELETE, 0, source, entitySourcePath, false)
         {
         }
 

@@ -6,6 +6,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 
@@ -18,7 +19,7 @@ namespace Syretec.Client.Commands.OrganizationComRelationCmd
     public class Update : AppCmdServerEntityExisting<IOrganizationCommunicationChannelRelationViewModel>
     {
         public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-            : base(viewModel, commandData, "10701", source, entitySourcePath, closeViewOnSuccess, true, true)
+            : base(viewModel, commandData, DocMgmtCommandIDs.ORGCOMREL_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true)
         {
         }
 
