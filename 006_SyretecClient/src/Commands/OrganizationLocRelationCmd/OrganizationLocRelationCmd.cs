@@ -15,7 +15,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
         /// "10802" is the access-control command id for creating. The two trailing flags and the
         /// nullable zero are passed through to the base create command unchanged.
         /// </summary>
-        public Create(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, Syretec.Client.Command.ViewActionAfterCreate viewActionAfter) : base(viewModel, commandData, "10802", viewActionAfter, new int?(0), source, entitySourcePath, true, false) {
+        public Create(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, Syretec.Client.Command.ViewActionAfterCreate viewActionAfter) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.ORGLOCREL_NEW, viewActionAfter, new int?(0), source, entitySourcePath, true, false) {
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
         /// "10803" is the access-control id for deleting. closeWindowOnSuccess is passed to the
         /// base, which decides whether the window closes after the call succeeds.
         /// </summary>
-        public Delete(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess) : base(viewModel, commandData, "10803", entitySource, entitySourcePath, closeWindowOnSuccess, false, false) {
+        public Delete(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.ORGLOCREL_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false) {
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
         /// This command shares id "10820" with DeleteFinalAll, so a single permission governs both
         /// single and bulk permanent deletion.
         /// </summary>
-        public DeleteFinal(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess) : base(viewModel, commandData, "10820", entitySource, entitySourcePath, closeViewOnSuccess, false, false) {
+        public DeleteFinal(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.DEL_ORGLOCREL_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false) {
         }
 
         protected override async System.Threading.Tasks.Task ExecuteCommandAsync(Syretec.General.Trace.ApplicationEvent evt) {
@@ -157,7 +157,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
     public class DeleteFinalAll : Syretec.Client.Command.AppCmdServerEntityListBase {
         private static readonly Syretec.Client.Command.AppCmdData commandData = new Syretec.Client.Command.AppCmdData("OrganizationLocationRelationDeleteFinalAll", (Syretec.General.Messages.UserMessage)new Syretec.Client.UserMessages.CmdVerbDelete(), (Syretec.General.Messages.UserMessage)new DeleteFinalAll.CmdOrganizationLocationRelationDeleteFinalAllName(), (Syretec.General.Messages.UserMessage)new DeleteFinalAll.CmdOrganizationLocationRelationDeleteFinalAllDescription(), (Syretec.General.Messages.UserMessage)new Syretec.Client.UserMessages.CmdDeleteInProgress(), (Syretec.General.Messages.UserMessage)new Syretec.Client.UserMessages.CmdDeleteDone());
 
-        public DeleteFinalAll(Syretec.Client.ViewModel.IViewModel viewModel, object entityListSource, string entityListSourcePath) : base(viewModel, commandData, "10820", entityListSource, entityListSourcePath) {
+        public DeleteFinalAll(Syretec.Client.ViewModel.IViewModel viewModel, object entityListSource, string entityListSourcePath) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.DEL_ORGLOCREL_DELETE, entityListSource, entityListSourcePath) {
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
             Syretec.General.Communication.EntityDeleteManyData argValue = new Syretec.General.Communication.EntityDeleteManyData(new System.Collections.Generic.List<long>(System.Linq.Enumerable.Select<Syretec.Client.ViewModel.IEntityViewModel, long>(System.Linq.Enumerable.Where<Syretec.Client.ViewModel.IEntityViewModel>(base.SCEntityList.EntityItems, (Syretec.Client.ViewModel.IEntityViewModel c) => {
                 // The id here must stay the same as the one passed to the constructor. Otherwise
                 // the filter and the command's availability would disagree.
-                return Syretec.Client.Composition.UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "10820");
+                return Syretec.Client.Composition.UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, Syretec.General.UAC.DocMgmtCommandIDs.DEL_ORGLOCREL_DELETE);
             }), (Syretec.Client.ViewModel.IEntityViewModel c) => {
                 return c.ID;
             })));
@@ -218,7 +218,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
         /// "10821" is the access-control id for undelete. The 0 and false are forwarded to the base
         /// undelete command.
         /// </summary>
-        public Undelete(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath) : base(viewModel, commandData, "10821", 0, source, entitySourcePath, false) {
+        public Undelete(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.DEL_ORGLOCREL_UNDELETE, 0, source, entitySourcePath, false) {
         }
 
         protected override async System.Threading.Tasks.Task<Syretec.General.Communication.IServerResponse<Syretec.General.Communication.IEntityCreatedData>> UndeleteAsync(Syretec.General.Trace.ApplicationEvent evt) {
@@ -258,7 +258,7 @@ namespace Syretec.Client.Commands.OrganizationLocRelationCmd {
         /// "10801" is the update permission id. The two true flags are passed to the base
         /// existing-entity command.
         /// </summary>
-        public Update(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess) : base(viewModel, commandData, "10801", source, entitySourcePath, closeViewOnSuccess, true, true) {
+        public Update(Syretec.Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess) : base(viewModel, commandData, Syretec.General.UAC.DocMgmtCommandIDs.ORGLOCREL_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true) {
         }
 
         protected override async System.Threading.Tasks.Task ExecuteCommandAsync(Syretec.General.Trace.ApplicationEvent evt) {
