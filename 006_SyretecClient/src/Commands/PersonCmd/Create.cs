@@ -8,6 +8,7 @@ using Syretec.Client.EntityViewModels;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.Composition;
 using Syretec.Client.UserMessages;
 
@@ -43,7 +44,7 @@ namespace Syretec.Client.Commands.PersonCmd
     }
     //-----------------------------------------------------------------------------------
     public Create(IViewModel viewModel, object? source, string? entitySourcePath, Syretec.Client.Command.ViewActionAfterCreate viewActionAfter) : 
-      base(viewModel, commandData, "11302", viewActionAfter, 0, source, entitySourcePath, true, false)
+      base(viewModel, commandData, DocMgmtCommandIDs.PERSON_NEW, viewActionAfter, 0, source, entitySourcePath, true, false)
     { }
     //-----------------------------------------------------------------------------------
     protected override async Task<IServerResponse<IEntityCreatedData>> CreateEntityAsync(ApplicationEvent evt)    

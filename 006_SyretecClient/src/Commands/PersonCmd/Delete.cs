@@ -8,6 +8,7 @@ using Syretec.Client.EntityViewModels;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.UserMessages;
 using Syretec.Client.Composition;
 
@@ -43,7 +44,7 @@ namespace Syretec.Client.Commands.PersonCmd
     }
     //-----------------------------------------------------------------------------------
     public Delete(IViewModel viewModel, object? entitySource, string? entitySourcePath, bool closeWindowOnSuccess) : 
-      base(viewModel, commandData, "11303", entitySource, entitySourcePath, closeWindowOnSuccess, false, false)
+      base(viewModel, commandData, DocMgmtCommandIDs.PERSON_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false)
     { }
     //-----------------------------------------------------------------------------------
     protected override bool GetIsAvailable()

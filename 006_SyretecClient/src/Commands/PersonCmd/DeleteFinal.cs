@@ -8,6 +8,7 @@ using Syretec.Client.EntityViewModels;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.UserMessages;
 using Syretec.Client.Composition;
 
@@ -43,7 +44,7 @@ namespace Syretec.Client.Commands.PersonCmd
     }
     //-----------------------------------------------------------------------------------
     public DeleteFinal(IViewModel viewModel, object? entitySource, string? entitySourcePath, bool closeViewOnSuccess) : 
-      base(viewModel, commandData, "11320", entitySource, entitySourcePath, closeViewOnSuccess, false, false)
+      base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERSON_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false)
     { }
     //-----------------------------------------------------------------------------------
     protected override async Task ExecuteCommandAsync(ApplicationEvent evt)    

@@ -7,6 +7,7 @@ namespace Syretec.Client.Commands.PersonCmd
   using Syretec.General.Communication ;
   using Syretec.General.Messages ;
   using Syretec.General.Trace ;
+  using Syretec.General.UAC ;
   using Syretec.Client.Command ;
   using Syretec.Client.CommandContainer ;
   using Syretec.Client.Composition ;
@@ -26,7 +27,7 @@ namespace Syretec.Client.Commands.PersonCmd
   {
       public DeleteFinalAll ( IViewModel viewModel, 
                               object entityListSource, string entityListSourcePath )
-                            : base    ( viewModel, commandData, "11320", 
+                            : base    ( viewModel, commandData, DocMgmtCommandIDs.DEL_PERSON_DELETE, 
                                         entityListSource, entityListSourcePath )
       {
       }
@@ -49,7 +50,7 @@ namespace Syretec.Client.Commands.PersonCmd
          IEnumerable<IEntityViewModel> coll       = SCEntityList.EntityItems; 
          // Items the user may not run command "11320" on for their tenant are dropped silently, so
          // only a subset of the listed persons may be deleted.
-         IEnumerable<IEntityViewModel> collFiltD  = coll .Where ( c => UIData.ServerSession.UserAccessControl .IsAllowedCommand ( c .TenantID, "11320" ) ) ; 
+         IEnumerable<IEntityViewModel> collFiltD  = coll .Where ( c => UIData.ServerSession.UserAccessControl .IsAllowedCommand ( c .TenantID, DocMgmtCommandIDs.DEL_PERSON_DELETE ) ) ; 
          // The query is lazy and is evaluated once, when it is copied into the list below; if
          // every item is filtered out, the request carries an empty ID list.
          IEnumerable<long>             collIDs    = collFiltD .Select ( c => c .ID ); 

@@ -7,6 +7,7 @@ namespace Syretec.Client.Commands.PersonCmd
   using Syretec.General.Communication ;
   using Syretec.General.Messages ;
   using Syretec.General.Trace ;
+  using Syretec.General.UAC ;
   using Syretec.Client.Command ;
   using Syretec.Client.CommandContainer ;
   using Syretec.Client.Composition ;
@@ -24,7 +25,7 @@ namespace Syretec.Client.Commands.PersonCmd
   public class Undelete : AppCmdServerEntityUndelete < IDEL_PersonViewModel, IPersonDisplayInfo>
   {
       public Undelete ( IViewModel viewModel, object source, string entitySourcePath )
-                     : base ( viewModel, commandData, "11321", 0, 
+                     : base ( viewModel, commandData, DocMgmtCommandIDs.DEL_PERSON_UNDELETE, 0, 
                               source, entitySourcePath, false )
       {
       }

@@ -6,6 +6,7 @@ namespace Syretec.Client.Commands.PersonCmd
   using Syretec.General.Communication ;
   using Syretec.General.Messages ;
   using Syretec.General.Trace ;
+  using Syretec.General.UAC ;
   using Syretec.Client.Command ;
   using Syretec.Client.CommandContainer ;
   using Syretec.Client.Composition ;
@@ -30,7 +31,7 @@ namespace Syretec.Client.Commands.PersonCmd
       /// closes after a successful save.
       /// </summary>
       public Update ( IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess )
-                     : base ( viewModel, commandData, "11301", 
+                     : base ( viewModel, commandData, DocMgmtCommandIDs.PERSON_UPDATE, 
                               source, entitySourcePath, closeViewOnSuccess )
       {
       }
