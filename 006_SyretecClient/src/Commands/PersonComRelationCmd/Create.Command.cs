@@ -9,6 +9,7 @@ using Syretec.General.Communication;
 using Syretec.Client.UserMessages;
 using Syretec.Client.View;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using Syretec.Database.Entities;
 using Syretec.Client.Commands.PersonComRelationCmd;
 using System.ComponentModel;
@@ -36,7 +37,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// passed to the base unchanged.
         /// </summary>
         public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-           : base(viewModel, commandData, "10902", viewActionAfter, 0, source, entitySourcePath, true, false)
+           : base(viewModel, commandData, DocMgmtCommandIDs.PERCOMREL_NEW, viewActionAfter, 0, source, entitySourcePath, true, false)
         {
         }
 

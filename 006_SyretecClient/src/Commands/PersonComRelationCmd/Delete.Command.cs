@@ -8,6 +8,7 @@ using Syretec.General.Messages;
 using Syretec.Client.Composition;
 using Syretec.Client.UserMessages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.PersonComRelationCmd
 {
@@ -31,7 +32,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// entity leaves the active list.
         /// </summary>
         public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-           : base(viewModel, commandData, "10903", entitySource, entitySourcePath,
+           : base(viewModel, commandData, DocMgmtCommandIDs.PERCOMREL_DELETE, entitySource, entitySourcePath,
                            closeViewOnSuccess: closeWindowOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
         {
         }

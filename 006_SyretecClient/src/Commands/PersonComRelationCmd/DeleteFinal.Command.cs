@@ -8,6 +8,7 @@ using Syretec.General.Messages;
 using Syretec.Client.Composition;
 using Syretec.Client.UserMessages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Database.Entities;
 
 namespace Syretec.Client.Commands.PersonComRelationCmd
@@ -31,7 +32,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         /// Reload and refresh are off because the entity is gone.
         /// </summary>
         public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-           : base(viewModel, commandData, "10920", entitySource, entitySourcePath,
+           : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERCOMREL_DELETE, entitySource, entitySourcePath,
                            closeViewOnSuccess: closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
         {
         }

@@ -9,6 +9,7 @@ using Syretec.General.Messages;
 using Syretec.Client.UserMessages;
 using Syretec.Client.Composition;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Client.EntityViewModels;
 using Syretec.Database.Entities;
 
@@ -30,7 +31,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
             );
 
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-            : base(viewModel, commandData, "10920", entityListSource, entityListSourcePath)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERCOMREL_DELETE, entityListSource, entityListSourcePath)
         {
         }
 
@@ -57,7 +58,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
         {
             // Permission is checked per item's tenant with "10920". Disallowed entries are left
             // out without any notice, and the request is sent even when no ids remain.
-            var ids = new List<long>(from c in SCEntityList.EntityItems where UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "10920") select c.ID);
+            var ids = new List<long>(from c in SCEntityList.EntityItems where UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_PERCOMREL_DELETE) select c.ID);
 
             var parms = new EntityDeleteManyData(ids);
             // A failure for the whole batch is raised as an exception. What happens when only some

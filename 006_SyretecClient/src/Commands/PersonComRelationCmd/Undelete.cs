@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 using Syretec.Client.Command;
 using Syretec.Client.ViewModel;
@@ -49,7 +50,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
       public CmdPersonCommunicationChannelRelationUndeleteDescription() : base() { }
     }
     //-----------------------------------------------------------------------------------
-    public Undelete(IViewModel viewModel, object source, string entitySourcePath) : base(viewModel, commandData, "10921", 0, source, entitySourcePath, false)
+    public Undelete(IViewModel viewModel, object source, string entitySourcePath) : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERCOMREL_UNDELETE, 0, source, entitySourcePath, false)
     { }
     //-----------------------------------------------------------------------------------
     protected override async Task<IServerResponse<IEntityCreatedData>> UndeleteAsync(ApplicationEvent evt)

@@ -8,6 +8,7 @@ using Syretec.Client.EntityViewModels;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using Syretec.Client.UserMessages;
 using Syretec.Client.Composition;
 
@@ -45,7 +46,7 @@ namespace Syretec.Client.Commands.PersonComRelationCmd
     }
     //-----------------------------------------------------------------------------------
     public Update(IViewModel viewModel, object? source, string? entitySourcePath, bool closeViewOnSuccess) : 
-      base(viewModel, commandData, "10901", source, entitySourcePath, closeViewOnSuccess, true, true)
+      base(viewModel, commandData, DocMgmtCommandIDs.PERCOMREL_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true)
     { }
     //-----------------------------------------------------------------------------------
     protected override async Task ExecuteCommandAsync(ApplicationEvent evt)    
