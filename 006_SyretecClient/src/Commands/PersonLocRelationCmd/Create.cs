@@ -8,6 +8,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -49,7 +50,7 @@ public class Create : AppCmdServerEntityCreate<IPersonLocationRelationViewModel>
     /// "11102".
     /// </summary>
     public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-        : base(viewModel, commandData, "11002", viewActionAfter, 0, source, entitySourcePath, true, false) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.PERLOCREL_NEW, viewActionAfter, 0, source, entitySourcePath, true, false) { }
 
     /// <summary>
     /// Sends tenant, name and description; the server assigns the ID.

@@ -8,6 +8,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -46,7 +47,7 @@ public class Delete : AppCmdServerEntityExisting<IPersonLocationRelationViewMode
     /// "11003" is the delete right for person-location relations.
     /// </summary>
     public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-        : base(viewModel, commandData, "11003", entitySource, entitySourcePath, closeWindowOnSuccess, false, false) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.PERLOCREL_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false) { }
 
     /// <summary>
     /// Only the base check applies; kept as an override point.

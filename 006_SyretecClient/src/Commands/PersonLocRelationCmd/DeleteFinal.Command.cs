@@ -8,6 +8,7 @@ using Syretec.General.Messages;
 using Syretec.Client.Composition;
 using Syretec.Client.UserMessages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Database.Entities;
 
 namespace Syretec.Client.Commands.PersonLocRelationCmd
@@ -33,7 +34,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
         /// entity no longer exists after the call.
         /// </summary>
         public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-           : base(viewModel, commandData, "11020", entitySource, entitySourcePath,
+           : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERLOCREL_DELETE, entitySource, entitySourcePath,
                            closeViewOnSuccess: closeViewOnSuccess, checkValid: false, updatePropertiesAfterSuccess: false)
         {
         }

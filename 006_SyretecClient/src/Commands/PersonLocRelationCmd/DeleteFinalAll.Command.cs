@@ -9,6 +9,7 @@ using Syretec.General.Messages;
 using Syretec.Client.UserMessages;
 using Syretec.Client.Composition;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Client.EntityViewModels;
 using Syretec.Database.Entities;
 
@@ -31,7 +32,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
             );
 
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-            : base(viewModel, commandData, "11020", entityListSource, entityListSourcePath)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERLOCREL_DELETE, entityListSource, entityListSourcePath)
         {
         }
 
@@ -60,7 +61,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
             // Items are filtered per tenant with the same "11020" code, so entries the user may
             // not delete are skipped silently and never reach the server. If every entry is
             // filtered out, an empty id list is still sent.
-            var ids = new List<long>(from c in SCEntityList.EntityItems where UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "11020") select c.ID);
+            var ids = new List<long>(from c in SCEntityList.EntityItems where UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_PERLOCREL_DELETE) select c.ID);
 
             var parms = new EntityDeleteManyData(ids);
             var response = await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteManyData>(evt, (um, p) => um.DeleteFinalManyPersonLocationRelations(p), parms);

@@ -8,6 +8,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Messages;
 using Syretec.Client.UserMessages;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Client.Composition;
 using Syretec.Database.Entities;
 
@@ -33,7 +34,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
         /// passed to the base unchanged.
         /// </summary>
         public Undelete(IViewModel viewModel, object source, string entitySourcePath)
-           : base(viewModel, commandData, "11021", 0, source, entitySourcePath, false)
+           : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERLOCREL_UNDELETE, 0, source, entitySourcePath, false)
         { }
 
         [Serializable]

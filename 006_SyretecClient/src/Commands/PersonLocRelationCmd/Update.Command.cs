@@ -9,6 +9,7 @@ using Syretec.General.Messages;
 using Syretec.Client.UserMessages;
 using Syretec.Client.View;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Client.Composition;
 using Syretec.Database.Entities;
 
@@ -33,7 +34,7 @@ namespace Syretec.Client.Commands.PersonLocRelationCmd
         /// new row version, after saving.
         /// </summary>
         public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-           : base(viewModel, commandData, "11001", source, entitySourcePath,
+           : base(viewModel, commandData, DocMgmtCommandIDs.PERLOCREL_UPDATE, source, entitySourcePath,
                            closeViewOnSuccess: closeViewOnSuccess, checkValid: true, updatePropertiesAfterSuccess: true)
         {
         }
