@@ -9,6 +9,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -53,7 +54,7 @@ public class Create : AppCmdServerEntityCreate<IPersonOrganizationRelationViewMo
     /// to the base class unchanged.
     /// </summary>
     public Create(IViewModel viewModel, object source, string entitySourcePath, ViewActionAfterCreate viewActionAfter)
-        : base(viewModel, commandData, "11102", viewActionAfter, 0, source, entitySourcePath, true, false) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.PERORGREL_NEW, viewActionAfter, 0, source, entitySourcePath, true, false) { }
 
     /// <summary>
     /// The new entity is sent with tenant, name and description only, since the server assigns the

@@ -9,6 +9,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -52,7 +53,7 @@ public class Delete : AppCmdServerEntityExisting<IPersonOrganizationRelationView
     /// the editing window once the server confirms.
     /// </summary>
     public Delete(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-        : base(viewModel, commandData, "11103", entitySource, entitySourcePath, closeWindowOnSuccess, false, false) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.PERORGREL_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false) { }
 
     /// <summary>
     /// Only defers to the base check, so availability here always equals the base class result.

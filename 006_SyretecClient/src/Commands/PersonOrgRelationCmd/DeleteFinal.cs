@@ -9,6 +9,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -52,7 +53,7 @@ public class DeleteFinal : AppCmdServerEntityExisting<IDEL_PersonOrganizationRel
     /// tenant.
     /// </summary>
     public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-        : base(viewModel, commandData, "11120", entitySource, entitySourcePath, closeViewOnSuccess, false, false) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERORGREL_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false) { }
 
     /// <summary>
     /// Works on the deleted-entity view model, so it applies to entries that were deleted before.

@@ -9,6 +9,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -44,7 +45,7 @@ public class DeleteFinalAll : AppCmdServerEntityListBase
     /// Shares the right code "11120" with the single final delete.
     /// </summary>
     public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-        : base(viewModel, commandData, "11120", entityListSource, entityListSourcePath) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERORGREL_DELETE, entityListSource, entityListSourcePath) { }
     /// <summary>
     /// Asks before running; if the dialog returns no answer it counts as a refusal, so nothing is
     /// purged.
@@ -60,7 +61,7 @@ public class DeleteFinalAll : AppCmdServerEntityListBase
     {
         // Only entries whose tenant grants "11120" to the current user are sent; entries without
         // the right are skipped quietly and stay in the list.
-        EntityDeleteManyData requestData = new EntityDeleteManyData(SCEntityList.EntityItems.Where(c => ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "11120")).Select(c => c.ID).ToList());
+        EntityDeleteManyData requestData = new EntityDeleteManyData(SCEntityList.EntityItems.Where(c => ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_PERORGREL_DELETE)).Select(c => c.ID).ToList());
 
         var result = await ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteManyData>(evt, (um, p) => um.DeleteFinalManyPersonOrganizationRelations(p), requestData);
 

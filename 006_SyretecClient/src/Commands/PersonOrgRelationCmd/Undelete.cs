@@ -10,6 +10,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -49,7 +50,7 @@ public class Undelete : AppCmdServerEntityUndelete<IDEL_PersonOrganizationRelati
     /// "11121" is the right for restoring; the 0 and false are passed through to the base class.
     /// </summary>
     public Undelete(IViewModel viewModel, object source, string entitySourcePath)
-        : base(viewModel, commandData, "11121", 0, source, entitySourcePath, false) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.DEL_PERORGREL_UNDELETE, 0, source, entitySourcePath, false) { }
 
     /// <summary>
     /// Restoring answers with created-entity data, like Create, so the base class can handle the

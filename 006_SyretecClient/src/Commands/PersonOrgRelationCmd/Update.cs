@@ -9,6 +9,7 @@ using Syretec.Database.Entities.RelationAggregate.Commands;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 using static Syretec.Client.Composition.UIData;
@@ -50,7 +51,7 @@ public class Update : AppCmdServerEntityExisting<IPersonOrganizationRelationView
     /// "11101" is the right for saving; both trailing flags are true here, unlike Delete.
     /// </summary>
     public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-        : base(viewModel, commandData, "11101", source, entitySourcePath, closeViewOnSuccess, true, true) { }
+        : base(viewModel, commandData, DocMgmtCommandIDs.PERORGREL_UPDATE, source, entitySourcePath, closeViewOnSuccess, true, true) { }
 
     /// <summary>
     /// The row version travels with the changes so the server can refuse a save over a newer copy.
