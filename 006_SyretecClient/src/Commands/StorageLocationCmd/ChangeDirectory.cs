@@ -10,6 +10,7 @@ using Syretec.General.Communication;
 using Syretec.General.Communication.Query;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationCmd;
 
@@ -21,7 +22,7 @@ public class ChangeDirectory : AppCmdServerEntityExisting<IStorageLocationViewMo
 {
   public ChangeDirectory(IViewModel viewModel, object source, string entitySourcePath, string dirSourcePath,
     string countMatchSourcePath, string countNoFileSystemSourcePath, bool closeViewOnSuccess)
-    : base(viewModel, commandData, "10201", source, entitySourcePath, closeViewOnSuccess, false, false)
+    : base(viewModel, commandData, DocMgmtCommandIDs.STORLOC_UPDATE, source, entitySourcePath, closeViewOnSuccess, false, false)
   {
     AddPropertyBinder(SCNewDirectoryProperty, source, dirSourcePath);
     AddPropertyBinder(SCCountMatchProperty, source, countMatchSourcePath);

@@ -8,6 +8,7 @@ using Syretec.General.Communication;
 using Syretec.General.Communication.Query;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationCmd;
 
@@ -24,7 +25,7 @@ public class Create : AppCmdServerEntityCreate<IStorageLocationViewModel>
 {
   public Create(IViewModel viewModel, object source, string entitySourcePath,
     ViewActionAfterCreate viewActionAfter)
-    : base(viewModel, commandData, "10202", viewActionAfter, 0, source, entitySourcePath, true, false)
+    : base(viewModel, commandData, DocMgmtCommandIDs.STORLOC_NEW, viewActionAfter, 0, source, entitySourcePath, true, false)
   { }
 
   /// <summary>

@@ -6,6 +6,7 @@ using Syretec.General.Communication;
 using Syretec.General.Trace;
 using System.Threading.Tasks;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using Syretec.Client.DocMgmtUserMessages;
 using Syretec.Client.UserMessages;
 
@@ -20,7 +21,7 @@ namespace Syretec.Client.Commands.StorageLocationCmd
     {
 
         public Delete(Syretec.Client.ViewModel.IViewModel viewModel, object entitySource, string entitySourcePath, bool closeWindowOnSuccess)
-            : base(viewModel, commandData, "10203", entitySource, entitySourcePath, closeWindowOnSuccess, false, false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.STORLOC_DELETE, entitySource, entitySourcePath, closeWindowOnSuccess, false, false)
         {
         }
 

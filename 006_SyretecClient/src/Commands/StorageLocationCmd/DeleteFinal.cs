@@ -6,6 +6,7 @@ using Syretec.Database.Entities;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System.Threading.Tasks;
 using Syretec.Client.UserMessages;
 
@@ -19,7 +20,7 @@ namespace Syretec.Client.Commands.StorageLocationCmd
     public class DeleteFinal : Syretec.Client.Command.AppCmdServerEntityExisting<IDEL_StorageLocationViewModel>
     {
         public DeleteFinal(IViewModel viewModel, object entitySource, string entitySourcePath, bool closeViewOnSuccess)
-            : base(viewModel, commandData, "10220", entitySource, entitySourcePath, closeViewOnSuccess, false, false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_STORLOC_DELETE, entitySource, entitySourcePath, closeViewOnSuccess, false, false)
         {
         }
 

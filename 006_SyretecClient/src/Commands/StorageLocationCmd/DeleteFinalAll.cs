@@ -5,6 +5,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System.Linq;
 using System.Threading.Tasks;
 using Syretec.Client.UserMessages;
@@ -19,7 +20,7 @@ namespace Syretec.Client.Commands.StorageLocationCmd
     public class DeleteFinalAll : Syretec.Client.Command.AppCmdServerEntityListBase
     {
         public DeleteFinalAll(IViewModel viewModel, object entityListSource, string entityListSourcePath)
-            : base(viewModel, commandData, "10220", entityListSource, entityListSourcePath)
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_STORLOC_DELETE, entityListSource, entityListSourcePath)
         {
         }
 
@@ -35,7 +36,7 @@ namespace Syretec.Client.Commands.StorageLocationCmd
             // Entries whose tenant does not permit command 10220 are silently left out, so the
             // server may receive fewer ids than are shown, or an empty list.
             var entityDeleteManyData = new EntityDeleteManyData(SCEntityList.EntityItems
-                .Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, "10220")).Select(c => c.ID).ToList());
+                .Where(c => UIData.ServerSession.UserAccessControl.IsAllowedCommand(c.TenantID, DocMgmtCommandIDs.DEL_STORLOC_DELETE)).Select(c => c.ID).ToList());
             (await UIData.ServerSession.CallServiceAsync<IDocumentManagementService, IEntityDeleteManyData>(evt,
                 (ts, p) => ts.DeleteFinalManyStorageLocations(p), entityDeleteManyData)).Result.ThrowExceptionOnFailed();
         }

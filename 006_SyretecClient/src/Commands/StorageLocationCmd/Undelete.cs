@@ -6,6 +6,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Threading.Tasks;
 
@@ -32,7 +33,7 @@ namespace Syretec.Client.Commands.StorageLocationCmd
         /// <param name="source">The entity source.</param>
         /// <param name="entitySourcePath">The entity source path.</param>
         public Undelete(IViewModel viewModel, object source, string entitySourcePath)
-            : base(viewModel, commandData, "10221", 0,
+            : base(viewModel, commandData, DocMgmtCommandIDs.DEL_STORLOC_UNDELETE, 0,
                   source, entitySourcePath, false)
         {
         }

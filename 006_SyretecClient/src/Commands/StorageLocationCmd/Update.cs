@@ -5,6 +5,7 @@ using Syretec.Client.ViewModel;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -38,7 +39,7 @@ namespace Syretec.Client.Commands.StorageLocationCmd
         /// <param name="entitySourcePath">The entity source path.</param>
         /// <param name="closeViewOnSuccess">Sets a value indicating whether to close the view when this command has been successfully executed.</param>
         public Update(IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-            : base(viewModel, commandData, "10201", source, entitySourcePath, closeViewOnSuccess)
+            : base(viewModel, commandData, DocMgmtCommandIDs.STORLOC_UPDATE, source, entitySourcePath, closeViewOnSuccess)
         {
         }
 
