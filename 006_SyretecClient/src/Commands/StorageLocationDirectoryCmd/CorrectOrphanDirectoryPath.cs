@@ -6,6 +6,7 @@ using Syretec.General.Messages;
 using Syretec.General.Translation;
 using Syretec.General.Communication;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 using Syretec.Client.Command;
 using Syretec.Client.Composition;
@@ -28,7 +29,7 @@ namespace Syretec.Client.Commands.StorageLocationDirectoryCmd
                                          , string sourceOrphanDirectoryPath
                                          , string sourceCorrectedDirectoryPath
                                         )
-            : base(viewModel, commandData, "12001", source, sourceStorageLocationPath, false, false, false)
+            : base(viewModel, commandData, DocMgmtCommandIDs.STORLOCDIR_UPDATE, source, sourceStorageLocationPath, false, false, false)
         {
             // Both paths are bound from the source, so the command always works on the values
             // currently shown in the view.

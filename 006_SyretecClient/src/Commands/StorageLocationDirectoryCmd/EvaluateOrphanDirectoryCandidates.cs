@@ -6,6 +6,7 @@ using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Translation;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 using Syretec.Client.Command;
 using Syretec.Client.Composition;
@@ -29,7 +30,7 @@ namespace Syretec.Client.Commands.StorageLocationDirectoryCmd
                                         , string sourceOrphanDirPath
                                         , string sourceIsOrphanPath
                                         , string sourceEvaluatorPath)
-		            : base(viewModel, commandData, "10210"
+		            : base(viewModel, commandData, DocMgmtCommandIDs.STORLOC_EVAL
                                          , source, sourceStorageLocationPath, false, false, false)
         {
             // Path, orphan flag and evaluator all come from the bound source; changing the source

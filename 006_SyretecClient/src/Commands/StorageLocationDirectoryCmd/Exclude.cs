@@ -13,6 +13,7 @@ using Syretec.General.Communication;
 using Syretec.Client.Trace;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationDirectoryCmd;
 
@@ -40,7 +41,7 @@ public class Exclude : AppCmdServerEntityBase<IStorageLocationDirectoryViewModel
 	/// The last two base arguments are fixed to false for this command and for Include.
 	/// </summary>
 	public Exclude(Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "12001", source, entitySourcePath, closeViewOnSuccess, false, false) { }
+		: base(viewModel, commandData, DocMgmtCommandIDs.STORLOCDIR_UPDATE, source, entitySourcePath, closeViewOnSuccess, false, false) { }
 
 	protected override void AddCanBeExecutedDependencies(Controls.PathCollector<AppCmdBase> pathCollector)
 	{

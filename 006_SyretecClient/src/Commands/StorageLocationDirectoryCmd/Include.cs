@@ -13,6 +13,7 @@ using Syretec.General.Communication;
 using Syretec.Client.Trace;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationDirectoryCmd;
 
@@ -37,7 +38,7 @@ public class Include : AppCmdServerEntityBase<IStorageLocationDirectoryViewModel
 			, new CmdSaveDone());
 
 	public Include(Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "12001", source, entitySourcePath, closeViewOnSuccess, false, false) { }
+		: base(viewModel, commandData, DocMgmtCommandIDs.STORLOCDIR_UPDATE, source, entitySourcePath, closeViewOnSuccess, false, false) { }
 
 	protected override void AddCanBeExecutedDependencies(Controls.PathCollector<AppCmdBase> pathCollector)
 	{

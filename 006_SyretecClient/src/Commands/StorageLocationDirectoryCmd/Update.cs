@@ -14,6 +14,7 @@ using System.Linq;
 using Syretec.Client.Trace;
 using Syretec.General.Trace;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationDirectoryCmd;
 
@@ -38,7 +39,7 @@ public class Update : AppCmdServerEntityUpdate<IStorageLocationDirectoryViewMode
 			, new CmdSaveDone());
 
 	public Update(Client.ViewModel.IViewModel viewModel, object source, string entitySourcePath, bool closeViewOnSuccess)
-		: base(viewModel, commandData, "12001", source, entitySourcePath, closeViewOnSuccess) { }
+		: base(viewModel, commandData, DocMgmtCommandIDs.STORLOCDIR_UPDATE, source, entitySourcePath, closeViewOnSuccess) { }
 
 	protected override async Task ExecuteCommandAsync(ApplicationEvent evt)
 	{

@@ -7,6 +7,7 @@ using Syretec.Client.ViewModels;
 using Syretec.General.Communication;
 using Syretec.General.Messages;
 using Syretec.General.Trace;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationDirectoryCmd;
 
@@ -17,7 +18,7 @@ namespace Syretec.Client.Commands.StorageLocationDirectoryCmd;
 public class UpdateMany : AppCmdServerSave
 {
   public UpdateMany(IViewModel viewModel, object source, string sourceDirectoryRowsPath, bool closeViewOnSuccess)
-    : base(viewModel, commandData, "12001", closeViewOnSuccess, false, true)
+    : base(viewModel, commandData, DocMgmtCommandIDs.STORLOCDIR_UPDATE, closeViewOnSuccess, false, true)
   {
     // The rows are bound from the source, so the command always works on the list currently shown.
     AddPropertyBinder(SCDirectoryRowsProperty, source, sourceDirectoryRowsPath);

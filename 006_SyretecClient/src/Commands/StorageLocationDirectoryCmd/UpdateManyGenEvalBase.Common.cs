@@ -4,6 +4,7 @@ using Syretec.Client.Controls;
 using Syretec.Client.EntityViewModels;
 using Syretec.Client.ViewModel;
 using Syretec.Database.Entities;
+using Syretec.General.UAC;
 
 namespace Syretec.Client.Commands.StorageLocationDirectoryCmd;
 
@@ -27,7 +28,7 @@ public abstract class UpdateGenEvalBase : AppCmdServerEntityExisting<IStorageLoc
 
   public UpdateGenEvalBase(IViewModel viewModel, AppCmdData commandData, object source, string entitySourcePath,
     bool closeViewOnSuccess)
-    : base(viewModel, commandData, "12001", source, entitySourcePath, closeViewOnSuccess, false, false)
+    : base(viewModel, commandData, DocMgmtCommandIDs.STORLOCDIR_UPDATE, source, entitySourcePath, closeViewOnSuccess, false, false)
   {
   }
 
