@@ -3,6 +3,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.Database.Entities;
     using Syretec.General;
     using Syretec.General.Communication;
+    using Syretec.General.UAC;
     using Syretec.Server.Commands;
     using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
@@ -14,7 +15,7 @@ namespace Syretec.Database.Commands.CategoryCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public CreateCmd(Syretec.General.UAC.IUACConfig uacConfig, ICategoryNewData data, Syretec.Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11502", new ParameterValidatorBase<ICategoryNewData>(
+            : base(uacConfig, DocMgmtCommandIDs.CATEGORY_NEW, new ParameterValidatorBase<ICategoryNewData>(
                 p => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Property_TenantID>(p.TenantID)),
                 data, db)
         {

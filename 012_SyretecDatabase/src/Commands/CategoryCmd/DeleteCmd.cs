@@ -93,7 +93,7 @@ namespace Syretec.Database.Commands.CategoryCmd
         }
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData category, Syretec.Database.IDatabaseAction<TDbContainer> dbAction)
-            : base(uacConfig, "11503",
+            : base(uacConfig, DocMgmtCommandIDs.CATEGORY_DELETE,
                 new ParameterValidatorBase<IEntityDeleteData>(
                     c => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(c.ID)),
                 category, dbAction)

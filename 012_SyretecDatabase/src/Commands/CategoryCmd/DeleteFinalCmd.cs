@@ -5,6 +5,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.Communication;
     using Syretec.General.Data;
     using Syretec.General.Trace;
+    using Syretec.General.UAC;
     using Syretec.Server.Commands;
     using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
@@ -16,7 +17,7 @@ namespace Syretec.Database.Commands.CategoryCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public DeleteFinalCmd(Syretec.General.UAC.IUACConfig uacConfig, IEntityDeleteFinalData deleteData, Syretec.Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11520", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_CATEGORY_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                     d => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Entity_Category>(d.ID)),
                 deleteData, db)
         {

@@ -8,6 +8,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.General.Data;
     using Syretec.General.Exceptions;
     using Syretec.General.Messages;
+    using Syretec.General.UAC;
     using Syretec.Server.Commands;
     using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
@@ -17,7 +18,7 @@ namespace Syretec.Database.Commands.CategoryCmd
         private static readonly EntityPathes PATHES = new EntityPathes<Model.Path.PathEntities.CategoryPath>();
 
         public UpdateCmd(Syretec.General.UAC.IUACConfig usacConfig, ICategoryUpdateData data, Syretec.Database.IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "11501", new ParameterValidatorBase<ICategoryUpdateData>(
+            : base(usacConfig, DocMgmtCommandIDs.CATEGORY_UPDATE, new ParameterValidatorBase<ICategoryUpdateData>(
                 p => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(p.ID),
                 p => Functions.EntityManagement.CheckNotEmpty<UserMessagesEntity.Property_Name>(p.Name)),
                 data, db)

@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.CategoryCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public UpdateParentChildCmd(IUACConfig uacConfig, ICategoryParentChildUpdateData data, Syretec.Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11501", new ParameterValidatorBase<ICategoryParentChildUpdateData>(
+            : base(uacConfig, DocMgmtCommandIDs.CATEGORY_UPDATE, new ParameterValidatorBase<ICategoryParentChildUpdateData>(
                     p => Functions.EntityManagement.CheckValidID<Property_ID>(p.ParentID),
                     p => Functions.EntityManagement.CheckValidID<Property_ID>(p.ChildID)),
                 data, db)
