@@ -17,7 +17,7 @@ internal class CreateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 {
    public CreateCmd (IUACConfig uacConfig,
       ICommunicationChannelNewData data, IDatabaseAction<TDbContainer> db)
-         : base (uacConfig, "10102",
+         : base (uacConfig, DocMgmtCommandIDs.COMCHANNEL_NEW,
             new ParameterValidatorBase<ICommunicationChannelNewData>
             (chan => EntityManagement.CheckValidID<Property_TenantID> (chan.TenantID),
              chan => EntityManagement.CheckNotEmpty<Property_Name> (chan.Name),

@@ -16,7 +16,7 @@ internal class DeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 {
    public DeleteCmd (IUACConfig uacConfig, IEntityDeleteData channel,
       IDatabaseAction<TDbContainer> dbAction)
-   : base (uacConfig, "10103",
+   : base (uacConfig, DocMgmtCommandIDs.COMCHANNEL_DELETE,
       new ParameterValidatorBase<IEntityDeleteData>
          (chan => EntityManagement.CheckValidID<Property_ID> (chan.ID)),
       channel, dbAction)

@@ -17,7 +17,7 @@ internal class UpdateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 {
    public UpdateCmd (IUACConfig usacConfig, ICommunicationChannelUpdateData data,
       IDatabaseAction<TDbContainer> db)
-         : base (usacConfig, "10101",
+         : base (usacConfig, DocMgmtCommandIDs.COMCHANNEL_UPDATE,
             new ParameterValidatorBase<ICommunicationChannelUpdateData>
                (p => EntityManagement.CheckValidID <Property_ID> (p.ID),
                 p => EntityManagement.CheckNotEmpty <Property_Name> (p.Name)),
