@@ -49,7 +49,7 @@ internal class CreateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 
    public CreateCmd (IUACConfig uacConfig, 
       IDocPropDetDateTimeNewData data, IDatabaseAction<TDbContainer> db)
-         : base (uacConfig, "11902",
+         : base (uacConfig, DocMgmtCommandIDs.DOCPRDDATETIME_NEW,
             new ParameterValidatorBase<IDocPropDetDateTimeNewData>
             (p => EntityManagement.CheckValidID<Property_TenantID> (p.TenantID),
              p => EntityManagement.CheckNotEmpty<Property_Name> (p.Name)),

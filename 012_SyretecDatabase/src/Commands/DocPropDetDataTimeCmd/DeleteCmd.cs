@@ -52,7 +52,7 @@ internal class DeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 
    public DeleteCmd (IUACConfig uacConfig, IEntityDeleteData docprddatetime, 
       IDatabaseAction<TDbContainer> dbAction) 
-   : base (uacConfig, "11903",
+   : base (uacConfig, DocMgmtCommandIDs.DOCPRDDATETIME_DELETE,
       new ParameterValidatorBase<IEntityDeleteData>
          (c => EntityManagement.CheckValidID<Property_ID> (c.ID)),
       docprddatetime, dbAction)

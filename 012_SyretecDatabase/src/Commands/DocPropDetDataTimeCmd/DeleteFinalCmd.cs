@@ -23,7 +23,7 @@ internal class DeleteFinalCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 
    public DeleteFinalCmd (IUACConfig uacConfig, IEntityDeleteFinalData deleteData, 
       IDatabaseAction<TDbContainer> db) 
-   : base (uacConfig, "11920",
+   : base (uacConfig, DocMgmtCommandIDs.DEL_DOCPRDDATETIME_DELETE,
       new ParameterValidatorBase<IEntityDeleteFinalData>
          (d => EntityManagement.CheckValidID<Entity_DocPropDetDateTime> (d.ID)),
       deleteData, db)

@@ -17,7 +17,7 @@ internal class UpdateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 {
    public UpdateCmd (IUACConfig usacConfig, IDocPropDetDateTimeUpdateData data,
       IDatabaseAction<TDbContainer> db)
-         : base (usacConfig, "11901", 
+         : base (usacConfig, DocMgmtCommandIDs.DOCPRDDATETIME_UPDATE, 
             new ParameterValidatorBase<IDocPropDetDateTimeUpdateData>
                (p => EntityManagement.CheckValidID <Property_ID> (p.ID),
                 p => EntityManagement.CheckNotEmpty <Property_Name> (p.Name)),
