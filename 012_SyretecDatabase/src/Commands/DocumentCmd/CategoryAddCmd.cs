@@ -15,7 +15,7 @@ namespace Syretec.Database.Commands.DocumentCmd
   /// calls create no duplicate.
   /// </summary>
   internal class CategoryAddCmd<TDbContainer>(IUACConfig usacConfig, IDocumentAddCategoryData data, IDatabaseAction<TDbContainer> db) :
-    DatabaseCommandBase<TDbContainer, IDocumentAddCategoryData, long>(usacConfig, "11401", new ParameterValidatorBase<IDocumentAddCategoryData>(
+    DatabaseCommandBase<TDbContainer, IDocumentAddCategoryData, long>(usacConfig, DocMgmtCommandIDs.DOCUMENT_UPDATE, new ParameterValidatorBase<IDocumentAddCategoryData>(
         p => EntityManagement.CheckValidID<Property_DocumentID>(p.DocumentID),
         p => EntityManagement.CheckValidID<Property_CategoryID>(p.CategoryID)), data, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault

@@ -13,7 +13,7 @@ namespace Syretec.Database.Commands.DocumentCmd
   /// Removes one document-category link by the link's own ID, not by document and category.
   /// </summary>
   internal class CategoryRemoveCmd<TDbContainer>(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db) :
-    DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData>(usacConfig, "11401", new ParameterValidatorBase<IEntityDeleteData>(
+    DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData>(usacConfig, DocMgmtCommandIDs.DOCUMENT_UPDATE, new ParameterValidatorBase<IEntityDeleteData>(
         p => EntityManagement.CheckValidID<Property_ID>(p.ID)), data, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault
   {

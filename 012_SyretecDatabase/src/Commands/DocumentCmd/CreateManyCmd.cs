@@ -94,7 +94,7 @@ namespace Syretec.Database.Commands.DocumentCmd
 
 
      #region Constructors
-     public CreateManyCmd(IUACConfig uacConfig, IDocumentCreateManyData parameterValue, IDatabaseAction<TDbContainer> databaseAction) : base(uacConfig, "11402", new ParameterValidatorBase<IDocumentCreateManyData>(
+     public CreateManyCmd(IUACConfig uacConfig, IDocumentCreateManyData parameterValue, IDatabaseAction<TDbContainer> databaseAction) : base(uacConfig, DocMgmtCommandIDs.DOCUMENT_NEW, new ParameterValidatorBase<IDocumentCreateManyData>(
         p => EntityManagement.CheckValidID<UserMessagesEntity.Property_TenantID>(p.TenantID),
         p => EntityManagement.CheckValidID<UserMessagesEntity.Property_StorageLocationID>(p.StorageLocationID)
         ), parameterValue, databaseAction)

@@ -65,7 +65,7 @@ namespace Syretec.Database.Commands.DocumentCmd
 
 
      #region Constructors
-     public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData document, IDatabaseAction<TDbContainer> dbAction) : base(uacConfig, "11403", new ParameterValidatorBase<IEntityDeleteData>(
+     public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData document, IDatabaseAction<TDbContainer> dbAction) : base(uacConfig, DocMgmtCommandIDs.DOCUMENT_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
           c => EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(c.ID)
       ), document, dbAction)
       {

@@ -35,7 +35,7 @@ namespace Syretec.Database.Commands.DocumentCmd
 
 
      #region Constructors
-     public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) : base(uacConfig, "11420", new ParameterValidatorBase<IEntityDeleteFinalData>(
+     public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) : base(uacConfig, DocMgmtCommandIDs.DEL_DOCUMENT_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
         d => EntityManagement.CheckValidID<UserMessagesEntity.Entity_Document>(d.ID)), deleteData, db)
       {
       }

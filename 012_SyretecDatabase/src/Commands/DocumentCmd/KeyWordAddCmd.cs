@@ -25,7 +25,7 @@ internal class KeyWordAddCmd<TDbContainer>
     )
         : base(
             usacConfig,
-            "11401",
+            DocMgmtCommandIDs.DOCUMENT_UPDATE,
             new ParameterValidatorBase<IDocumentAddKeyWordData>(
                 p =>
                     EntityManagement.CheckValidID<Property_DocumentID>(

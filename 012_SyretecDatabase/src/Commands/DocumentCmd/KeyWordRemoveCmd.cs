@@ -22,7 +22,7 @@ internal class KeyWordRemoveCmd<TDbContainer>
     )
         : base(
             usacConfig,
-            "11401",
+            DocMgmtCommandIDs.DOCUMENT_UPDATE,
             new ParameterValidatorBase<IEntityDeleteData>(p =>
                 EntityManagement.CheckValidID<Property_ID>(p.ID)
             ),

@@ -24,7 +24,7 @@ internal class OrganizationAddCmd<TDbContainer>
     )
         : base(
             usacConfig,
-            "11401",
+            DocMgmtCommandIDs.DOCUMENT_UPDATE,
             new ParameterValidatorBase<IDocumentAddOrganizationData>(
                 p =>
                     EntityManagement.CheckValidID<Property_OrganizationID>(

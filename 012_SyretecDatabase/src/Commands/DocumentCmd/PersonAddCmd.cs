@@ -24,7 +24,7 @@ internal class PersonAddCmd<TDbContainer>
     )
         : base(
             usacConfig,
-            "11401",
+            DocMgmtCommandIDs.DOCUMENT_UPDATE,
             new ParameterValidatorBase<IDocumentAddPersonData>(
                 p => EntityManagement.CheckValidID<Property_DocumentID>(p.DocumentID),
                 p => EntityManagement.CheckValidID<Property_PersonID>(p.PersonID)

@@ -25,7 +25,7 @@ namespace Syretec.Database.Commands.DocumentCmd
             IUACConfig usacConfig,
             IDocumentUpdateData data,
             IDatabaseAction<TDbContainer> db) :
-            base(usacConfig, "11401", new ParameterValidatorBase<IDocumentUpdateData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID),
+            base(usacConfig, DocMgmtCommandIDs.DOCUMENT_UPDATE, new ParameterValidatorBase<IDocumentUpdateData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID),
                 p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)), data, db)
         {
             

@@ -27,7 +27,7 @@ namespace Syretec.Database.Commands.DocumentCmd
             IUACConfig uacConfig,
             IDocumentUpdateManyData data,
             IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "11401",
+            base(uacConfig, DocMgmtCommandIDs.DOCUMENT_UPDATE,
                 new ParameterValidatorBase<IDocumentUpdateManyData>(
                     p => EntityManagement.CheckValidIDs<DocumentManyParameterInvalid>(p.IDs),
                     p => EntityManagement.CheckValidIDs<DocumentManyParameterInvalid>(p.PersonsToAddIDs),
