@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
         /// The category ID and the filter ID are each checked to be valid before the command runs.
         /// </summary>
         public CategoryAddCmd(IUACConfig usacConfig, IDocumentFilterAddCategoryData data, IDatabaseAction<TDbContainer> db)
-            : base(usacConfig,"11801",
+            : base(usacConfig,DocMgmtCommandIDs.DOCFILTER_UPDATE,
             new ParameterValidatorBase<IDocumentFilterAddCategoryData>(p =>
             EntityManagement.CheckValidID<General.UserMessagesEntity.Property_CategoryID>(p.CategoryID),
             p => EntityManagement.CheckValidID<General.UserMessagesEntity.Property_DocumentID>(p.DocumentFilterID)),

@@ -17,7 +17,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public CategoryRemoveCmd(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "11801",
+            : base(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE,
             new ParameterValidatorBase<IEntityDeleteData>(p =>
             EntityManagement.CheckValidID<General.UserMessagesEntity.Property_ID>(p.ID)),
             data, db)

@@ -18,7 +18,7 @@ internal class CreateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IDocu
     public CreateCmd(IUACConfig uacConfig, IDocumentFilterNewData data, IDatabaseAction<TDbContainer> db)
         : base(
             uacConfig,
-            "11802",
+            DocMgmtCommandIDs.DOCFILTER_NEW,
             new ParameterValidatorBase<IDocumentFilterNewData>(
                 p => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Property_TenantID>(p.TenantID),
                 p => Functions.EntityManagement.CheckNotEmpty<UserMessagesEntity.Property_Name>(p.Name)

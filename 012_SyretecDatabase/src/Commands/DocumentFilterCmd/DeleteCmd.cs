@@ -24,7 +24,7 @@ internal class DeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IEnti
     public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData docfilter, IDatabaseAction<TDbContainer> dbAction)
         : base(
             uacConfig,
-            "11803",
+            DocMgmtCommandIDs.DOCFILTER_DELETE,
             new ParameterValidatorBase<IEntityDeleteData>(
                 c => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(c.ID)
             ),

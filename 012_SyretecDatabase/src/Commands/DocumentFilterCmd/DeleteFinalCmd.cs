@@ -20,7 +20,7 @@ internal class DeleteFinalCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, 
     public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
         : base(
             uacConfig,
-            "11820",
+            DocMgmtCommandIDs.DEL_DOCFILTER_DELETE,
             new ParameterValidatorBase<IEntityDeleteFinalData>(
                 d => Functions.EntityManagement.CheckValidID<Entity_DocumentFilter>(d.ID)
             ),

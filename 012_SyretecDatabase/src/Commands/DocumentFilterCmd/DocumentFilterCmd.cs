@@ -18,7 +18,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
     /// </typeparam>
     internal class OrganizationAdd<TDbContainer>(IUACConfig usacConfig, IDocumentFilterAddOrganizationData data, IDatabaseAction<TDbContainer> db)
         : DatabaseCommandBase<TDbContainer, IDocumentFilterAddOrganizationData, long>(usacConfig,
-            "11801",// Access base on Filter
+            DocMgmtCommandIDs.DOCFILTER_UPDATE,// Access base on Filter
             new ParameterValidatorBase<IDocumentFilterAddOrganizationData>(p => EntityManagement.CheckValidID<Property_ID>(p.DocumentFilterID),
                 p => EntityManagement.CheckValidID<Property_Name>(p.OrganizationID)),
             data,
@@ -79,7 +79,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
     /// </typeparam>
     internal class OrganizationRemoveCmd<TDbContainer>(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db)
         : DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData>(usacConfig,
-            "11801",// Access base on Filter
+            DocMgmtCommandIDs.DOCFILTER_UPDATE,// Access base on Filter
             new ParameterValidatorBase<IEntityDeleteData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID)),
             data,
             db)
@@ -108,7 +108,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
     /// </typeparam>
     internal class PersonAdd<TDbContainer>(IUACConfig usacConfig, IDocumentFilterAddPersonData data, IDatabaseAction<TDbContainer> db)
         : DatabaseCommandBase<TDbContainer, IDocumentFilterAddPersonData, long>(usacConfig,
-            "11801",// Access base on Filter
+            DocMgmtCommandIDs.DOCFILTER_UPDATE,// Access base on Filter
             new ParameterValidatorBase<IDocumentFilterAddPersonData>(p => EntityManagement.CheckValidID<Property_ID>(p.DocumentFilterID),
                 p => EntityManagement.CheckValidID<Property_Name>(p.PersonID)),
             data,
@@ -163,7 +163,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
     /// </typeparam>
     internal class PersonRemoveCmd<TDbContainer>(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db)
         : DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData>(usacConfig,
-            "11801",// Access base on Filter
+            DocMgmtCommandIDs.DOCFILTER_UPDATE,// Access base on Filter
             new ParameterValidatorBase<IEntityDeleteData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID)),
             data,
             db)

@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd;
 internal class FileTypeAddCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IDocumentFilterAddFileTypeData, long> where TDbContainer : class, IDocMgmtDbContainerDefault
 {
     #region Constructor
-    public FileTypeAddCmd(IUACConfig usacConfig, IDocumentFilterAddFileTypeData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, "11801",
+    public FileTypeAddCmd(IUACConfig usacConfig, IDocumentFilterAddFileTypeData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE,
         new ParameterValidatorBase<IDocumentFilterAddFileTypeData>
             (
                 p => EntityManagement.CheckValidID<Property_ID>(p.FileTypeID),

@@ -22,7 +22,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd;
 internal class FileTypeRemoveCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData> where TDbContainer : class, IDocMgmtDbContainerDefault
 {
     #region Constructor
-    public FileTypeRemoveCmd(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, "11801",
+    public FileTypeRemoveCmd(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE,
         new ParameterValidatorBase<IEntityDeleteData>
             (
                 p => EntityManagement.CheckValidID<Property_ID>(p.ID)

@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd;
 internal class KeyWordAdd<TDbContainer> : DatabaseCommandBase<TDbContainer, IDocumentFilterAddKeyWordData, long> where TDbContainer : class, IDocMgmtDbContainerDefault
 {
     #region Constructor
-    public KeyWordAdd(IUACConfig usacConfig, IDocumentFilterAddKeyWordData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, "11801",
+    public KeyWordAdd(IUACConfig usacConfig, IDocumentFilterAddKeyWordData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE,
         new ParameterValidatorBase<IDocumentFilterAddKeyWordData>
             (
                 p => EntityManagement.CheckValidID<Property_ID>(p.DocumentFilterID),

@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd;
 internal class KindAdd<TDbContainer> : DatabaseCommandBase<TDbContainer, IDocumentFilterAddKindData, long> where TDbContainer : class, IDocMgmtDbContainerDefault
 {
     #region Constructor
-    public KindAdd(IUACConfig usacConfig, IDocumentFilterAddKindData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, "11801",
+    public KindAdd(IUACConfig usacConfig, IDocumentFilterAddKindData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE,
         new ParameterValidatorBase<IDocumentFilterAddKindData>
             (
                 p => EntityManagement.CheckValidID<Property_ID>(p.DocumentFilterID),

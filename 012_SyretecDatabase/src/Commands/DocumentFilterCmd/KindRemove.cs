@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd;
 internal class KindRemove<TDbContainer> : DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData> where TDbContainer : class, IDocMgmtDbContainerDefault
 {
     #region Constructor
-    public KindRemove(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, "11801",
+    public KindRemove(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db) : base(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE,
         new ParameterValidatorBase<IEntityDeleteData>
             (
                 p => EntityManagement.CheckValidID<Property_ID>(p.ID)

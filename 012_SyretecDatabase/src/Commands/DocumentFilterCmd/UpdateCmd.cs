@@ -14,7 +14,7 @@ namespace Syretec.Database.Commands.DocumentFilterCmd
   /// non-positive ID or an empty name before running.
   /// </summary>
   internal class UpdateCmd<TDbContainer>(IUACConfig usacConfig, IDocumentFilterUpdateData data, IDatabaseAction<TDbContainer> db) :
-    DatabaseCommandBase<TDbContainer, IDocumentFilterUpdateData, NoData>(usacConfig, "11801", new ParameterValidatorBase<IDocumentFilterUpdateData>(
+    DatabaseCommandBase<TDbContainer, IDocumentFilterUpdateData, NoData>(usacConfig, DocMgmtCommandIDs.DOCFILTER_UPDATE, new ParameterValidatorBase<IDocumentFilterUpdateData>(
         p => EntityManagement.CheckValidID<Property_ID>(p.ID),
         p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)), data, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault
