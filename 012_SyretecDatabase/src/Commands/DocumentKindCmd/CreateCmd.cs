@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.DocumentKindCmd
         /// string passed to the base is the command's identifier for access checks.
         /// </summary>
         public CreateCmd(IUACConfig uacConfig, IDocumentKindNewData data, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig,"10402", new ParameterValidatorBase<IDocumentKindNewData>(p => EntityManagement.CheckValidID<General.UserMessagesEntity.Property_TenantID>(p.TenantID)),
+            : base(uacConfig,DocMgmtCommandIDs.DOCKIND_NEW, new ParameterValidatorBase<IDocumentKindNewData>(p => EntityManagement.CheckValidID<General.UserMessagesEntity.Property_TenantID>(p.TenantID)),
                    data, db)
         { }
 

@@ -47,7 +47,7 @@ namespace Syretec.Database.Commands.DocumentKindCmd
 
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData doccat, IDatabaseAction<TDbContainer> dbAction)
-            : base(uacConfig,"10403", new ParameterValidatorBase<IEntityDeleteData>(c => EntityManagement.CheckValidID<Property_ID>(c.ID))
+            : base(uacConfig,DocMgmtCommandIDs.DOCKIND_DELETE, new ParameterValidatorBase<IEntityDeleteData>(c => EntityManagement.CheckValidID<Property_ID>(c.ID))
                    , doccat, dbAction)
         { }
 

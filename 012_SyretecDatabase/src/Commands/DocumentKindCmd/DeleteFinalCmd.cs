@@ -35,7 +35,7 @@ namespace Syretec.Database.Commands.DocumentKindCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig,"10420", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig,DocMgmtCommandIDs.DEL_DOCKIND_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 d => EntityManagement.CheckValidID<Entity_DocumentKind>(d.ID))
                 , deleteData, db)
         { }

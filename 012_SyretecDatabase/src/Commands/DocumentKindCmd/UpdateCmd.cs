@@ -27,7 +27,7 @@ namespace Syretec.Database.Commands.DocumentKindCmd
         /// lookup in ExecuteDb.
         /// </summary>
         public UpdateCmd(IUACConfig usacConfig, IDocumentKindUpdateData data, IDatabaseAction<TDbContainer> db)
-            : base(usacConfig,"10401",
+            : base(usacConfig,DocMgmtCommandIDs.DOCKIND_UPDATE,
             new ParameterValidatorBase<IDocumentKindUpdateData>(p => EntityManagement.CheckNotEmpty<General.UserMessagesEntity.Property_Name>(p.Name)),
             data, db)
         { }
