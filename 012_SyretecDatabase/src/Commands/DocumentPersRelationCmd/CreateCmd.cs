@@ -16,7 +16,7 @@ namespace Syretec.Database.Commands.DocumentPersRelationCmd
 
 
         public CreateCmd(IUACConfig uacConfig, IDocumentPersonRelationNewData data, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "10602", new ParameterValidatorBase<IDocumentPersonRelationNewData>(
+            : base(uacConfig, DocMgmtCommandIDs.DOCPERREL_NEW, new ParameterValidatorBase<IDocumentPersonRelationNewData>(
                 p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)), data, db)
         {
         }
