@@ -19,7 +19,7 @@ namespace Syretec.Database.Commands.FileTypeCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public CreateCmd(IUACConfig uacConfig, IFileTypeNewData data, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11602", new ParameterValidatorBase<IFileTypeNewData>(
+            : base(uacConfig, DocMgmtCommandIDs.FILETYPE_NEW, new ParameterValidatorBase<IFileTypeNewData>(
                 p => EntityManagement.CheckValidID<UserMessagesEntity.Property_TenantID>(p.TenantID),
                 p => EntityManagement.CheckNotEmpty<UserMessagesEntity.Property_Name>(p.Name)), data, db)
         {

@@ -42,7 +42,7 @@ namespace Syretec.Database.Commands.FileTypeCmd
 
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData filetype, IDatabaseAction<TDbContainer> dbAction)
-            : base(uacConfig, "11603", new ParameterValidatorBase<IEntityDeleteData>(
+            : base(uacConfig, DocMgmtCommandIDs.FILETYPE_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
                 c => EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(c.ID)), filetype, dbAction)
         {
         }

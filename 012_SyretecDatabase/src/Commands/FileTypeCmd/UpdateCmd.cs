@@ -22,7 +22,7 @@ namespace Syretec.Database.Commands.FileTypeCmd
 
 
         public UpdateCmd(IUACConfig usacConfig, IFileTypeUpdateData data, IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "11601", new ParameterValidatorBase<IFileTypeUpdateData>(
+            : base(usacConfig, DocMgmtCommandIDs.FILETYPE_UPDATE, new ParameterValidatorBase<IFileTypeUpdateData>(
                 p => EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(p.ID),
                 p => EntityManagement.CheckNotEmpty<UserMessagesEntity.Property_Name>(p.Name)), data, db)
         {
