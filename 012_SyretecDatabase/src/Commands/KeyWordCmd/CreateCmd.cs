@@ -14,7 +14,7 @@ namespace Syretec.Database.Commands.KeyWordCmd
     internal class CreateCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IKeyWordNewData, long> where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public CreateCmd(IUACConfig uacConfig, IKeyWordNewData data, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "11702", new ParameterValidatorBase<IKeyWordNewData>(
+            base(uacConfig, DocMgmtCommandIDs.KEYWORD_NEW, new ParameterValidatorBase<IKeyWordNewData>(
                 (p) => Functions.EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
                 (p)=> Functions.EntityManagement.CheckNotEmpty<Property_Name>(p.Name)),
                 data, db)

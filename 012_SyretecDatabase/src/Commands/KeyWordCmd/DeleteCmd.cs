@@ -39,7 +39,7 @@ namespace Syretec.Database.Commands.KeyWordCmd
         }
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData keyword, IDatabaseAction<TDbContainer> dbAction) :
-            base(uacConfig, "11703", new ParameterValidatorBase<IEntityDeleteData>(
+            base(uacConfig, DocMgmtCommandIDs.KEYWORD_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
                 (c) => Functions.EntityManagement.CheckValidID<Property_ID>(c.ID)),
                 keyword, dbAction)
         {

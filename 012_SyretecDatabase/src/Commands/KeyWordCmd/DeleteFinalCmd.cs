@@ -26,7 +26,7 @@ namespace Syretec.Database.Commands.KeyWordCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "11720", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_KEYWORD_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => Functions.EntityManagement.CheckValidID<Entity_KeyWord>(d.ID)),
                 deleteData, db)
         {

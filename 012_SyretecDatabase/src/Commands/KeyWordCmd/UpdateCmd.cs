@@ -16,7 +16,7 @@ namespace Syretec.Database.Commands.KeyWordCmd
     {
      
         public UpdateCmd(IUACConfig usacConfig, IKeyWordUpdateData data, IDatabaseAction<TDbContainer> db) :
-            base(usacConfig, "11701", new ParameterValidatorBase<IKeyWordUpdateData>(
+            base(usacConfig, DocMgmtCommandIDs.KEYWORD_UPDATE, new ParameterValidatorBase<IKeyWordUpdateData>(
                 (p) => Functions.EntityManagement.CheckValidID<Property_ID>(p.ID),
                 (p) => Functions.EntityManagement.CheckNotEmpty<Property_Name>(p.Name)),
                 data, db)
