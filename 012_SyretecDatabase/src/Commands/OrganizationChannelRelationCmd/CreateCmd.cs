@@ -18,7 +18,7 @@ internal class CreateCmd<TDbContainer>(
     IDatabaseAction<TDbContainer> db) :
   DatabaseCommandBase<TDbContainer, IOrganizationCommunicationChannelRelationNewData, long>(
     uacConfig,
-    "10702",
+    DocMgmtCommandIDs.ORGCOMREL_NEW,
     new ParameterValidatorBase<IOrganizationCommunicationChannelRelationNewData>([
       p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)
     ]),

@@ -39,7 +39,7 @@ namespace Syretec.Database.Commands.OrganizationChannelRelationCmd
 
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData orgcomrel, IDatabaseAction<TDbContainer> dbAction) :
-            base(uacConfig, "10703", new ParameterValidatorBase<IEntityDeleteData>(
+            base(uacConfig, DocMgmtCommandIDs.ORGCOMREL_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
                 (c) => Functions.EntityManagement.CheckValidID<Property_ID>(c.ID)),
                 orgcomrel, dbAction)
         {

@@ -29,7 +29,7 @@ namespace Syretec.Database.Commands.OrganizationChannelRelationCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "10720", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_ORGCOMREL_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => Functions.EntityManagement.CheckValidID<Entity_OrganizationCommunicationChannelRelation>(d.ID)),
                 deleteData, db)
         {

@@ -20,7 +20,7 @@ namespace Syretec.Database.Commands.OrganizationChannelRelationCmd
         /// The validator rejects an invalid ID or an empty name before ExecuteDb runs.
         /// </summary>
         public UpdateCmd(IUACConfig usacConfig, IOrganizationCommunicationChannelRelationUpdateData data, IDatabaseAction<TDbContainer> db) :
-            base(usacConfig, "10701", new ParameterValidatorBase<IOrganizationCommunicationChannelRelationUpdateData>(
+            base(usacConfig, DocMgmtCommandIDs.ORGCOMREL_UPDATE, new ParameterValidatorBase<IOrganizationCommunicationChannelRelationUpdateData>(
                 (p) => Functions.EntityManagement.CheckValidID<Property_ID>(p.ID),
                 (p) => Functions.EntityManagement.CheckNotEmpty<Property_Name>(p.Name)),
                 data, db)
