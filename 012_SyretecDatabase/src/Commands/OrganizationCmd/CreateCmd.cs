@@ -25,7 +25,7 @@ namespace Syretec.Database.Commands.OrganizationCmd
         /// <param name="data">Eingabedaten für die Organisation</param>
         /// <param name="db">Datenbankverbindung</param>
         public CreateCmd(IUACConfig uacConfig, IOrganizationNewData data, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "11202", new ParameterValidatorBase<IOrganizationNewData>(
+            base(uacConfig, DocMgmtCommandIDs.ORGANIZATION_NEW, new ParameterValidatorBase<IOrganizationNewData>(
                        p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
                        p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)), data, db)
         { }

@@ -90,7 +90,7 @@ namespace Syretec.Database.Commands.OrganizationCmd
         /// <param name="organization">Id der Organisation</param>
         /// <param name="dbAction">Datenbankverbindung</param>
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData organization, IDatabaseAction<TDbContainer> dbAction) :
-            base(uacConfig, "11203", new ParameterValidatorBase<IEntityDeleteData>(
+            base(uacConfig, DocMgmtCommandIDs.ORGANIZATION_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
                 c => EntityManagement.CheckValidID<Property_ID>(c.ID)), organization, dbAction)
         { }
 

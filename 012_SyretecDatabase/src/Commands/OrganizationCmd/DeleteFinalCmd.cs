@@ -25,7 +25,7 @@ internal class DeleteFinalCmd<TDbContainer>(
     IDatabaseAction<TDbContainer> db) :
   DatabaseCommandBase<TDbContainer, IEntityDeleteFinalData, NoData>(
     uacConfig,
-    "11220",
+    DocMgmtCommandIDs.DEL_ORGANIZATION_DELETE,
     new ParameterValidatorBase<IEntityDeleteFinalData>(
       [
         d => EntityManagement.CheckValidID<Entity_Organization>(d.ID)

@@ -22,7 +22,7 @@ internal class UpdateCmd<TDbContainer>(
     IDatabaseAction<TDbContainer> db) :
   DatabaseCommandBase<TDbContainer, IOrganizationUpdateData, NoData>(
     usacConfig,
-    "11201",
+    DocMgmtCommandIDs.ORGANIZATION_UPDATE,
     new ParameterValidatorBase<IOrganizationUpdateData>(
       [
             p => EntityManagement.CheckValidID<Property_ID>(p.ID),
