@@ -29,7 +29,7 @@ namespace Syretec.Database.Commands.OrganizationLocRelationCmd
          : base
          (
             uacConfig,
-            "10802",
+            DocMgmtCommandIDs.ORGLOCREL_NEW,
             new ParameterValidatorBase<IOrganizationLocationRelationNewData>
                (
                   p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)

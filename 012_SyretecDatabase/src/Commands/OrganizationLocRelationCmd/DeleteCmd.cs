@@ -52,7 +52,7 @@ namespace Syretec.Database.Commands.OrganizationLocRelationCmd
         /// <param name="orglocrel">Id der Orhanisations-Standort-Verhältnis</param>
         /// <param name="dbAction">Datenbankverbindung</param>
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData orglocrel, IDatabaseAction<TDbContainer> dbAction) :
-            base(uacConfig, "10803", new ParameterValidatorBase<IEntityDeleteData>(
+            base(uacConfig, DocMgmtCommandIDs.ORGLOCREL_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
                 d => EntityManagement.CheckValidID<Property_ID>(d.ID)), orglocrel, dbAction)
         { }
 

@@ -32,7 +32,7 @@ namespace Syretec.Database.Commands.OrganizationLocRelationCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "10820", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_ORGLOCREL_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                   d => EntityManagement.CheckValidID<Entity_OrganizationLocationRelation>(d.ID)),
                   deleteData, db)
         { }

@@ -24,7 +24,7 @@ namespace Syretec.Database.Commands.OrganizationLocRelationCmd
         /// <param name="data">Daten des Organisations-Standort-Verhältnisses</param>
         /// <param name="db">Datenbankverbindung</param>
         public UpdateCmd(IUACConfig usacConfig, IOrganizationLocationRelationUpdateData data, IDatabaseAction<TDbContainer> db) :
-            base(usacConfig, "10801", new ParameterValidatorBase<IOrganizationLocationRelationUpdateData>(
+            base(usacConfig, DocMgmtCommandIDs.ORGLOCREL_UPDATE, new ParameterValidatorBase<IOrganizationLocationRelationUpdateData>(
                       p => EntityManagement.CheckValidID<Property_ID>(p.ID),
                       p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)), data, db)
         { }
