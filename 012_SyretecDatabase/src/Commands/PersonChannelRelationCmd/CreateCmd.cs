@@ -30,7 +30,7 @@ namespace Syretec.Database.Commands.PersonChannelRelationCmd
          : base
          (
             uacConfig,
-            "10902",
+            DocMgmtCommandIDs.PERCOMREL_NEW,
             new ParameterValidatorBase<IPersonCommunicationChannelRelationNewData>
                (
                   p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)

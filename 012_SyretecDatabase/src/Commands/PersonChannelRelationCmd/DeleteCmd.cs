@@ -57,7 +57,7 @@ namespace Syretec.Database.Commands.PersonChannelRelationCmd
          : base
          (
             uacConfig,
-            "10903",
+            DocMgmtCommandIDs.PERCOMREL_DELETE,
             new ParameterValidatorBase<IEntityDeleteData>
                (
                   c => EntityManagement.CheckValidID<Property_ID>(c.ID)

@@ -25,7 +25,7 @@ namespace Syretec.Database.Commands.PersonChannelRelationCmd
          : base
          (
             usacConfig,
-            "10901",
+            DocMgmtCommandIDs.PERCOMREL_UPDATE,
             new ParameterValidatorBase<IPersonCommunicationChannelRelationUpdateData>
                (
                   c => EntityManagement.CheckValidID<Property_ID>(c.ID),
