@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.PersonCmd
         /// Validation rejects an invalid tenant ID or an empty last name before ExecuteDb runs.
         /// </summary>
         public CreateCmd(IUACConfig uacConfig, IPersonNewData data, IDatabaseAction<TDbContainer> db)
-        : base(uacConfig, "11302", new ParameterValidatorBase<IPersonNewData>(
+        : base(uacConfig, DocMgmtCommandIDs.PERSON_NEW, new ParameterValidatorBase<IPersonNewData>(
             p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
             p => EntityManagement.CheckNotEmpty<Property_LastName>(p.LastName)), data, db)
         {

@@ -94,7 +94,7 @@ namespace Syretec.Database.Commands.PersonCmd
 
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData person, IDatabaseAction<TDbContainer> dbAction)
-    : base(uacConfig, "11303", new ParameterValidatorBase<IEntityDeleteData>(
+    : base(uacConfig, DocMgmtCommandIDs.PERSON_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
         c => EntityManagement.CheckValidID<Property_ID>(c.ID)), person, dbAction)
         {
 

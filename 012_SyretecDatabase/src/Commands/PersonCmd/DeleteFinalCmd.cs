@@ -53,7 +53,7 @@ namespace Syretec.Database.Commands.PersonCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11320", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_PERSON_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 d => EntityManagement.CheckValidID<Entity_Person>(d.ID)), deleteData, db)
         {
 

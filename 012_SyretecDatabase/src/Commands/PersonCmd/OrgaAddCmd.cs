@@ -16,7 +16,7 @@ namespace Syretec.Database.Commands.PersonCmd;
 /// Defines a command to add an organization to a person.
 /// </summary>
 internal class OrgaAddCmd<TDbContainer>(IUACConfig usacConfig, IPersonAddOrganizationData data, IDatabaseAction<TDbContainer> db) :
-    DatabaseCommandBase<TDbContainer, IPersonAddOrganizationData, long>(usacConfig, "11310", new ParameterValidatorBase<IPersonAddOrganizationData>([
+    DatabaseCommandBase<TDbContainer, IPersonAddOrganizationData, long>(usacConfig, DocMgmtCommandIDs.PERSON_ADD_ORG, new ParameterValidatorBase<IPersonAddOrganizationData>([
         p => EntityManagement.CheckValidID<Property_OrganizationID>(p.OrganizationID),
         p => EntityManagement.CheckValidID<Property_PersonID>(p.PersonID)]),
         data, db)

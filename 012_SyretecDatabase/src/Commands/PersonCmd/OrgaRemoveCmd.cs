@@ -12,7 +12,7 @@ namespace Syretec.Database.Commands.PersonCmd;
 /// Defines a command to remove an organization from a person.
 /// </summary>
 internal class OrgaRemoveCmd<TDbContainer>(IUACConfig usacConfig, IEntityDeleteData data, IDatabaseAction<TDbContainer> db) :
-    DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData>(usacConfig, "11311", new ParameterValidatorBase<IEntityDeleteData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID)),
+    DatabaseCommandBase<TDbContainer, IEntityDeleteData, NoData>(usacConfig, DocMgmtCommandIDs.PERSON_REMOVE_ORG, new ParameterValidatorBase<IEntityDeleteData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID)),
         data, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault
 {

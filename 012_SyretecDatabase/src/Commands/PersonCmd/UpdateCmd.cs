@@ -31,7 +31,7 @@ namespace Syretec.Database.Commands.PersonCmd
          : base
          (
             usacConfig,
-            "11301",
+            DocMgmtCommandIDs.PERSON_UPDATE,
             new ParameterValidatorBase<IPersonUpdateData>
                (
                   p => EntityManagement.CheckValidID<Property_ID>(p.ID),
