@@ -19,7 +19,7 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         /// though the update command requires it.
         /// </summary>
         public CreateCmd(IUACConfig uacConfig, IPersonLocationRelationNewData data, Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11002", new ParameterValidatorBase<IPersonLocationRelationNewData>(
+            : base(uacConfig, DocMgmtCommandIDs.PERLOCREL_NEW, new ParameterValidatorBase<IPersonLocationRelationNewData>(
                 p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)
             ), data, db)
         {

@@ -43,7 +43,7 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         }
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData perlocrel, Database.IDatabaseAction<TDbContainer> dbAction)
-            : base(uacConfig, "11003", new ParameterValidatorBase<IEntityDeleteData>(c => EntityManagement.CheckValidID<Property_ID>(c.ID)), perlocrel, dbAction)
+            : base(uacConfig, DocMgmtCommandIDs.PERLOCREL_DELETE, new ParameterValidatorBase<IEntityDeleteData>(c => EntityManagement.CheckValidID<Property_ID>(c.ID)), perlocrel, dbAction)
         {
         }
 

@@ -38,7 +38,7 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11020", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_PERLOCREL_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => EntityManagement.CheckValidID<Entity_PersonLocationRelation>(d.ID)
             ), deleteData, db)
         {

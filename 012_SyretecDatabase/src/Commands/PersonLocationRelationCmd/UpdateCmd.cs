@@ -20,7 +20,7 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         /// An empty name fails validation here; the description is copied as given, even empty.
         /// </summary>
         public UpdateCmd(IUACConfig usacConfig, IPersonLocationRelationUpdateData data, Database.IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "11001", new ParameterValidatorBase<IPersonLocationRelationUpdateData>(
+            : base(usacConfig, DocMgmtCommandIDs.PERLOCREL_UPDATE, new ParameterValidatorBase<IPersonLocationRelationUpdateData>(
                  p => EntityManagement.CheckValidID<Property_ID>(p.ID),
                  p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
              ), data, db)
