@@ -38,7 +38,7 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
         }
 
         public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11120", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_PERORGREL_DELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => EntityManagement.CheckValidID<Entity_PersonOrganizationRelation>(d.ID)
             ), deleteData, db)
         {

@@ -17,7 +17,7 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
                     where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public CreateCmd(IUACConfig uacConfig, IPersonOrganizationRelationNewData data, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11102", new ParameterValidatorBase<IPersonOrganizationRelationNewData>(
+            : base(uacConfig, DocMgmtCommandIDs.PERORGREL_NEW, new ParameterValidatorBase<IPersonOrganizationRelationNewData>(
                                                                 p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)), data, db)
         {
         }
@@ -65,7 +65,7 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
         }
 
         public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData perorgrel, IDatabaseAction<TDbContainer> dbAction)
-            : base(uacConfig, "11103", new ParameterValidatorBase<IEntityDeleteData>(
+            : base(uacConfig, DocMgmtCommandIDs.PERORGREL_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
                 c => EntityManagement.CheckValidID<Property_ID>(c.ID)), perorgrel, dbAction)
         {
         }

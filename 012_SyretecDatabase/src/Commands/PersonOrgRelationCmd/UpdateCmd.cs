@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
         /// stay empty.
         /// </summary>
         public UpdateCmd(IUACConfig usacConfig, IPersonOrganizationRelationUpdateData data, Database.IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "11101", new ParameterValidatorBase<IPersonOrganizationRelationUpdateData>(
+            : base(usacConfig, DocMgmtCommandIDs.PERORGREL_UPDATE, new ParameterValidatorBase<IPersonOrganizationRelationUpdateData>(
                  p => EntityManagement.CheckValidID<Property_ID>(p.ID),
                  p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
              ), data, db)
