@@ -12,7 +12,7 @@ using Syretec.Server.Commands;
 namespace Syretec.Database.Commands.StorageLocationCmd;
 
 internal class CreateCmd<TDbContainer>(IUACConfig uacConfig, IStorageLocationNewData? slNewData, IDatabaseAction<TDbContainer> db)
-    : DatabaseCommandBase<TDbContainer, IStorageLocationNewData, long>(uacConfig, "10202",
+    : DatabaseCommandBase<TDbContainer, IStorageLocationNewData, long>(uacConfig, DocMgmtCommandIDs.STORLOC_NEW,
         new ParameterValidatorBase<IStorageLocationNewData>(sl => EntityManagement.CheckValidID<Property_TenantID>(sl.TenantID),
             sl => EntityManagement.CheckNotEmpty<Property_Name>(sl.Name),
             sl => EntityManagement.CheckNotEmpty<Property_Definition>(sl.Definition)

@@ -71,7 +71,7 @@ internal class DeleteCmd<TDbContainer>
 
     public DeleteCmd(IUACConfig uacConfig, IEntityDeleteData storloc,
         IDatabaseAction<TDbContainer> dbAction)
-        : base(uacConfig, "10203", new ParameterValidatorBase<IEntityDeleteData>(
+        : base(uacConfig, DocMgmtCommandIDs.STORLOC_DELETE, new ParameterValidatorBase<IEntityDeleteData>(
             c => EntityManagement.CheckValidID<UserMessagesEntity.Property_ID>(c.ID)), storloc, dbAction)
     {
     }

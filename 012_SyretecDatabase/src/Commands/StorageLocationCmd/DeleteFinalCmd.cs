@@ -34,7 +34,7 @@ internal class DeleteFinalCmd<TDbContainer>
     }
 
     public DeleteFinalCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-        : base(uacConfig, "10220",
+        : base(uacConfig, DocMgmtCommandIDs.DEL_STORLOC_DELETE,
               new ParameterValidatorBase<IEntityDeleteFinalData>(d => EntityManagement.CheckValidID<UserMessagesEntity.Entity_StorageLocation>(d.ID)), deleteData, db)
     {
     }

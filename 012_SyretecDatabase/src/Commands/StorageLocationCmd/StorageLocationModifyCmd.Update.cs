@@ -28,7 +28,7 @@ namespace Syretec.Database.Commands.StorageLocationCmd
                     where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public UpdateFromFileSystemCmd(IUACConfig uacConfig, IStorageLocationRefData sleval, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "10210", new ParameterValidatorBase<IStorageLocationRefData>(
+            : base(uacConfig, DocMgmtCommandIDs.STORLOC_EVAL, new ParameterValidatorBase<IStorageLocationRefData>(
                                                                        sl => EntityManagement.CheckValidID<Property_StorageLocationID>(sl.StorageLocationID)), sleval, db)
         {
         }

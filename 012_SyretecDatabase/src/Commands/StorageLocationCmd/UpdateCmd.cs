@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.StorageLocationCmd
                    , IStorageLocationUpdateData data
                    , IDatabaseAction<TDbContainer> db)
       : base(usacConfig
-           , "10201"
+           , DocMgmtCommandIDs.STORLOC_UPDATE
            , new ParameterValidatorBase<IStorageLocationUpdateData>((p) => EntityManagement.CheckValidID<Property_ID>(p.ID)
                                                                   , (p) => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
                                                                   , (p) => EntityManagement.CheckNotEmpty<Property_Definition>(p.Definition))
