@@ -22,7 +22,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
         IDatabaseAction<TDbContainer> db) : 
         DatabaseCommandBase<TDbContainer, IOrphanDirectoryCorrectData, Data.NoData>(
             uacConfig,
-            "12001",
+            DocMgmtCommandIDs.STORLOCDIR_UPDATE,
             new ParameterValidatorBase<IOrphanDirectoryCorrectData>(
                 [
                     p => EntityManagement.CheckValidID<Property_ID>(p.StorageLocationID),

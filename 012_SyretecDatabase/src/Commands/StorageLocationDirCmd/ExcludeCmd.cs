@@ -16,7 +16,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
         IEntityUpdateData data,
         IDatabaseAction<TDbContainer> db) : DatabaseCommandBase<TDbContainer, IEntityUpdateData, Data.NoData>(
             usacConfig,
-            "12001",
+            DocMgmtCommandIDs.STORLOCDIR_UPDATE,
             new ParameterValidatorBase<IEntityUpdateData>(
                 [
                     p => EntityManagement.CheckValidID<Property_ID>(p.ID)

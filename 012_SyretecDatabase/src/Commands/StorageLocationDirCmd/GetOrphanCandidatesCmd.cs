@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public GetOrphanCandidatesCmd(IUACConfig uacConfig, IOrphanDirectoryRequestData data, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "10210", new ParameterValidatorBase<IOrphanDirectoryRequestData>(
+            : base(uacConfig, DocMgmtCommandIDs.STORLOC_EVAL, new ParameterValidatorBase<IOrphanDirectoryRequestData>(
                 p => EntityManagement.CheckValidID<Property_ID>(p.StorageLocationID),
                 p => EntityManagement.CheckNotEmpty<Property_FilePath>(p.DirectoryPath)), data, db)
         { }

@@ -15,7 +15,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public IncludeCmd(IUACConfig usacConfig, IEntityUpdateData data, IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "12001", new ParameterValidatorBase<IEntityUpdateData>(
+            : base(usacConfig, DocMgmtCommandIDs.STORLOCDIR_UPDATE, new ParameterValidatorBase<IEntityUpdateData>(
                 p => EntityManagement.CheckValidID<Property_ID>(p.ID)), data, db) { }
 
         protected override General.Data.NoData ExecuteDb()

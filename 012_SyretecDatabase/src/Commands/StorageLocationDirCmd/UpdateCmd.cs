@@ -66,7 +66,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
 
         public UpdateCmd(IUACConfig usacConfig, IStorageLocationDirectoryUpdateData data,
             IDatabaseAction<TDbContainer> db)
-            : base(usacConfig, "12001",
+            : base(usacConfig, DocMgmtCommandIDs.STORLOCDIR_UPDATE,
                   new ParameterValidatorBase<IStorageLocationDirectoryUpdateData>(
                 p => EntityManagement.CheckValidID<Property_ID>(p.ID)), data, db) { }
 

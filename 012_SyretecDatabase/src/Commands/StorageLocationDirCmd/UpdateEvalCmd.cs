@@ -19,7 +19,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd
     {
         public UpdateEvalCmd(IUACConfig uacConfig, IStorageLocationDirectoryEvaluationUpdateData data,
             IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "12001", new ParameterValidatorBase<
+            : base(uacConfig, DocMgmtCommandIDs.STORLOCDIR_UPDATE, new ParameterValidatorBase<
                 IStorageLocationDirectoryEvaluationUpdateData>(p => EntityManagement.CheckValidID<Property_ID>(p.ID)),
                   data, db) { }
 

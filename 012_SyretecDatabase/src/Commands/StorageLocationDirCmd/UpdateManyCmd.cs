@@ -15,7 +15,7 @@ namespace Syretec.Database.Commands.StorageLocationDirCmd;
 /// keywords, organizations, people and kinds are created by name and shared between folders.
 /// </summary>
 internal class UpdateManyCmd<TDbContainer>(IUACConfig uacConfig, IStorageLocationDirectoryUpdateManyData? data, IDatabaseAction<TDbContainer> db)
-    : DatabaseCommandBase<TDbContainer, IStorageLocationDirectoryUpdateManyData, NoData>(uacConfig, "12001", new ParameterValidatorBase<IStorageLocationDirectoryUpdateManyData>(), data, db)
+    : DatabaseCommandBase<TDbContainer, IStorageLocationDirectoryUpdateManyData, NoData>(uacConfig, DocMgmtCommandIDs.STORLOCDIR_UPDATE, new ParameterValidatorBase<IStorageLocationDirectoryUpdateManyData>(), data, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault
 {
     private static void SetPersonName(Person person, string name)
