@@ -28,7 +28,7 @@ namespace Syretec.Database.Commands.StorageLocationFileCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public GetOrphanCandidatesSameDirCmd(IUACConfig config, IOrphanFileRequestData data, IDatabaseAction<TDbContainer> db)
-            : base(config, "10210", new ParameterValidatorBase<IOrphanFileRequestData>(), data, db)
+            : base(config, DocMgmtCommandIDs.STORLOC_EVAL, new ParameterValidatorBase<IOrphanFileRequestData>(), data, db)
         { }
 
         protected override IOrphanFileCandidatesData ExecuteDb()

@@ -32,7 +32,7 @@ namespace Syretec.Database.Commands.StorageLocationFileCmd
         /// entities are loaded in ExecuteDb.
         /// </summary>
         public GetOrphanCandidatesSameNameCmd(IUACConfig config, IOrphanFileRequestData data, IDatabaseAction<TDbContainer> db)
-            : base(config, "10210", new ParameterValidatorBase<IOrphanFileRequestData>(), data, db)
+            : base(config, DocMgmtCommandIDs.STORLOC_EVAL, new ParameterValidatorBase<IOrphanFileRequestData>(), data, db)
         { }
 
         protected override IOrphanFileCandidatesData ExecuteDb()
