@@ -236,5 +236,33 @@ namespace Syretec.Tests.Server.Jobs
             Assert.Equal("EntityIDDoesNotExist", unknownOrganization.Result.UserMessage.FormatKey);
             Assert.Empty(ReadPerson(personId).Organizations);
         }
+
+        [Fact]
+        public void NewAndUpdatePerson_WithAnOrganizationOfAnotherTenant_AreRefused()
+        {
+            Person before = ReadPerson(NewPerson("Muster"));
+            long foreignId;
+            using (var db = server.OpenDatabase())
+            {
+                var other = new Tenant { Description = "Fremd" };
+                db.Tenants.Add(other);
+                db.SaveChanges();
+                var foreign = new Organization { TenantID = other.ID, Name = "Fremd AG" };
+                db.Organizations.Add(foreign);
+                db.SaveChanges();
+                foreignId = foreign.ID;
+            }
+            var organizations = new[] { new PersonOrganizationData(foreignId, null) };
+
+            var created = service.NewPerson(server.Request<IPersonNewData>(session, new PersonNewData(tenantId, null, "Eva", "Beispiel", null,
+                new ICommunicationChannelData[0], new ILocationData[0], organizations)));
+            var updated = service.UpdatePerson(server.Request<IPersonUpdateData>(session, new PersonUpdateData(before.ID, before.RowVersion, null, "Anna", "Muster", null,
+                new ICommunicationChannelData[0], new ILocationData[0], organizations)));
+
+            Assert.Equal((FunctionResult.Failed, FunctionResult.Failed), (created.Result.Result, updated.Result.Result));
+            using var check = server.OpenDatabase();
+            Assert.Single(check.Persons);
+            Assert.Empty(check.Person_Organization);
+        }
     }
 }

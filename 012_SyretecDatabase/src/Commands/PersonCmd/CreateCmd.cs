@@ -61,6 +61,10 @@ namespace Syretec.Database.Commands.PersonCmd
 
             if (this.ParameterValue.Organizations != null)
             {
+                // Each organization must exist in an allowed tenant, as in OrgaAddCmd.
+                foreach (var c in this.ParameterValue.Organizations)
+                    EnforceTenantAllowed(EntityManagement.GetEntityByID<Organization, Entity_Organization>(Evt, Database.Organizations, c.OrganizationID).TenantID);
+
                 // Keeps only the first entry per OrganizationID, so a repeated organization yields
                 // one link; later relation IDs for it are dropped.
                 person.Organizations = this.ParameterValue.Organizations.GroupBy(c => c.OrganizationID)

@@ -183,6 +183,9 @@ namespace Syretec.Database.Commands.PersonCmd
             }
             else
             {
+               // A new link needs an existing organization of an allowed tenant, as in OrgaAddCmd.
+               var org = EntityManagement.GetEntityByID<Organization, Entity_Organization>(Evt, Database.Organizations, newPersonOrg.OrganizationID);
+               EnforceTenantAllowed(org.TenantID);
                personOrg = new Person_Organization
                {
                   OrganizationID = newPersonOrg.OrganizationID,
