@@ -225,6 +225,19 @@ namespace Syretec.Tests.Server.Jobs
 
         [Theory]
         [MemberData(nameof(KindNames))]
+        public void New_WithAnEmptyName_IsRefusedAsUpdateIs(string kindName)
+        {
+            Kind kind = Kinds[kindName];
+
+            var response = kind.New(calls, tenantId, "");
+
+            Assert.Equal(FunctionResult.Failed, response.Result.Result);
+            using var db = server.OpenDatabase();
+            Assert.Empty(kind.Live(db));
+        }
+
+        [Theory]
+        [MemberData(nameof(KindNames))]
         public void DeleteUndeleteAndDeleteFinal_MoveTheRelationThroughTheRecycleBin(string kindName)
         {
             Kind kind = Kinds[kindName];

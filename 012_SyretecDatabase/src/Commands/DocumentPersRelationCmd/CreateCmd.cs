@@ -17,7 +17,8 @@ namespace Syretec.Database.Commands.DocumentPersRelationCmd
 
         public CreateCmd(IUACConfig uacConfig, IDocumentPersonRelationNewData data, IDatabaseAction<TDbContainer> db)
             : base(uacConfig, DocMgmtCommandIDs.DOCPERREL_NEW, new ParameterValidatorBase<IDocumentPersonRelationNewData>(
-                p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)), data, db)
+                p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
+                p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)), data, db)
         {
         }
 

@@ -9,8 +9,8 @@ namespace Syretec.Database.Commands.OrganizationChannelRelationCmd;
 
 /// <summary>
 /// Creates a relation type for organization communication channels within a tenant, under
-/// permission key "10702". Only the tenant ID is validated; Name and Description are stored as
-/// given.
+/// permission key "10702". The tenant ID and a non-empty Name are validated; Description is stored
+/// as given.
 /// </summary>
 internal class CreateCmd<TDbContainer>(
     IUACConfig uacConfig,
@@ -20,7 +20,8 @@ internal class CreateCmd<TDbContainer>(
     uacConfig,
     DocMgmtCommandIDs.ORGCOMREL_NEW,
     new ParameterValidatorBase<IOrganizationCommunicationChannelRelationNewData>([
-      p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)
+      p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
+      p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
     ]),
     data,
     db)

@@ -32,7 +32,8 @@ namespace Syretec.Database.Commands.OrganizationLocRelationCmd
             DocMgmtCommandIDs.ORGLOCREL_NEW,
             new ParameterValidatorBase<IOrganizationLocationRelationNewData>
                (
-                  p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)
+                  p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
+                  p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
                ),
                data,
                db

@@ -33,7 +33,8 @@ namespace Syretec.Database.Commands.PersonChannelRelationCmd
             DocMgmtCommandIDs.PERCOMREL_NEW,
             new ParameterValidatorBase<IPersonCommunicationChannelRelationNewData>
                (
-                  p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)
+                  p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
+                  p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
                ),
                data,
                db

@@ -15,12 +15,12 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         /// <summary>
-        /// Only the TenantID is validated here, so Name is not checked for emptiness on create even
-        /// though the update command requires it.
+        /// TenantID and Name are validated, as the update command requires a name too.
         /// </summary>
         public CreateCmd(IUACConfig uacConfig, IPersonLocationRelationNewData data, Database.IDatabaseAction<TDbContainer> db)
             : base(uacConfig, DocMgmtCommandIDs.PERLOCREL_NEW, new ParameterValidatorBase<IPersonLocationRelationNewData>(
-                p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)
+                p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
+                p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)
             ), data, db)
         {
         }

@@ -18,7 +18,8 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
     {
         public CreateCmd(IUACConfig uacConfig, IPersonOrganizationRelationNewData data, IDatabaseAction<TDbContainer> db)
             : base(uacConfig, DocMgmtCommandIDs.PERORGREL_NEW, new ParameterValidatorBase<IPersonOrganizationRelationNewData>(
-                                                                p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID)), data, db)
+                                                                p => EntityManagement.CheckValidID<Property_TenantID>(p.TenantID),
+                                                                p => EntityManagement.CheckNotEmpty<Property_Name>(p.Name)), data, db)
         {
         }
 
