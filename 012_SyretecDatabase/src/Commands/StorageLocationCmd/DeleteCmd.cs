@@ -85,6 +85,9 @@ internal class DeleteCmd<TDbContainer>
         // database untouched.
         EnforceTenantAllowed(storageLocation.TenantID);
 
+        // The saves below are one transaction, so a failing save leaves nothing of the delete.
+        using var transaction = ((DbContext)(object)Database).Database.BeginTransaction();
+
         // Taken while the entity still holds its values, before the dependent rows and the
         // location itself are removed.
         CreateDeletedItem(Evt, Database, storageLocation);
@@ -93,6 +96,7 @@ internal class DeleteCmd<TDbContainer>
 
         Database.StorageLocations.Remove(storageLocation);
         Database.SaveChanges();
+        transaction.Commit();
 
         return NoData.Instance;
     }
