@@ -36,7 +36,10 @@ namespace Syretec.General.OperatingSystem
                 return false;
             }
 
-            return path.StartsWith(container, StringComparison.OrdinalIgnoreCase);
+            // The container ends at a separator, so a sibling whose name begins with it is not inside.
+            return path.StartsWith(container, StringComparison.OrdinalIgnoreCase)
+                && (path.Length == container.Length || System.IO.Path.EndsInDirectorySeparator(container)
+                    || System.IO.Path.EndsInDirectorySeparator(path.Substring(0, container.Length + 1)));
         }
     }
 }
