@@ -3,7 +3,7 @@ using Syretec.General.Communication;
 
 namespace Syretec.General.UAC {
 	/// <summary>
-	/// Immutable workstation record; equality looks only at ID and HostName.
+	/// Immutable workstation record; equality looks at ID, HostName and DomainID.
 	/// </summary>
 	public class Machine {
 		private readonly long id;
@@ -74,12 +74,14 @@ namespace Syretec.General.UAC {
 			if (HostName != other.HostName) {
 				return false;
 			}
+			if (DomainID != other.DomainID) {
+				return false;
+			}
 			return true;
 		}
 
 		/// <summary>
-		/// Includes DomainID although Equals ignores it, so two equal machines with different
-		/// domains get different hashes; keep both in step when changing either.
+		/// Uses the fields Equals compares; keep both in step when changing either.
 		/// </summary>
 		public override int GetHashCode() {
 			int hashCode = 73;
