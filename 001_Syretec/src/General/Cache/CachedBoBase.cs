@@ -85,8 +85,9 @@ namespace Syretec.General.Cache
 
             await task.ConfigureAwait(true);
 
-            // If the load threw, the await rethrows and this line is not reached.
-            return Clone(data);
+            // If the load threw, the await rethrows and this line is not reached. A null result is
+            // returned as it is.
+            return data == null ? null : Clone(data);
         }
 
         /// <summary>
