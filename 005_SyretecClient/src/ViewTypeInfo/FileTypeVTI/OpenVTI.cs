@@ -27,14 +27,14 @@ namespace Syretec.Client.ViewTypeInfo.FileTypeVTI
         }
 
         /// <summary>
-        /// Fixed 400 by 400 window. Its navigation key is the same one the file type list uses.
+        /// Fixed 400 by 400 window. Its navigation key is the same one the file type control uses.
         /// </summary>
         public OpenVTI(IFormInfoDict forms)
             : base(
                 forms[FORM_ID],
                 FileType.ENTITY_NAME,
                 WindowSizeDefinition.FromWidthAndHeight(400, 400),
-                "NavFileTypeList",
+                "NavFileTypeOpen",
                 new CmdNav_FileTypeOpen_Name(),
                 new CmdNav_FileTypeOpen_Description()) { }
 

@@ -35,8 +35,7 @@ namespace Syretec.Client.ViewTypeInfo.KeyWordVTI
 
 
         /// <summary>
-        /// The size includes view, edit and create. "NavKeyWordList" is also passed by OpenVTI in
-        /// this namespace.
+        /// The size includes view, edit and create.
         /// </summary>
         public ListVTI(IFormInfoDict forms)
             : base(

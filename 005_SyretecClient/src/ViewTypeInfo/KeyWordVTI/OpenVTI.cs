@@ -35,14 +35,14 @@ namespace Syretec.Client.ViewTypeInfo.KeyWordVTI
 
         /// <summary>
         /// Bound through KeyWord.ENTITY_NAME, with a fixed size of 400 wide by 400 high. The
-        /// navigation key matches the one passed by ListVTI in this namespace.
+        /// navigation key matches the one passed by OpenControlVTI in this namespace.
         /// </summary>
         public OpenVTI(IFormInfoDict forms)
             : base(
                   forms[FORM_ID],
                   KeyWord.ENTITY_NAME,
                   WindowSizeDefinition.FromWidthAndHeight(400.0, 400.0),
-                  "NavKeyWordList",
+                  "NavKeyWordOpen",
                   new CmdNav_KeyWordOpen_Name(),
                   new CmdNav_KeyWordOpen_Description())
         {
