@@ -61,8 +61,7 @@ public static class FileSystemCommands
 
   public static async Task<IReadOnlyList<IFileSystemFileInfo>> GetFilesAsync (ApplicationEvent evt, string path)
   {
-    // File listing is checked against the drive-reading use case rather than one of its own.
-    EnforecAllowed(UseCaseId.UC_ID_10301__READ_FILE_SYSTEM_DRIVES);
+    EnforecAllowed(UseCaseId.UC_ID_10303__READ_FILE_SYSTEM_FILES);
 
     IServerResponse<IFileSystemFileList> resp = await UIData.ServerSession
       .CallServiceAsync<IDocumentManagementService, IFileSystemFileList>(

@@ -1,15 +1,19 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Syretec.Client.Command;
+using Syretec.Client.Communication;
 using Syretec.Client.Composition;
 using Syretec.Client.EntityViewModels;
+using Syretec.Client.ExceptionHandling;
 using Syretec.Database.Entities;
 using Syretec.Database.Model.Path;
 using Syretec.General.Communication;
 using Syretec.General.Exceptions;
 using Syretec.General.Messages;
+using Syretec.General.UAC;
 using Syretec.Tests.Database;
 using Xunit;
 using CategoryCmd = Syretec.Client.Commands.CategoryCmd;
@@ -18,7 +22,8 @@ namespace Syretec.Tests.Client.Commands
 {
     /// <summary>
     /// The category commands against the in-process server, started as the App starts it; the
-    /// database shows what they did.
+    /// database shows what they did. Also the rights check of a client command wrapper
+    /// (FileSystemCommands), which needs the same client.
     /// <para>
     /// A command is a WPF dependency object, so running the commands themselves needs WPF, which only Windows has
     /// (<see cref="WpfFactAttribute"/>). Everywhere else the tests make the very calls of
@@ -155,6 +160,20 @@ namespace Syretec.Tests.Client.Commands
             Assert.Equal(FunctionResult.Failed, response.Result.Result);
             var ex = Assert.Throws<FunctionFailedException>(() => response.Result.ThrowExceptionOnFailed());
             Assert.Equal("InvalidEntityID", AppCmdMessages.FromFailure(ex).FormatKey);
+        }
+
+        [Fact]
+        public async Task GetFiles_IsRefused_ToAUserWhoMayReadTheDrivesButNotListFiles()
+        {
+            // The rights the client checks are those of its session: here only reading the drives.
+            IServerSession session = UIData.ServerSession;
+            UserAccessControl uac = session.UserAccessControl;
+            session.SetSession(client.Evt, new SessionInitData(session.SessionData, new UserCredentials(uac.User.CreateUserData(), uac.Machine.CreateMachineData(), false,
+                new[] { new TenantUserCredentials(uac.GetTenant(tenantId).CreateTenantData(), false, Array.Empty<long>(), new[] { long.Parse(UseCaseId.UC_ID_10301__READ_FILE_SYSTEM_DRIVES) }) })));
+
+            var ex = await Assert.ThrowsAsync<UserMessageException>(() => Syretec.Client.Commands.FileSystemCommands.GetFilesAsync(client.Evt, Path.GetTempPath()));
+
+            Assert.Equal("AccessDenied", ex.GetUserMessage().FormatKey);
         }
 
         #endregion
