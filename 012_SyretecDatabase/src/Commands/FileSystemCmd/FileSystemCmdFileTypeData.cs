@@ -27,7 +27,7 @@ namespace Syretec.Database.Commands.FileSystemCmd
 
     internal class ExistsFileCmd : ServerCommandBase<IFileSystemPathInfo, DataBool>
     {
-        public const string CMD_ID = "10304";
+        public const string CMD_ID = "10305";
 
         public ExistsFileCmd(IUACConfig uacConfig, IFileSystemPathInfo dir)
             : base(uacConfig, CMD_ID, new ParameterValidatorBase<IFileSystemPathInfo>(), dir)
