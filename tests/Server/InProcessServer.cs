@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Syretec.Client.Communication;
@@ -10,6 +11,7 @@ using Syretec.Database.Functions;
 using Syretec.General.Communication;
 using Syretec.General.Info;
 using Syretec.General.Trace;
+using Syretec.Server.Communication;
 using Syretec.Server.ServerProcessing;
 
 namespace Syretec.Tests.Server
@@ -17,7 +19,8 @@ namespace Syretec.Tests.Server
     /// <summary>
     /// The in-process server as the App starts it: a container filled by the server half of
     /// DocMgmtInitializer.RegisterServices (the same Reg_* calls in the same order, without the
-    /// client ones), then IServerProcess.InitializeServer and StartServer.
+    /// client ones), then IServerProcess.InitializeServer and StartServer. The login validator of
+    /// the App is wrapped, so a test can open a session with fewer rights (OpenSessionWithRights).
     /// </summary>
     internal sealed class InProcessServer : IDisposable
     {
@@ -46,7 +49,13 @@ namespace Syretec.Tests.Server
             Reg_DocMgmtApp.Register(Container);
 
             Container.RegisterInstance<UserManagementDbInitData>(DocMgmtDbInitData.SimpleUserMgmtDbInitData);
+            Container.RegisterInstance<ILoginDataValidator>(new LoginWithRights(Get<ILoginDataValidator>(), this));
         }
+
+        /// <summary>
+        /// Null: a login gets the rights the login validator of the App gives (administrator).
+        /// </summary>
+        private long[] allowedCommandIds;
 
         public UnityContainerWrapper Container { get; } = new UnityContainerWrapper();
 
@@ -95,6 +104,18 @@ namespace Syretec.Tests.Server
             return ((SessionInitData)response.Data).Session;
         }
 
+        /// <summary>
+        /// Opens a new session (the current one is closed) for a user who is no administrator and
+        /// may run only the commands <paramref name="commandIds"/>, in every tenant.
+        /// </summary>
+        public ISessionData OpenSessionWithRights(params string[] commandIds)
+        {
+            allowedCommandIds = commandIds.Select(long.Parse).ToArray();
+            var response = OpenSession();
+            response.Result.ThrowExceptionOnFailed();
+            return ((SessionInitData)response.Data).Session;
+        }
+
         public ClientRequest<T> Request<T>(ISessionData session, T data) => new ClientRequest<T>(Evt, session, data);
 
         public void Dispose()
@@ -102,6 +123,23 @@ namespace Syretec.Tests.Server
             serverProcess?.StopServer(Evt);
             Container.Dispose();
             SqliteConnection.ClearAllPools();
+        }
+
+        /// <summary>
+        /// The login validator of the App; after OpenSessionWithRights the user it lets in is no
+        /// administrator and has only the allowed commands.
+        /// </summary>
+        private sealed class LoginWithRights(ILoginDataValidator appValidator, InProcessServer server) : ILoginDataValidator
+        {
+            public IUserCredentials ValidateLogin(ApplicationEvent evt, ILoginData loginData)
+            {
+                IUserCredentials credentials = appValidator.ValidateLogin(evt, loginData);
+                if (server.allowedCommandIds == null)
+                    return credentials;
+
+                return new UserCredentials(credentials.User, credentials.Machine, false, credentials.TenantUserCredentials
+                    .Select(t => new TenantUserCredentials(t.Tenant, false, Array.Empty<long>(), server.allowedCommandIds)).ToList());
+            }
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Syretec.Database.Entities;
 using Syretec.General.Communication;
+using Syretec.General.UAC;
 using Syretec.Tests.Database;
 using Xunit;
 
@@ -132,6 +133,26 @@ namespace Syretec.Tests.Server.Jobs
                 Assert.Empty(db.DEL_DocPropDetDateTimePattern);
                 Assert.Empty(db.DeletedItems);
             }
+        }
+
+        [Fact]
+        public void UndeleteDocPropDetDateTime_NeedsTheUndeleteRight_NotTheRightToDeleteForGood()
+        {
+            long id = NewDateProperty("Datum", DateTimeDefaultValueType.DateCreated, null, "yyyymmdd");
+            service.DeleteDocPropDetDateTime(server.Request<IEntityDeleteData>(session, new EntityDeleteData(id))).Result.ThrowExceptionOnFailed();
+            EntityDeleteFinalData undelete;
+            using (var db = server.OpenDatabase())
+                undelete = new EntityDeleteFinalData(false, db.DEL_DocPropDetDateTime.Single().ID, null);
+
+            var refused = service.UndeleteDocPropDetDateTime(server.Request<IEntityDeleteFinalData>(
+                server.OpenSessionWithRights(DocMgmtCommandIDs.DEL_DOCPRDDATETIME_DELETE), undelete));
+            var undeleted = service.UndeleteDocPropDetDateTime(server.Request<IEntityDeleteFinalData>(
+                server.OpenSessionWithRights(DocMgmtCommandIDs.DEL_DOCPRDDATETIME_UNDELETE), undelete));
+
+            Assert.Equal(FunctionResult.Failed, refused.Result.Result);
+            Assert.Equal("AccessDenied", refused.Result.UserMessage.FormatKey);
+            undeleted.Result.ThrowExceptionOnFailed();
+            Assert.Equal("Datum", ReadDateProperty(undeleted.Data.NewEntityID).Name);
         }
 
         [Fact]

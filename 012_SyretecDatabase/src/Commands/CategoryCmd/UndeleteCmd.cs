@@ -8,6 +8,7 @@ namespace Syretec.Database.Commands.CategoryCmd
     using Syretec.Database.Model.Path.PathEntities;
     using Syretec.General.Communication;
     using Syretec.General.Messages;
+    using Syretec.General.UAC;
     using Syretec.Server.Commands;
     using UserMessagesEntity = Syretec.General.UserMessagesEntity;
 
@@ -27,7 +28,7 @@ namespace Syretec.Database.Commands.CategoryCmd
             d => d.ChildCategories);
 
         public UndeleteCmd(Syretec.General.UAC.IUACConfig uacConfig, IEntityDeleteFinalData deleteData, Syretec.Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11520", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_CATEGORY_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                     d => Functions.EntityManagement.CheckValidID<UserMessagesEntity.Entity_Category>(d.ID)),
                 deleteData, db)
         {

@@ -18,7 +18,7 @@ internal class UndeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer,
 {
    public UndeleteCmd (IUACConfig uacConfig, IEntityDeleteFinalData deleteData, 
       IDatabaseAction<TDbContainer> db) 
-   : base (uacConfig, "11920",
+   : base (uacConfig, DocMgmtCommandIDs.DEL_DOCPRDDATETIME_UNDELETE,
       new ParameterValidatorBase<IEntityDeleteFinalData>
          (d => EntityManagement.CheckValidID<Entity_DocPropDetDateTime> (d.ID)),
       deleteData, db)

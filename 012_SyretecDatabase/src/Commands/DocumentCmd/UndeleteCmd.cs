@@ -43,7 +43,7 @@ namespace Syretec.Database.Commands.DocumentCmd
             return fileType.ID;
         }
         public UndeleteCmd(IUACConfig uacConfig, General.Communication.IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) : 
-            base(uacConfig, "11420", new ParameterValidatorBase<General.Communication.IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_DOCUMENT_UNDELETE, new ParameterValidatorBase<General.Communication.IEntityDeleteFinalData>(
                 d => EntityManagement.CheckValidID<Entity_Document>(d.ID)), deleteData, db)
         {
         }

@@ -23,7 +23,7 @@ internal class UndeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IEn
     public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
         : base(
             uacConfig,
-            "11820",
+            DocMgmtCommandIDs.DEL_DOCFILTER_UNDELETE,
             new ParameterValidatorBase<IEntityDeleteFinalData>(
                 d => Functions.EntityManagement.CheckValidID<Entity_DocumentFilter>(d.ID)
             ),

@@ -24,11 +24,11 @@ namespace Syretec.Database.Commands.DocumentKindCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         /// <summary>
-        /// This uses the same command identifier and delete-data input as the final delete. The
-        /// validator checks the ID of the deleted entry, not of a live kind.
+        /// This uses its own undelete command identifier but the same delete-data input as the final
+        /// delete. The validator checks the ID of the deleted entry, not of a live kind.
         /// </summary>
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig,"10420", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig,DocMgmtCommandIDs.DEL_DOCKIND_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 d => EntityManagement.CheckValidID<Entity_DocumentKind>(d.ID))
                 , deleteData, db)
         { }

@@ -23,7 +23,7 @@ namespace Syretec.Database.Commands.DocumentOrgRelationCmd
 		where TDbContainer : class, IDocMgmtDbContainerDefault
 	{
 		public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-			: base(uacConfig, UpdCode._10520_DeletedDocumentOrganizationRelationDelete,
+			: base(uacConfig, DocMgmtCommandIDs.DEL_DOCORGREL_UNDELETE,
 				new ParameterValidatorBase<IEntityDeleteFinalData>(d => EntityManagement.CheckValidID<Entity_DocumentOrganizationRelation>(d.ID)),
 				deleteData, db)
 		{

@@ -24,7 +24,7 @@ namespace Syretec.Database.Commands.DocumentPersRelationCmd
 		where TDbContainer : class, IDocMgmtDbContainerDefault
 	{
 		public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-			: base(uacConfig, UpdCode._10620_DeletedDocumentPersonRelationDelete,
+			: base(uacConfig, DocMgmtCommandIDs.DEL_DOCPERREL_UNDELETE,
 				new ParameterValidatorBase<IEntityDeleteFinalData>(d => EntityManagement.CheckValidID<Entity_DocumentPersonRelation>(d.ID)),
 				deleteData, db)
 		{

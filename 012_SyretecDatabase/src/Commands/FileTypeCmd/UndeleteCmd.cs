@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.FileTypeCmd
     {
 
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11620", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_FILETYPE_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 d => EntityManagement.CheckValidID<UserMessagesEntity.Entity_FileType>(d.ID)), deleteData, db)
         {
         }

@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.KeyWordCmd
     internal class UndeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IEntityDeleteFinalData, long> where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "11720", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_KEYWORD_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => Functions.EntityManagement.CheckValidID<Entity_KeyWord>(d.ID)),
                 deleteData, db)
         {

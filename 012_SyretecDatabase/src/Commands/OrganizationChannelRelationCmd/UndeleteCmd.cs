@@ -22,7 +22,7 @@ namespace Syretec.Database.Commands.OrganizationChannelRelationCmd
     internal class UndeleteCmd<TDbContainer> : DatabaseCommandBase<TDbContainer, IEntityDeleteFinalData, long> where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "10720", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_ORGCOMREL_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => Functions.EntityManagement.CheckValidID<Entity_OrganizationCommunicationChannelRelation>(d.ID)),
                 deleteData, db)
         {

@@ -15,7 +15,7 @@ using System.Linq;
 namespace Syretec.Database.Commands.OrganizationCmd;
 /// <summary>
 /// Rebuilds a live organization from its deleted copy and then removes that copy, returning the new
-/// organization ID. It uses the same permission key and ID check as the final delete.
+/// organization ID. It uses its own undelete permission key and the final delete's ID check.
 /// </summary>
 internal class UndeleteCmd<TDbContainer>(
     IUACConfig uacConfig,
@@ -23,7 +23,7 @@ internal class UndeleteCmd<TDbContainer>(
     IDatabaseAction<TDbContainer> db) :
   DatabaseCommandBase<TDbContainer, IEntityDeleteFinalData, long>(
     uacConfig,
-    "11220",
+    DocMgmtCommandIDs.DEL_ORGANIZATION_UNDELETE,
     new ParameterValidatorBase<IEntityDeleteFinalData>(
       [
         d => EntityManagement.CheckValidID<Entity_Organization>(d.ID)

@@ -22,7 +22,7 @@ namespace Syretec.Database.Commands.OrganizationLocRelationCmd
     {
 
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-            base(uacConfig, "10820", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            base(uacConfig, DocMgmtCommandIDs.DEL_ORGLOCREL_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
               d => EntityManagement.CheckValidID<Entity_OrganizationLocationRelation>(d.ID)), deleteData, db)
         { }
 

@@ -30,7 +30,7 @@ namespace Syretec.Database.Commands.PersonChannelRelationCmd
          : base
             (
                uacConfig,
-               "10920",
+               DocMgmtCommandIDs.DEL_PERCOMREL_UNDELETE,
                new ParameterValidatorBase<IEntityDeleteFinalData>
                (
                   d => EntityManagement.CheckValidID<Entity_PersonCommunicationChannelRelation>(d.ID)

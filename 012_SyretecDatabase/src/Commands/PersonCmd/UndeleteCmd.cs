@@ -17,7 +17,7 @@ namespace Syretec.Database.Commands.PersonCmd;
 /// </summary>
 /// <typeparam name="TDbContainer">The type of database container.</typeparam>
 internal class UndeleteCmd<TDbContainer>(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, IDatabaseAction<TDbContainer> db) :
-    DatabaseCommandBase<TDbContainer, IEntityDeleteFinalData, long>(uacConfig, "11320", new ParameterValidatorBase<IEntityDeleteFinalData>(d => EntityManagement.CheckValidID<Entity_Person>(d.ID)),
+    DatabaseCommandBase<TDbContainer, IEntityDeleteFinalData, long>(uacConfig, DocMgmtCommandIDs.DEL_PERSON_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(d => EntityManagement.CheckValidID<Entity_Person>(d.ID)),
         deleteData, db)
     where TDbContainer : class, IDocMgmtDbContainerDefault
 {

@@ -20,7 +20,7 @@ namespace Syretec.Database.Commands.PersonLocationRelationCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11020", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_PERLOCREL_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => EntityManagement.CheckValidID<Entity_PersonLocationRelation>(d.ID)
             ), deleteData, db)
         {

@@ -21,7 +21,7 @@ namespace Syretec.Database.Commands.PersonOrgRelationCmd
         where TDbContainer : class, IDocMgmtDbContainerDefault
     {
         public UndeleteCmd(IUACConfig uacConfig, IEntityDeleteFinalData deleteData, Database.IDatabaseAction<TDbContainer> db)
-            : base(uacConfig, "11120", new ParameterValidatorBase<IEntityDeleteFinalData>(
+            : base(uacConfig, DocMgmtCommandIDs.DEL_PERORGREL_UNDELETE, new ParameterValidatorBase<IEntityDeleteFinalData>(
                 (d) => EntityManagement.CheckValidID<Entity_PersonOrganizationRelation>(d.ID)
             ), deleteData, db)
         {

@@ -20,7 +20,7 @@ namespace Syretec.Database.Commands.StorageLocationCmd
                      , IEntityDeleteFinalData deleteData
                      , IDatabaseAction<TDbContainer> db)
       : base(uacConfig
-           , "10220"
+           , DocMgmtCommandIDs.DEL_STORLOC_UNDELETE
            , new ParameterValidatorBase<IEntityDeleteFinalData>((d) => EntityManagement.CheckValidID<Entity_StorageLocation>(d.ID))
            , deleteData
            , db)
